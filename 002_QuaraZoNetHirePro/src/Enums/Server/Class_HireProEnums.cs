@@ -1,0 +1,149 @@
+using System;
+
+namespace QuaraZo.NetHirePro.Enums.Server
+{
+	/// <summary>
+	/// NumberOf, Price and Period are the three ways a credit can be applied.
+	/// </summary>
+	public enum EnumCreditedTypes { NumberOf = 0, Price, Period }
+    /// <summary>
+    /// In each EnumAttributeIndex type the members act as positions into a list of text attributes:
+    /// Title is 0, then SubTitle or Description follow. Types that have only Title use index 0
+    /// alone.
+    /// </summary>
+    public enum EnumAttributeIndexCustomerGroup { Title = 0, Description }
+    public enum EnumAttributeIndexPaymentMethod { Title }
+    public enum EnumAttributeIndexSpecificationType { Title }
+    public enum EnumAttributeIndexSpecificationTypeElement { Title }
+    public enum EnumAttributeIndexTaxCode { Title }
+    public enum EnumAttributeIndexCustomerType { Title = 0, Description }
+    public enum EnumAttributeIndexEnvironmentalTax { Title }
+    public enum EnumAttributeIndexCustomerEnsurance { Title = 0, Description }
+    public enum EnumAttributeIndexTreeNode { Title = 0, Description }
+    public enum EnumAttributeIndexItemGroup { Title = 0, Description }
+    public enum EnumAttributeIndexItemRent { Title = 0, SubTitle, Description }
+    public enum EnumAttributeIndexItemSale { Title = 0, SubTitle, Description }
+    /// <summary>
+    /// This general form uses the same positions as the ItemRent and ItemSale forms, so all three
+    /// give Description the value 2.
+    /// </summary>
+    public enum EnumAttributeIndex { Title = 0, SubTitle, Description }
+    public enum EnumAttributeIndexTransportCode { Title = 0, Description}
+    public enum EnumAttributeIndexTransportZone { Title = 0, Description}
+    public enum EnumAttributeIndexTransportMatrix {Title}
+    /// <summary>
+    /// NotDefined is last, at 3, so 0 stands for Rent and not for an unset value.
+    /// </summary>
+    public enum EnumItemTypes { Rent = 0, Sale, Amount, NotDefined }
+    public enum EnumBookingTypes { Rent = 0, Service, Repair, Other, NotReturnedOnTime, Temporary, ServiceInProgress, Transport }
+	/// <summary>
+	/// These values are counted from 0 in declaration order and line records depend on them.
+	/// TransportNotUsed and InfoLineStatic keep their places only if new line types go at the end.
+	/// </summary>
+	public enum EnumInvoiceLineTypes { Rent = 0, Sale, Amount, Transport, TransportNotUsed, Deposit, Ensurance, EnvironmentalTax, AccessoryRent, AccessorySale, AccessoryAmount, ItemPartRent, ItemPartSale, ItemPartAmount, Credited, InfoLine, GeneralItemRent, GeneralItemSale, NonPaymentPeriod, UsedTime, UsageStart, UsageEnd, UsageIncluded, InfoLineStatic }
+    public enum EnumAccountTypes { TurnoverAccount = 0, ExpenseAccount, CashRegisterAccount }
+    public enum EnumAccountElementTypes { Rent = 0, CommissionRent, GeneralRent, Sale, GeneralSale, Deposit, Ensurance, EnvironmentalTax, FranchiceGiverRoyalty, ItemHolderRoyalty, Transport, Service, Repair, ManualAdjustment, PortalRoyalty }
+    public enum EnumInvoiceTypes { Default = 0, Service, Repair }
+    public enum EnumBasicSystemTypes { RentalSystem = 0, AssetManagementSystem }
+    public enum EnumMessageFolderTypes { MessageFolder = 0, TaskFolder, MessageSendFolder, TaskEndedFolder, DeletedFolder, UserFolder }
+    public enum EnumMessageCaseTypes { Service=0, Repair, General }
+    public enum EnumMessageCaseStatus { Started = 0, Finished, InProgress }
+    public enum EnumMessagePriorities { Low = 0, Normal, High }
+    public enum EnumMessageMailStatus { Unread=0, Read }
+    public enum EnumMessageTaskStatus { Unread = 0, Read, Accepted, Rejected, Finished}
+    public enum EnumMessageRecipientTypes { Recipient = 0, CcRecipient}
+    public enum EnumMessageTypes { Mail = 0, Task }
+    public enum EnumMessageCaseObjectTypes { ItemObjectRent = 0 }
+    public enum EnumMessageAddressSearchTypes { UsersAddresses=0, BusinessPartnerAddresses, PartnersAddresses, UsersAndBusinessPartnerAddresses, UsersAndPartnersAddresses, BusinessPartnerAndPartnersAddresses, AllTypes}
+    /// <summary>
+    /// The values rise with broader access: Read is 0, ReadWrite 1, ReadWriteDelete 2. Comparing
+    /// them as numbers relies on this order.
+    /// </summary>
+    public enum EnumAdmUserPermissionRWD { Read = 0, ReadWrite, ReadWriteDelete}
+    /// <summary>
+    /// Each member is a permission area that counts up from 0, so PeriodInvoicing is 34. Reordering
+    /// changes which area a stored number means.
+    /// </summary>
+    public enum EnumAdmUserPermissionTypes { Orders = 0
+                                            , ItemGroups
+                                            , Items
+                                            , ItemObjects
+                                            , Customers
+                                            , CustomerGroups
+                                            , Service
+                                            , Finance
+                                            , Messages
+                                            , Misc
+                                            , RenterOrganisations
+                                            , Renters
+                                            , AdmUsers
+                                            , System
+                                            , FranchiseGivers
+                                            ,CustomerTypes
+                                            ,ItemHolders
+                                            ,ItemProducers
+                                            ,ItemSuppliers
+                                            ,ServiceSuppliers
+                                            ,TransportSuppliers
+                                            ,DesignTemplates
+                                            ,Profiles
+                                            ,ItemSpecifications
+                                            ,ItemClassifications
+                                            ,Currencies
+                                            ,PaymentMethods
+                                            ,TaxCodes
+                                            ,CustomerEnsurances
+                                            ,EnvironmentalTaxes
+                                            ,ItemRoyaltyGroups
+		                                    ,Invoices
+		                                    ,ContractPartners
+		                                    ,ImportExport
+                                            ,PeriodInvoicing
+                                             };
+    /// <summary>
+    /// Each data kind takes a Get and Put pair in turn: Get is always even and the matching Put is
+    /// the next odd number.
+    /// </summary>
+    public enum EnumDataIntegrationElementTypes { GetInvoices = 0, PutInvoices, GetCustomers, PutCustomers, GetItemObjects, PutItemObjects, GetItemObjectFinanceAccounts, PutItemObjectFinanceAccounts, GetCustomerActivities, PutCustomerActivities, GetTransportOrders, PutTransportOrders  }
+    /// <summary>
+    /// The OrderBy types all start with ElementId at 0, except
+    /// EnumItemObjectRentGetListOrderByTypes, which starts with ElementNumber at 0.
+    /// </summary>
+    public enum EnumCustomerGetListOrderByTypes { ElementId = 0, ElementNumber, Title, ExternalNumber}
+    public enum EnumInvoiceGetListOrderByTypes { ElementId = 0, ElementNumber, Title, CustomerNumber, InvoiceDate}
+    public enum EnumGetListExtendedItemOrderByTypes { ElementId = 0, ElementNumber, Title, LocalMinPrice, LocalMaxPrice}
+    public enum EnumGetListExtendedItemObjectOrderByTypes { ElementId = 0, ElementNumber, Title}
+    public enum EnumItemObjectRentGetListOrderByTypes { ElementNumber = 0, Title, ItemHolderNumber}
+    /// <summary>
+    /// This is the same set of names as the client invoice search, but with FindFastThisMonth moved
+    /// to the end as 9.
+    /// </summary>
+    public enum EnumInvoicePredefinedSearchTypes { FindAll = 0, SearchNumber, SearchCustomerNumber, SearchCustomerTitle, SearchItemObjectNumber, SearchItemObjectTitle, SearchOrderNumber, SearchTransportDeliveryName, SearchTransportDeliveryAddress, FindFastThisMonth}
+    public enum EnumCustomerDiscountTypes { Percentage = 0, Amount, FixedAmount}
+    /// <summary>
+    /// NotDefined is 0, so a value left at its default means no rule is chosen.
+    /// </summary>
+    public enum EnumCustomerDiscountRules{ NotDefined = 0, Highest, Lowest, CustomerDiscountFirst, SummarizeAll}
+    // Document
+    public enum EnumDocumentTypes { Order = 0, OrderCopy, Invoice, ReturnReceipt, PrimaryGuide, Guide, RentalTerms, HintsAndAdvices, TransportOrder, InvoiceCopy, Quotation }
+    /// <summary>
+    /// PrimaryGuide here is 3, while in EnumDocumentTypes it is 4; the two types do not share
+    /// numbering.
+    /// </summary>
+    public enum EnumAttachmentTypes { Standard = 0, PrimaryImage, Image, PrimaryGuide, Guide, Document, Video, Audio, RentalTerms, HintsAndAdvices, PrimaryImageThumb, ImageThumb }
+    public enum EnumHorizontalAlignment { Left = 0, Center, Right }
+    // History
+    public enum EnumHistoryTypes { Logon = 0, Logoff, Customer }
+    public enum EnumHistoryGetListOrderByTypes { ElementId = 0, ElementNumber, Title, Type, ObjectId, ObjectType, ObjectNumber, ObjectTitle, ObjectBusinessPartnerId, ObjectBusinessPartnerType, Created, CreatedBy }
+    /// <summary>
+    /// No member sets a value, so AdmUserId is 0 by the language default.
+    /// </summary>
+    public enum EnumLogonHistoryGetListOrderByTypes { AdmUserId, AdmUserTitle, AdmUserBusinessPartnerType, AdmUserBusinessPartnerId, AdmUserBusinessPartnerTitle, ClientIP, LogonTimeStamp, LogoffTimeStamp, ModuleType }
+    // User profile
+    public enum EnumAdmUserFrontpageTypes {Welcome = 0, TodayFinance, TodayOrders, TodayOrdersReturn, OrdersLate, Customers, MessageTasks, Messages}
+    // Data layer
+    public enum EnumDataLayerSourceTypes { MSSQL = 0, XML}
+    // Method return
+    public enum EnumMethodReturnCodes { Ok = 0, Error, HandleExpired}
+
+}
