@@ -11,25 +11,16 @@ using System.Web.Services.Protocols;
 using DevComponents.DotNetBar;
 
 using FenveRix;
-using ASCControls;
 
-using QuaraZo.NetHirePro.BusinessRulesLib;
 
-using QuaraZo.NetHirePro.AppCode;
 
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceFinance;
 
-using QuaraZo.NetHirePro.Exceptions;
 
-using QuaraZo.NetHirePro.Common;
-using QuaraZo.NetHirePro.Enums.Identifiers;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.ServerTypes;
-using QuaraZo.NetHirePro.ClientHelpers;
 using QuaraZo.NetHirePro.Helpers;
 
 

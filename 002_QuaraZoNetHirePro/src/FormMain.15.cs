@@ -7,30 +7,15 @@ using ActiveReports.Document;
 using DevComponents.DotNetBar;
 using Microsoft.Win32;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using QuaraZo.NetHirePro.Dialogs.Common;
-using QuaraZo.NetHirePro.Reports.Common;
-using QuaraZo.NetHirePro.Forms.Contact;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms.Customers.CustomerDetail;
-using QuaraZo.NetHirePro.Forms.Invoices.IssueInvoiceWizard;
-using QuaraZo.NetHirePro.Forms.Invoices.ReceiveInvoiceWizard;
-using QuaraZo.NetHirePro.Forms.Items.ConsumableItemMasterDetail;
-using QuaraZo.NetHirePro.Forms.Items.ConsumableItemObjectDetail;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
 using QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail;
 using QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail;
-using QuaraZo.NetHirePro.Forms.Orders.OrderAddCustomer;
 using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
-using QuaraZo.NetHirePro.Forms.Orders.OrderOptions;
-using QuaraZo.NetHirePro.Forms.Orders.OrderTransition;
-using QuaraZo.NetHirePro.Reports.Customers;
-using QuaraZo.NetHirePro.Reports.Orders;
-using QuaraZo.NetHirePro.Settings;
-using QuaraZo.NetHirePro.Utils;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.WebReferencePreferences;
 
 namespace QuaraZo.NetHirePro
 {

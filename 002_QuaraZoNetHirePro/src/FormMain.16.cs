@@ -10,7 +10,6 @@ using Syncfusion.Grid;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceMessage;
 
 using QuaraZo.NetHirePro.WebReferenceLogon;
 

@@ -8,13 +8,10 @@ using System.Security.Principal;
 using FenveRix;
 
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.Assets;
 using DevComponents.DotNetBar;
 using System.Web;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using System.Data.SqlClient;
-using QuaraZo.NetHirePro.WebReferenceSystemSettings;
-using QuaraZo.NetHirePro.Items;
 
 namespace QuaraZo.NetHirePro
 {

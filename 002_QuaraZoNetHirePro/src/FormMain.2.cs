@@ -18,7 +18,6 @@ using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 
-using SF = QuaraZo.NetHirePro.StringFunctions;
 
 namespace QuaraZo.NetHirePro
 {

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.WebReferenceHire;
-using QuaraZo.NetHirePro.WebReferenceAdmin;
-using QuaraZo.NetHirePro.WebReferenceMasterDynamicProperties;
 
 namespace QuaraZo.NetHirePro
 {

@@ -12,30 +12,11 @@ using Syncfusion.Windows.Forms.Grid.Grouping;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.Forms.Items.Wizard;
-using QuaraZo.NetHirePro.Forms.Items.ModifyMasterItem;
 using QuaraZo.NetHirePro.Forms.Items.CheckItemStatus;
-using QuaraZo.NetHirePro.Forms.Items.CheckItemServices;
-using QuaraZo.NetHirePro.Forms.Items.ImportExportItemStatus;
-using QuaraZo.NetHirePro.Forms.GlobalFileStorage;
-using QuaraZo.NetHirePro.Forms.Common.Relation;
 using QuaraZo.NetHirePro.Forms.Common.List;
-using QuaraZo.NetHirePro.Forms.Common.Message;
-using QuaraZo.NetHirePro.Forms.Common.List.Search;
-using QuaraZo.NetHirePro.Forms.Common.Report;
 using QuaraZo.NetHirePro.Forms.Common.BulkData;
-using QuaraZo.NetHirePro.Forms.Common.SystemInfo;
-using QuaraZo.NetHirePro.Forms.Common.ReminderEngine;
-using QuaraZo.NetHirePro.Forms.Finance.Invoice;
 using QuaraZo.NetHirePro.Forms.Finance.PeriodInvoicingDetail;
 using QuaraZo.NetHirePro.Forms.Finance.ImportExport;
-using QuaraZo.NetHirePro.Forms.Finance.MassPayment;
-using QuaraZo.NetHirePro.Forms.Finance.Common;
-using QuaraZo.NetHirePro.Forms.Logistics.Reservation;
-using QuaraZo.NetHirePro.Forms.Logistics.RepairStatus.Common;
-using QuaraZo.NetHirePro.Forms.Finance.MassCreditNote;
-using QuaraZo.NetHirePro.Forms.Finance.DoubleDebitCredit;
-using QuaraZo.NetHirePro.Forms.Common.ExportToFile;
 #endregion
 
 

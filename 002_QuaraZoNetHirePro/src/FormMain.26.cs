@@ -10,22 +10,7 @@ using System.Security.Cryptography;
 using System.IO.Compression;
 using DevComponents.DotNetBar;
 using Syncfusion.Windows.Forms.Grid;
-using QuaraZo.NetHirePro.WebReferenceAddress;
-using QuaraZo.NetHirePro.WebReferenceCaseUpcomming;
-using QuaraZo.NetHirePro.WebReferenceComment;
-using QuaraZo.NetHirePro.WebReferenceInvent;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceMessages;
-using QuaraZo.NetHirePro.WebReferenceModule;
-using QuaraZo.NetHirePro.WebReferenceNews;
-using QuaraZo.NetHirePro.WebReferencePrint;
-using QuaraZo.NetHirePro.WebReferencePrice;
-using QuaraZo.NetHirePro.WebReferenceRoom;
-using QuaraZo.NetHirePro.WebReferenceVariants;
-using QuaraZo.NetHirePro.WebReferenceContractText;
-using QuaraZo.NetHirePro.WebReferenceServiceGroup;
-using QuaraZo.NetHirePro.WebReferenceFriends;
-using QuaraZo.NetHirePro.WebReferenceFriendsInfo;
 
 namespace QuaraZo.NetHirePro
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.WebReferenceProtocol;
 
 #endregion
 

@@ -5,24 +5,10 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Extensions;
-using QuaraZo.NetHirePro.FormsMessageCase;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.FormsOrder;
-using QuaraZo.NetHirePro.FormsCustomer;
-using QuaraZo.NetHirePro.FormsWebsiteUser;
-using QuaraZo.NetHirePro.FormsGeneral;
-using QuaraZo.NetHirePro.FormsMasterItem;
-using QuaraZo.NetHirePro.FormsInvoice;
-using QuaraZo.NetHirePro.FormWaitingOrder;
-using QuaraZo.NetHirePro.FormsNewDispatch;
-using QuaraZo.NetHirePro.FormsDispatch;
-using QuaraZo.NetHirePro.FormsReservations;
 using System.Linq;
-using QuaraZo.NetHirePro.FormsWaitingQueue;
-using QuaraZo.NetHirePro.ClassContainers;
 
 namespace QuaraZo.NetHirePro
 {

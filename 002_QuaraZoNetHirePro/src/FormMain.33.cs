@@ -10,8 +10,6 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using DevComponents.DotNetBar;
 using QuaraZo.NetHirePro.Helpers;
 using System.Net.Sockets;
-using QuaraZo.NetHirePro.Enums.MultiSort;
-using QuaraZo.NetHirePro.Forms.BusinessPartner.Searches;
 
 namespace QuaraZo.NetHirePro
 {

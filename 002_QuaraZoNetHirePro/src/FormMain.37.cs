@@ -7,7 +7,6 @@ using System.Web.Services;
 using System.Xml;
 using System.Xml.XPath;
 using QuaraZo.NetHirePro.Attributes;
-using QuaraZo.NetHirePro.Exceptions;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 
 namespace QuaraZo.NetHirePro

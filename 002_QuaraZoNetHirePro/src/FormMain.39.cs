@@ -12,12 +12,10 @@ using System.Xml;
 using DevComponents.DotNetBar;
 
 using QuaraZo.NetHirePro.Attributes;
-using QuaraZo.NetHirePro.FormsFunctionality;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebReferenceSecurity;
 
 
 #endregion

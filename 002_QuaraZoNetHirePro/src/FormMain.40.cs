@@ -8,12 +8,7 @@ using System.Xml;
 
 using System.Resources;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.WebReferenceContractDocument;
-using QuaraZo.NetHirePro.WebReferenceCurrentRate;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebReferenceMaintenance;
-using QuaraZo.NetHirePro.WebReferenceTimeSheetDocument;
-using QuaraZo.NetHirePro.WebReferenceInvoicingHistoryReference;
 
 namespace QuaraZo.NetHirePro
 {

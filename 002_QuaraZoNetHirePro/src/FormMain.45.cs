@@ -11,8 +11,6 @@ using DevComponents.DotNetBar;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.UserControls.Controls;
-using QuaraZo.NetHirePro.UserControls.Forms;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 

@@ -5,19 +5,12 @@ using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using QuaraZo.NetHirePro.Common.Grid;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Enums.Common;
-using QuaraZo.NetHirePro.Forms.Administration.Languages;
 using QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingCosts;
 using QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingPostpone;
-using QuaraZo.NetHirePro.Forms.Common.ItemFind;
 using QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail;
-using QuaraZo.NetHirePro.Forms.Items.ItemObjectActivityPeriod;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectServiceSupplier;
-using QuaraZo.NetHirePro.Functions.Setup;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.WebReferenceIsws;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;

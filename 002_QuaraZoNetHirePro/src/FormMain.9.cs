@@ -3,9 +3,6 @@ using System.Data;
 using System.Resources;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using NetHirePro;
-using QuaraZoShared;
-using QuaraZoShared.NetHirePro;
 namespace QuaraZo.NetHirePro
 {
 	public partial class FormMain : Form

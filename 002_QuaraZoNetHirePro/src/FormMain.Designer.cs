@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.DataSetReports;
 using QuaraZo.NetHirePro.Helpers;
 using System.Reflection;
 using System.Resources;
 using System.Linq;
 using QuaraZo.NetHirePro.Attributes;
-using QuaraZo.NetHirePro.Properties;
-using QuaraZo.NetHirePro.Reports;
 
 namespace QuaraZo.NetHirePro {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Net.Mail;
 using System.Diagnostics.CodeAnalysis;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.Widgets;
 
 namespace QuaraZo.NetHirePro
 {

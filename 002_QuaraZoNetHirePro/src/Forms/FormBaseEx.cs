@@ -16,7 +16,6 @@ using QuaraZo.NetHirePro.UserControls.BankAccount;
 using QuaraZo.NetHirePro.UserControls.History;
 using QuaraZo.NetHirePro.UserControls.OpeningHours;
 using QuaraZo.NetHirePro.UserControls.Relation;
-using QuaraZo.NetHirePro.UserControls.ShowControl;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 
 namespace QuaraZo.NetHirePro.Forms

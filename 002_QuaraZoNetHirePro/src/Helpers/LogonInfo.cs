@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using QuaraZo.NetHirePro.Properties;
 
 namespace QuaraZo.NetHirePro.Helpers
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.UserControls.Helpers;
 
 namespace QuaraZo.NetHirePro.UserControls.Royalties
 {

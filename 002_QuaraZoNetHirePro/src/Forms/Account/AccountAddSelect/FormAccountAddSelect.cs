@@ -8,7 +8,6 @@ using QuaraZo.NetHirePro.Forms.Account.AccountAddDetail;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Structures;
 using QuaraZo.NetHirePro.WebReferenceStat;
 
 namespace QuaraZo.NetHirePro.Forms.Account.AccountAddSelect {

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Lib.Base;
 using FenveRix;
 using QuaraZo.NetHirePro.Forms;
 

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.Text;
 using System.Xml.Serialization;
 using QuaraZo.NetHirePro.Forms.Common;
-using QuaraZo.NetHirePro.Forms.Common.LedgerAccountAdvancedSearch;
-using QuaraZo.NetHirePro.Forms.Customers.CustomerAdvancedSearch;
 using QuaraZo.NetHirePro.Forms.Customers.CustomerDetail;
 
 #endregion

@@ -4,18 +4,13 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Xml.Serialization;
-using QuaraZo.NetHirePro.Classes.Common.Logon;
-using QuaraZo.NetHirePro.Classes.Common.General;
-using QuaraZo.NetHirePro.Classes.Client.Security;
 using QuaraZo.NetHirePro.Forms.Common;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using System.Resources;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using QuaraZo.NetHirePro.Classes.Client.Hlp;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.Classes.Common.Hlp;
 
 
 namespace QuaraZo.NetHirePro.Forms.Customers.CustomerAdmUserDetail

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading;
 
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.CustomControls;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Resources;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Lib.Base;
 using FenveRix;
 using QuaraZo.NetHirePro.Forms;
 

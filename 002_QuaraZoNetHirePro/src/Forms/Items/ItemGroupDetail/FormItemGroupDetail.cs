@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Enums.ItemGroup;
 using QuaraZo.NetHirePro.Forms.Admin.Items.SpecificationSetDetail;
 using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.WebReferenceServer;
 
 using DevComponents.DotNetBar;
 

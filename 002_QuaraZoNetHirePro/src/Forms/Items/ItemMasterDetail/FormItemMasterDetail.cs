@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.AllGeneralResources;
-using QuaraZo.NetHirePro.Controls;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Tools;
 
 namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 {

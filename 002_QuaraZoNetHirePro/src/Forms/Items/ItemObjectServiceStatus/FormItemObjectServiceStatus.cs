@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Util;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using HelpNavigator = System.Windows.Forms.HelpNavigator;

@@ -9,7 +9,6 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 	using System.Windows.Forms;
 
 	using QuaraZo.NetHirePro.Enums.Client;
-	using QuaraZo.NetHirePro.Functions.Client;
 	using QuaraZo.NetHirePro.WebReferenceItem;
 	using QuaraZo.NetHirePro.WebReferenceLogon;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Data;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.Forms.Common.LookUp;
 using QuaraZo.NetHirePro.Forms.Common.MessageAddressSelect;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;

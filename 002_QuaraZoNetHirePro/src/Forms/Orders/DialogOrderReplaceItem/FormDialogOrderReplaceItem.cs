@@ -7,7 +7,6 @@ using System.Web.Services.Protocols;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceOrder;
 using QuaraZo.NetHirePro.Helpers;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem

@@ -6,20 +6,10 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
     using System.Resources;
     using System.Windows.Forms;
     using QuaraZo.NetHirePro.Enums.Server;
-    using QuaraZo.NetHirePro.Forms.Orders.DialogAmount;
-    using QuaraZo.NetHirePro.Forms.Orders.DialogEquipment;
-    using QuaraZo.NetHirePro.Forms.Orders.DialogLog;
-    using QuaraZo.NetHirePro.Forms.Orders.OrderLineAmount;
-    using QuaraZo.NetHirePro.Forms.Orders.OrderLineGeneralItemRent;
-    using QuaraZo.NetHirePro.Forms.Orders.OrderLineGeneralItemSale;
-    using QuaraZo.NetHirePro.Forms.Orders.OrderReminder;
-    using QuaraZo.NetHirePro.Forms.Orders.OrderRequest;
     using QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine;
-    using QuaraZo.NetHirePro.Reporting;
     using QuaraZo.NetHirePro.UserControls.Address;
     using QuaraZo.NetHirePro.WebReferenceLogon;
     using QuaraZo.NetHirePro.WebReferenceNetHire;
-    using QuaraZo.NetHirePro.WebReferenceReporting;
 
     public partial class FormOrderDetail : FormBase
     {

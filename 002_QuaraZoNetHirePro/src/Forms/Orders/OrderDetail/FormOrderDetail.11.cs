@@ -7,23 +7,9 @@ using Syncfusion.Windows.Forms.Grid;
 
 using DevComponents.DotNetBar;
 
-using QuaraZo.NetHirePro.WebReferenceConstants;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebReferenceReports;
 
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Kit;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.JobReport;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Operator;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Sales;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Service;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Transport;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Item;
-using QuaraZo.NetHirePro.Globals.Constants;
-using QuaraZo.NetHirePro.Globals.Utils;
-using QuaraZo.NetHirePro.Utils;
-using QuaraZo.NetHirePro.Websites;
-using QuaraZo.NetHirePro.Forms.Projects.ProjectSheet;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

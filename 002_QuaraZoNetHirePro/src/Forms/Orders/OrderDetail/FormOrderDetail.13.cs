@@ -6,20 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Syncfusion.Windows.Forms.Grid;
-using QuaraZo.NetHirePro.Classes.Common.LanguageHandling;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.Forms.Orders.OrderDetail.Columns;
-using QuaraZo.NetHirePro.Forms.Controls.OrderDetail;
 using QuaraZo.NetHirePro.Forms.Orders.OrderCredit;
-using QuaraZo.NetHirePro.Forms.Orders.OrderRedeemPoints;
-using QuaraZo.NetHirePro.WebReferenceServices;
 using QuaraZo.NetHirePro.Forms.Orders.OrderCreditQuestion;
-using QuaraZo.NetHirePro.Forms.Rents.RentItemObjects.Competitors;
 using QuaraZo.NetHirePro.Forms.Orders.OrderItemParts;
-using QuaraZo.NetHirePro.Forms.Orders.OrderItemPeriodDistribution;
-using QuaraZo.NetHirePro.Forms.Orders.OrderNewItems;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

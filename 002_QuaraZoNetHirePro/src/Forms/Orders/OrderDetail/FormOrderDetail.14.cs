@@ -15,20 +15,11 @@ using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Forms.Common;
 using QuaraZo.NetHirePro.Forms.Common.TimedMessageBox;
-using QuaraZo.NetHirePro.Forms.Items.ItemDetail;
-using QuaraZo.NetHirePro.Forms.ItemsForward.ItemForwardDetail;
-using QuaraZo.NetHirePro.Forms.SettingsUser.UserDetail;
-using QuaraZo.NetHirePro.Forms.AddressBook.AddressBookDetail;
 using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
-using QuaraZo.NetHirePro.Local;
 using QuaraZo.NetHirePro.Print;
 using QuaraZo.NetHirePro.Print.Order;
 using QuaraZo.NetHirePro.Print.Invoice;
 using QuaraZo.NetHirePro.Print.TransportOrder;
-using QuaraZo.NetHirePro.Utilities;
-using QuaraZo.NetHirePro.Forms.Planning.PlanningOrderDetail;
-using QuaraZo.NetHirePro.Utilities.Import;
-using QuaraZo.NetHirePro.Forms.Items.ItemPackageDetail;
 
 #endregion
 

@@ -3,18 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using QuaraZo.NetHirePro.Toolbox.Exports;
-using QuaraZo.NetHirePro.UserControls.AttachmentControl;
-using QuaraZo.NetHirePro.UserControls.HistoryControl;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Orders.Note;
-using QuaraZo.NetHirePro.UserControls.Grid;
-using QuaraZo.NetHirePro.Toolbox.Miscellaneous.Reminding;
-using QuaraZo.NetHirePro.Toolbox.Tablet;
 using QuaraZo.NetHirePro.UserControls.Address;
-using LogonAddress = QuaraZo.NetHirePro.WebReferenceLogon.Address;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

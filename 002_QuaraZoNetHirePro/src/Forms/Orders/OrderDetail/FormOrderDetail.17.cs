@@ -7,18 +7,11 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Grid;
-using QuaraZo.NetHirePro.Assemblies.Server.Helpers;
-using QuaraZo.NetHirePro.Constants;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Forms.Base;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.Properties;
-using QuaraZo.NetHirePro.Reports;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebReferenceWork;
-using QuaraZo.NetHirePro.XmlClasses;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
 	public partial class FormOrderDetail : FormBase {

@@ -4,28 +4,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Syncfusion.Windows.Forms.Grid;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Forms.Definitions.BaseForms;
-using QuaraZo.NetHirePro.Forms.Definitions.Commands;
-using QuaraZo.NetHirePro.Forms.Definitions.Commands.ObjectCommands;
-using QuaraZo.NetHirePro.Forms.Definitions.Templates;
-using QuaraZo.NetHirePro.Forms.Definitions.Templates.Object;
-using QuaraZo.NetHirePro.Forms.Definitions.UserControlSupport;
-using QuaraZo.NetHirePro.Forms.Orders.OrderCustomerActivity;
-using QuaraZo.NetHirePro.Forms.Orders.OrderCustomerDocument;
-using QuaraZo.NetHirePro.Forms.Orders.OrderFreeText;
-using QuaraZo.NetHirePro.Print.Communicator;
-using QuaraZo.NetHirePro.StoreUtilities.Library.Profiling.ProfileMachineAgreement;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.Forms.Orders.OrderAdvancedSearch;
-using QuaraZo.NetHirePro.Forms.Orders.OrderSplit;
-using QuaraZo.NetHirePro.StoreProviders.Orders;
-using QuaraZo.NetHirePro.StoreUtilities.Library;
-using QuaraZo.NetHirePro.WebReferenceAdminister;
-using QuaraZo.NetHirePro.WebReferenceMail;
-using QuaraZo.NetHirePro.StoreUtilities.Library.Profiling;
-using QuaraZo.NetHirePro.Forms.Orders.OrderFreeTextForPrint;
-using QuaraZo.NetHirePro.StoreUtilities.Library.NetHire;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
     public partial class FormOrderDetail : FormBase {

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Threading;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using QuaraZo.NetHirePro.ActivexReports.Orders;
 using QuaraZo.NetHirePro.Forms.Orders.Note;
 using QuaraZo.NetHirePro.UserControls.Address;
 using QuaraZo.NetHirePro.WebReferenceNetHire;

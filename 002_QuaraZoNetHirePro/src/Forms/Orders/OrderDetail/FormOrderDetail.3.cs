@@ -1,30 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuaraZo.NetHirePro.ClassesAssist;
-using QuaraZo.NetHirePro.ListViewItemSorter;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.ClassesAssist.Commuting;
-using QuaraZo.NetHirePro.Commons;
-using QuaraZo.NetHirePro.LocalizeTools;
-using QuaraZo.NetHirePro.Description;
-using QuaraZo.NetHirePro.WebAccess;
-using QuaraZo.NetHirePro.ClassesAssist.ConstTools;
-using QuaraZo.NetHirePro.Commons.Documents.DocumentAssist;
 using System.Linq;
-using QuaraZo.NetHirePro.ClassesAssist.Version;
-using QuaraZo.NetHirePro.Commons.Documents;
-using QuaraZo.NetHirePro.Commons.Designs;
-using QuaraZo.Utilities.Extensions;
-using QuaraZo.NetHirePro.HardwareTelemetricEquipmentInterface;
-using QuaraZo.NetHirePro.Menu;
-using QuaraZo.NetHirePro.ClassesAssist.Network;
-using QuaraZo.NetHirePro.ClassesAssist.ProductKey;
-using QuaraZo.NetHirePro.ClassesAssist.Orders;
-using QuaraZo.NetHirePro.ClassesAssist.Functions;
-using QuaraZo.NetHirePro.GeneralPlugIn;
-using QuaraZo.NetHirePro.ClassesAssist.ControlCenter;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

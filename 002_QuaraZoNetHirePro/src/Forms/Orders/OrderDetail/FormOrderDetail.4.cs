@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using QuaraZo.NetHirePro.Forms.Engine;
 using QuaraZo.NetHirePro.Forms.Orders.Note;
-using Appl = QuaraZo.NetHirePro.ApplicationData;
-using CFG = QuaraZo.NetHirePro.ConfigData;
-using Glob = QuaraZo.NetHirePro.GlobalData;
-using LOC = QuaraZo.NetHirePro.LocalData;
 using EnumCeS = QuaraZo.NetHirePro.Enums.Client;
 using EnumSe = QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceNetHire;

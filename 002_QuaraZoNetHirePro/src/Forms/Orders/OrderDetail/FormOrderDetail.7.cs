@@ -5,12 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Events;
-using QuaraZo.NetHirePro.Forms.CustomerSearch;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.Interface.Supporting;
-using QuaraZo.NetHirePro.PerformanceLog;
-using QuaraZo.NetHirePro.ASCHF;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

@@ -3,16 +3,8 @@ using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using QuaraZo.NetHirePro.ClassLibraries.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Forms.Orders.SearchOrder;
-using QuaraZo.NetHirePro.Forms.Items.DetailItem;
-using QuaraZo.NetHirePro.Forms.Costumers.DetailCustomer;
-using QuaraZo.NetHirePro.Forms.Command;
-using QuaraZo.NetHirePro.Forms.OptionDialogs;
-using QuaraZo.NetHirePro.Forms.OtherControls;
-using QuaraZo.NetHirePro.Forms.Users.UserList;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

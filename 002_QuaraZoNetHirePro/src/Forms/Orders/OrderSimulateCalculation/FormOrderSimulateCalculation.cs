@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Reflection;
 using QuaraZo.NetHirePro.Forms.Common.List;
-using QuaraZo.NetHirePro.Forms.Common.Validation;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 

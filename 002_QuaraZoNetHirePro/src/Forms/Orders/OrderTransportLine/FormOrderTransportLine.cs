@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.Interfaces.Client;
-using QuaraZo.NetHirePro.Resources;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.UserControls.Address;
 using System.Web.Services.Protocols;

@@ -7,19 +7,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.IntegrationSettings
     using System.Data;
     using System.Text;
     using System.Windows.Forms;
-    using QuaraZo.NetHirePro.Base.DataAccess;
-    using QuaraZo.NetHirePro.Base.Presentation.Users;
     using QuaraZo.NetHirePro.Enums.Client;
     using QuaraZo.NetHirePro.Enums.Server;
-    using QuaraZo.NetHirePro.Tools;
-    using SRTI = QuaraZo.NetHirePro.Resources.Resources;
-    using SRMI = QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.IntegrationSettings.IntegrationSettings;
-    using QuaraZo.NetHirePro.Base.Presentation;
-    using QuaraZo.NetHirePro.Base.DataTransferObjects;
-    using QuaraZo.NetHirePro.Base.BusinessProcesses;
-    using QuaraZo.NetHirePro.Enums.Integration;
-    using QuaraZo.NetHirePro.Global.DataTransferObjects.Lookup;
-    using QuaraZo.NetHirePro.Global.DataTransferObjects.FleetManagement;
     
     public partial class FormIntegrationSettings : FormBaseEx
     {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms.Common.List;
-using QuaraZo.NetHirePro.GlobalAttributes;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.UserControls.Address;
 using QuaraZo.NetHirePro.UserControls.BankAccount;

@@ -7,13 +7,8 @@ using DevComponents.DotNetBar;
 using QuaraZo.NetHirePro.Forms.Main;
 using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.Forms.Common.HistoryViewer;
-using QuaraZo.NetHirePro.UserControls.Admin.Attachment;
-using QuaraZo.NetHirePro.UserControls.Admin.History;
 using QuaraZo.NetHirePro.UserControls.Address;
 using QuaraZo.NetHirePro.UserControls.BankAccount;
-using QuaraZo.NetHirePro.UserControls.Common.Calendar;
-using QuaraZo.NetHirePro.UserControls.Common.TimePicker;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Client;
 #endregion

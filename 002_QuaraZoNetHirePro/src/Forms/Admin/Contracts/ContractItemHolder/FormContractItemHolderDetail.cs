@@ -11,9 +11,7 @@ using System.Xml.XPath;
 
 using QuaraZo.NetHirePro;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceItemObject;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebReferenceRenter;
 using QuaraZo.NetHirePro.Helpers;
 
 

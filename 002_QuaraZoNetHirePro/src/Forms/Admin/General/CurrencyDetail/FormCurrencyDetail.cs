@@ -5,18 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using Syncfusion.Windows.Forms.Grid;
-using QuaraZo.NetHirePro.Logon.Client;
-using QuaraZo.NetHirePro.Error.Client;
-using QuaraZo.NetHirePro.Resources.Client;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceLogon;
-using QuaraZo.NetHirePro.WebReferenceCode;
-using QuaraZo.NetHirePro.WebReferenceError;
-using QuaraZo.NetHirePro.WebReferenceResources;
 using QuaraZo.NetHirePro.Forms.Main;
-using QuaraZo.NetHirePro.Forms.Base;
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Toolbox.Client;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 {

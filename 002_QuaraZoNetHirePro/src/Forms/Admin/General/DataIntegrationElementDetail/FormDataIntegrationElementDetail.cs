@@ -9,7 +9,6 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.UserControls.History;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.NetHireObjects;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Forms;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using QuaraZo.NetHirePro.Enums.Client;
-using QuaraZo.NetHirePro.Classes.General.UserProfiles;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.General.SystemInfo
 {

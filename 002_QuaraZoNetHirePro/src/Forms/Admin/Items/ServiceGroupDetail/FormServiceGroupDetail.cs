@@ -7,10 +7,7 @@ using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail;
-using QuaraZo.NetHirePro.Forms.Common.Detail;
 using QuaraZo.NetHirePro.Forms.Common.List;
-using QuaraZo.NetHirePro.UserControls.LogonInfo;
-using QuaraZo.NetHirePro.UserControls.WebServiceList;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 

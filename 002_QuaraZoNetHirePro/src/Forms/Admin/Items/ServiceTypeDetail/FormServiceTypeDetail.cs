@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Web.Services.Protocols;
 
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.Languages;
 using QuaraZo.NetHirePro.Enums.Client;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceTypeDetail {

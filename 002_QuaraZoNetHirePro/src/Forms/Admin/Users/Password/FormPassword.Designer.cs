@@ -13,12 +13,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.Password
     using System.Drawing.Imaging;
     using QuaraZo;
     using QuaraZo.NetHirePro.Forms;
-    using QuaraZo.NetHirePro.Common;
     using QuaraZo.NetHirePro.Helpers;
-    using QuaraZo.NetHirePro.Helpers.Xml;
-    using QuaraZo.NetHirePro.Helpers.String;
-    using QuaraZo.NetHirePro.Styles;
-    using QuaraZo.NetHirePro.Classes.Live;
     using QuaraZo.NetHirePro.WebReferenceNetHire;
     using QuaraZo.NetHirePro.Enums.Client;
     #endregion

@@ -7,10 +7,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.Password
 	using System.Web.Services.Protocols;
 	using System.Windows.Forms;
 	using QuaraZo.NetHirePro.Forms;
-    using QuaraZo.NetHirePro.Common; 
     using QuaraZo.NetHirePro.WebReferenceNetHire;
     using QuaraZo.NetHirePro.Helpers;
-    using QuaraZo.NetHirePro.Helpers.String;
     using QuaraZo.NetHirePro.Enums.Client;
 	#endregion
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceItem;
-using QuaraZo.NetHirePro.WebReferenceCommon;
 
 #endregion // End of Using Directives
 

@@ -3,13 +3,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using NetHirePro.Classes;
-using QuaraZo.NetHirePro.BusLogic;
 using QuaraZo.NetHirePro.Helpers;
-using QuaraZo.NetHirePro.WebReferenceCommonWebService;
-using QuaraZo.NetHirePro.WebReferenceCommon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
-using QuaraZo.NetHirePro.WebServiceBroker;
 using DataDynamics.ActiveReports;
 
 namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Document
