@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using Syncfusion.Grid;
 
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Resources;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Client;

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Schema;
 
 using DevComponents.DotNetBar;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Syncfusion.GridHelperClasses;
-using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Tools;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;

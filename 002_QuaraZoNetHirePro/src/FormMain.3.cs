@@ -20,14 +20,9 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Syncfusion.Windows.Forms.Grid;
 using System.Web;
 
-using DevComponents.DotNetBar.Controls;
 
-using Syncfusion.Windows.Forms.Grid.Grouping;
-using DevComponents.AdvTree;
-using DevComponents.Editors;
 using System.Drawing.Design;
 using System.ComponentModel;
-using Syncfusion.Grouping;
 
 #endregion
 

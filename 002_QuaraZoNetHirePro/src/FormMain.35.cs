@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using Syncfusion.Windows.Forms.Grid;
 using System.Web.Services.Protocols;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.Helpers;
 using System.Xml;

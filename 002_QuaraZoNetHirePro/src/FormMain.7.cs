@@ -3,9 +3,7 @@
 using System;
 using System.Resources;
 using System.Windows.Forms;
-using ActiveReports;
 using DevComponents.DotNetBar;
-using Syncfusion.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms.Customers;
 using QuaraZo.NetHirePro.Forms.Items;

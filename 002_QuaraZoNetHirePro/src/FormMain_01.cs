@@ -1,6 +1,4 @@
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using Syncfusion.Grid;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -9,7 +9,6 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using ActiveReports;
 using DevComponents.DotNetBar;
 using Syncfusion.Windows.Forms.Grid;
 using QuaraZo.NetHirePro.Forms.Common;

@@ -12,8 +12,6 @@ using System.Xml;
 using System.Resources;
 using System.Linq;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms;
-using ActiveReports;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Xml.Serialization;
 using QuaraZo.NetHirePro.Forms.Common;
 using QuaraZo.NetHirePro.WebReferenceNetHire;

@@ -6,7 +6,6 @@ using System.Web.Services.Protocols;
 using System.IO;
 using System.Globalization;
 using System.Xml;
-using Syncfusion.Grid;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Enums.Client;
 

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Text;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Orders.OrderItemAccessories;
 using QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail;

@@ -8,7 +8,6 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.Password
     using System.Web.Services.Protocols;
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Controls;
     using System.Drawing.Printing;
     using System.Drawing.Imaging;
     using QuaraZo;
