@@ -8,7 +8,7 @@ namespace QuaraZo.NetHirePro.Helpers
     /// Tree node for an item or item object that keeps its ids and counts alongside the displayed
     /// text, so selection handlers can read them without parsing Text.
     /// </summary>
-    public class ItemTreeNode : TreeNode
+    public class ItemTreeNode : System.Windows.Forms.TreeNode
     {
         public ItemTreeNode(
             long itemId,

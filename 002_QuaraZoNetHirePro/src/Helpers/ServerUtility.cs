@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 
 using QuaraZo.NetHirePro.Enums.Server;
+using EnumPeriodTypes = QuaraZo.NetHirePro.Enums.Server.EnumPeriodTypes;
 
 namespace QuaraZo.NetHirePro.Helpers
 {

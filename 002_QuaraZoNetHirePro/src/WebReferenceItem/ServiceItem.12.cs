@@ -14,9 +14,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         /// attached when the call finishes.
         /// </summary>
         private void OnUpdateTreeNodeLocalRenterOperationCompleted(object arg) {
-            if ((this.UpdateTreeNodeLocalRenterCompleted != null)) {
+            if ((this.ie != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateTreeNodeLocalRenterCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ie(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -76,11 +76,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
             // The event is read when the call finishes, not when it starts, so a handler attached
             // after DeleteTreeNodeAsync still runs. With no handler attached, the outcome is
             // dropped, including any error.
-            if ((this.DeleteTreeNodeCompleted != null)) {
+            if ((this.ig != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns nothing, so the plain AsyncCompletedEventArgs is used and
                 // invokeArgs.Results is not passed on.
-                this.DeleteTreeNodeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ig(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -124,11 +124,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteTreeNodeFinalOperationCompleted(object arg) {
-            if ((this.DeleteTreeNodeFinalCompleted != null)) {
+            if ((this.ih != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The delete returns nothing, so only the error, cancellation flag and user state
                 // are passed on.
-                this.DeleteTreeNodeFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ih(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -207,12 +207,12 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfTreeNodesInLevelOperationCompleted(object arg) {
-            if ((this.GetListOfTreeNodesInLevelCompleted != null)) {
+            if ((this.ii != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on as the whole array. Reading the typed value out of it is
                 // left to GetListOfTreeNodesInLevelCompletedEventArgs, whose code decides what
                 // happens when Error is set.
-                this.GetListOfTreeNodesInLevelCompleted(this, new GetListOfTreeNodesInLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ii(this, new GetListOfTreeNodesInLevelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,11 +262,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetSpecificationSetOperationCompleted(object arg) {
-            if ((this.GetSpecificationSetCompleted != null)) {
+            if ((this.ij != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The result array is handed to GetSpecificationSetCompletedEventArgs, which
                 // decides how the SpecificationSet is read out of it.
-                this.GetSpecificationSetCompleted(this, new GetSpecificationSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ij(this, new GetSpecificationSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -332,9 +332,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfSpecificationSetsOperationCompleted(object arg) {
-            if ((this.GetListOfSpecificationSetsCompleted != null)) {
+            if ((this.ik != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetListOfSpecificationSetsCompleted(this, new GetListOfSpecificationSetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ik(this, new GetListOfSpecificationSetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -387,11 +387,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateSpecificationSetOperationCompleted(object arg) {
-            if ((this.UpdateSpecificationSetCompleted != null)) {
+            if ((this.il != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on whole, and UpdateSpecificationSetCompletedEventArgs reads
                 // the returned long from it.
-                this.UpdateSpecificationSetCompleted(this, new UpdateSpecificationSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.il(this, new UpdateSpecificationSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -434,11 +434,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteSpecificationSetOperationCompleted(object arg) {
-            if ((this.DeleteSpecificationSetCompleted != null)) {
+            if ((this.im != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The delete returns nothing, so only the error, cancellation flag and user state
                 // are passed on.
-                this.DeleteSpecificationSetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.im(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,11 +482,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteSpecificationTypeFinalOperationCompleted(object arg) {
-            if ((this.DeleteSpecificationTypeFinalCompleted != null)) {
+            if ((this.io != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The delete returns nothing, so only the error, cancellation flag and user state
                 // are passed on.
-                this.DeleteSpecificationTypeFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.io(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -531,11 +531,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetItemObjectFinanceAccountOperationCompleted(object arg) {
-            if ((this.GetItemObjectFinanceAccountCompleted != null)) {
+            if ((this.ip != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on whole, and GetItemObjectFinanceAccountCompletedEventArgs
                 // reads the account from it.
-                this.GetItemObjectFinanceAccountCompleted(this, new GetItemObjectFinanceAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ip(this, new GetItemObjectFinanceAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -587,11 +587,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfItemObjectFinanceAccountsOperationCompleted(object arg) {
-            if ((this.GetListOfItemObjectFinanceAccountsCompleted != null)) {
+            if ((this.iq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on whole, and the event-args type reads the account list from
                 // it.
-                this.GetListOfItemObjectFinanceAccountsCompleted(this, new GetListOfItemObjectFinanceAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iq(this, new GetListOfItemObjectFinanceAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -637,11 +637,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateItemObjectFinanceAccountOperationCompleted(object arg) {
-            if ((this.UpdateItemObjectFinanceAccountCompleted != null)) {
+            if ((this.ir != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on whole, and the event-args type reads the returned long from
                 // it.
-                this.UpdateItemObjectFinanceAccountCompleted(this, new UpdateItemObjectFinanceAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ir(this, new UpdateItemObjectFinanceAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -684,11 +684,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteItemObjectFinanceAccountOperationCompleted(object arg) {
-            if ((this.DeleteItemObjectFinanceAccountCompleted != null)) {
+            if ((this.it != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The delete returns nothing, so only the error, cancellation flag and user state
                 // are passed on.
-                this.DeleteItemObjectFinanceAccountCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.it(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

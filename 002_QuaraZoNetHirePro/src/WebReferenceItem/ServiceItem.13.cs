@@ -65,11 +65,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         private void OnDeleteItemObjectFinanceAccountFinalOperationCompleted(object arg) {
             // With no handler attached, the outcome, including any error, is dropped without
             // notice.
-            if ((this.DeleteItemObjectFinanceAccountFinalCompleted != null)) {
+            if ((this.iu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns nothing, so the plain AsyncCompletedEventArgs carries only
                 // the error, the cancel flag and userState.
-                this.DeleteItemObjectFinanceAccountFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iu(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -118,11 +118,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetServiceGroupOperationCompleted(object arg) {
-            if ((this.GetServiceGroupCompleted != null)) {
+            if ((this.iv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw Results array goes into the typed event args so the handler can read the
                 // returned group from there.
-                this.GetServiceGroupCompleted(this, new GetServiceGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iv(this, new GetServiceGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -177,11 +177,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfServiceGroupsOperationCompleted(object arg) {
-            if ((this.GetListOfServiceGroupsCompleted != null)) {
+            if ((this.iw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results are handed to the typed event args, which hold the returned array for
                 // the handler.
-                this.GetListOfServiceGroupsCompleted(this, new GetListOfServiceGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iw(this, new GetListOfServiceGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -249,10 +249,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListUpForService2OperationCompleted(object arg) {
-            if ((this.GetListUpForService2Completed != null)) {
+            if ((this.ix != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no handler attached, the returned list and any error are dropped.
-                this.GetListUpForService2Completed(this, new GetListUpForService2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ix(this, new GetListUpForService2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,11 +301,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateServiceGroupOperationCompleted(object arg) {
-            if ((this.UpdateServiceGroupCompleted != null)) {
+            if ((this.iy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The returned long reaches the handler through the typed event args, not as a
                 // return value.
-                this.UpdateServiceGroupCompleted(this, new UpdateServiceGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iy(this, new UpdateServiceGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -349,11 +349,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceGroupOperationCompleted(object arg) {
-            if ((this.DeleteServiceGroupCompleted != null)) {
+            if ((this.iz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns nothing, so only the error, the cancel flag and userState
                 // reach the handler.
-                this.DeleteServiceGroupCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.iz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -398,10 +398,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceGroupFinalOperationCompleted(object arg) {
-            if ((this.DeleteServiceGroupFinalCompleted != null)) {
+            if ((this.ja != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no handler attached, a failed final delete goes unreported.
-                this.DeleteServiceGroupFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ja(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -449,10 +449,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetServiceTypeOperationCompleted(object arg) {
-            if ((this.GetServiceTypeCompleted != null)) {
+            if ((this.jb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw Results array goes into the typed event args for the handler to read.
-                this.GetServiceTypeCompleted(this, new GetServiceTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jb(this, new GetServiceTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -505,11 +505,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfServiceTypesOperationCompleted(object arg) {
-            if ((this.GetListOfServiceTypesCompleted != null)) {
+            if ((this.jc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results are handed to the typed event args, which hold the returned array for
                 // the handler.
-                this.GetListOfServiceTypesCompleted(this, new GetListOfServiceTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jc(this, new GetListOfServiceTypesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -556,10 +556,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateServiceTypeOperationCompleted(object arg) {
-            if ((this.UpdateServiceTypeCompleted != null)) {
+            if ((this.jd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The returned long reaches the handler through the typed event args.
-                this.UpdateServiceTypeCompleted(this, new UpdateServiceTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jd(this, new UpdateServiceTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -603,11 +603,11 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceTypeOperationCompleted(object arg) {
-            if ((this.DeleteServiceTypeCompleted != null)) {
+            if ((this.je != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns nothing, so only the error, the cancel flag and userState
                 // reach the handler.
-                this.DeleteServiceTypeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.je(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -651,10 +651,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceTypeFinalOperationCompleted(object arg) {
-            if ((this.DeleteServiceTypeFinalCompleted != null)) {
+            if ((this.jf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no handler attached, a failed final delete goes unreported.
-                this.DeleteServiceTypeFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -702,10 +702,10 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetServiceControlUseOperationCompleted(object arg) {
-            if ((this.GetServiceControlUseCompleted != null)) {
+            if ((this.jg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The raw Results array goes into the typed event args for the handler to read.
-                this.GetServiceControlUseCompleted(this, new GetServiceControlUseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jg(this, new GetServiceControlUseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

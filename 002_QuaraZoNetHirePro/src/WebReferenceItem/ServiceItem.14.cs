@@ -38,13 +38,13 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfServiceControlUsesOperationCompleted(object arg) {
-            if ((this.GetListOfServiceControlUsesCompleted != null)) {
+            if ((this.jh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Without a subscribed handler, the results and any error of the finished call are
                 // dropped without notice, so subscribe before starting the call. arg is the
                 // InvokeCompletedEventArgs that InvokeAsync built. Its four values are handed on
                 // unchanged.
-                this.GetListOfServiceControlUsesCompleted(this, new GetListOfServiceControlUsesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jh(this, new GetListOfServiceControlUsesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,9 +108,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateServiceControlUseOperationCompleted(object arg) {
-            if ((this.UpdateServiceControlUseCompleted != null)) {
+            if ((this.ji != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateServiceControlUseCompleted(this, new UpdateServiceControlUseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ji(this, new UpdateServiceControlUseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,12 +149,12 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceControlUseOperationCompleted(object arg) {
-            if ((this.DeleteServiceControlUseCompleted != null)) {
+            if ((this.jj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Delete returns nothing, so plain AsyncCompletedEventArgs carries the outcome. A
                 // failure appears only in Error and is not thrown on this path, so the handler has
                 // to check Error itself.
-                this.DeleteServiceControlUseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceControlUseFinalOperationCompleted(object arg) {
-            if ((this.DeleteServiceControlUseFinalCompleted != null)) {
+            if ((this.jk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteServiceControlUseFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -233,9 +233,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetServiceControlPeriodOperationCompleted(object arg) {
-            if ((this.GetServiceControlPeriodCompleted != null)) {
+            if ((this.jl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetServiceControlPeriodCompleted(this, new GetServiceControlPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jl(this, new GetServiceControlPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,9 +287,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListOfServiceControlPeriodsOperationCompleted(object arg) {
-            if ((this.GetListOfServiceControlPeriodsCompleted != null)) {
+            if ((this.jm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetListOfServiceControlPeriodsCompleted(this, new GetListOfServiceControlPeriodsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jm(this, new GetListOfServiceControlPeriodsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -329,9 +329,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnUpdateServiceControlPeriodOperationCompleted(object arg) {
-            if ((this.UpdateServiceControlPeriodCompleted != null)) {
+            if ((this.jn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateServiceControlPeriodCompleted(this, new UpdateServiceControlPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jn(this, new UpdateServiceControlPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -366,9 +366,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceControlPeriodOperationCompleted(object arg) {
-            if ((this.DeleteServiceControlPeriodCompleted != null)) {
+            if ((this.jo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteServiceControlPeriodCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -403,9 +403,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnDeleteServiceControlPeriodFinalOperationCompleted(object arg) {
-            if ((this.DeleteServiceControlPeriodFinalCompleted != null)) {
+            if ((this.jp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteServiceControlPeriodFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -461,9 +461,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnGetListUpForServiceOperationCompleted(object arg) {
-            if ((this.GetListUpForServiceCompleted != null)) {
+            if ((this.jq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetListUpForServiceCompleted(this, new GetListUpForServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jq(this, new GetListUpForServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnCheckForServicePeriodOperationCompleted(object arg) {
-            if ((this.CheckForServicePeriodCompleted != null)) {
+            if ((this.jr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CheckForServicePeriodCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jr(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -546,9 +546,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnPostponeServiceOperationCompleted(object arg) {
-            if ((this.PostponeServiceCompleted != null)) {
+            if ((this.js != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.PostponeServiceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.js(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -604,9 +604,9 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
         }
         
         private void OnPriceRegulationOperationCompleted(object arg) {
-            if ((this.PriceRegulationCompleted != null)) {
+            if ((this.jt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.PriceRegulationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.jt(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

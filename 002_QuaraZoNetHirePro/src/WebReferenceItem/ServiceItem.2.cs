@@ -15,56 +15,56 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
 
     public partial class ServiceItem : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        public event UpdateItemRentLocalFranchiseGiverCompletedEventHandler UpdateItemRentLocalFranchiseGiverCompleted;
+        public event UpdateItemRentLocalFranchiseGiverCompletedEventHandler UpdateItemRentLocalFranchiseGiverCompleted { add { fx += value; } remove { fx -= value; } }
         
-        public event DeleteItemRentCompletedEventHandler DeleteItemRentCompleted;
+        public event DeleteItemRentCompletedEventHandler DeleteItemRentCompleted { add { fy += value; } remove { fy -= value; } }
         
-        public event RestoreItemRentCompletedEventHandler RestoreItemRentCompleted;
+        public event RestoreItemRentCompletedEventHandler RestoreItemRentCompleted { add { fz += value; } remove { fz -= value; } }
         
-        public event DeleteItemRentFinalCompletedEventHandler DeleteItemRentFinalCompleted;
+        public event DeleteItemRentFinalCompletedEventHandler DeleteItemRentFinalCompleted { add { ga += value; } remove { ga -= value; } }
         
-        public event GetDialogItemRentCompletedEventHandler GetDialogItemRentCompleted;
+        public event GetDialogItemRentCompletedEventHandler GetDialogItemRentCompleted { add { gb += value; } remove { gb -= value; } }
         
-        public event UnLockItemRentCompletedEventHandler UnLockItemRentCompleted;
+        public event UnLockItemRentCompletedEventHandler UnLockItemRentCompleted { add { gc += value; } remove { gc -= value; } }
         
-        public event IsAmountCompletedEventHandler IsAmountCompleted;
+        public event IsAmountCompletedEventHandler IsAmountCompleted { add { gd += value; } remove { gd -= value; } }
         
-        public event GetItemSaleCompletedEventHandler GetItemSaleCompleted;
+        public event GetItemSaleCompletedEventHandler GetItemSaleCompleted { add { ge += value; } remove { ge -= value; } }
         
-        public event GetListOfItemSalesCompletedEventHandler GetListOfItemSalesCompleted;
+        public event GetListOfItemSalesCompletedEventHandler GetListOfItemSalesCompleted { add { gf += value; } remove { gf -= value; } }
         
-        public event UpdateItemSaleCompletedEventHandler UpdateItemSaleCompleted;
+        public event UpdateItemSaleCompletedEventHandler UpdateItemSaleCompleted { add { gg += value; } remove { gg -= value; } }
         
-        public event UpdateItemSaleLocalFranchiseGiverCompletedEventHandler UpdateItemSaleLocalFranchiseGiverCompleted;
+        public event UpdateItemSaleLocalFranchiseGiverCompletedEventHandler UpdateItemSaleLocalFranchiseGiverCompleted { add { gh += value; } remove { gh -= value; } }
         
-        public event UpdateItemSaleLocalRenterCompletedEventHandler UpdateItemSaleLocalRenterCompleted;
+        public event UpdateItemSaleLocalRenterCompletedEventHandler UpdateItemSaleLocalRenterCompleted { add { gi += value; } remove { gi -= value; } }
         
-        public event UpdateItemSaleLocalRenterOrganisationCompletedEventHandler UpdateItemSaleLocalRenterOrganisationCompleted;
+        public event UpdateItemSaleLocalRenterOrganisationCompletedEventHandler UpdateItemSaleLocalRenterOrganisationCompleted { add { gj += value; } remove { gj -= value; } }
         
-        public event DeleteItemSaleCompletedEventHandler DeleteItemSaleCompleted;
+        public event DeleteItemSaleCompletedEventHandler DeleteItemSaleCompleted { add { gk += value; } remove { gk -= value; } }
         
-        public event RestoreItemSaleCompletedEventHandler RestoreItemSaleCompleted;
+        public event RestoreItemSaleCompletedEventHandler RestoreItemSaleCompleted { add { gl += value; } remove { gl -= value; } }
         
-        public event DeleteItemSaleFinalCompletedEventHandler DeleteItemSaleFinalCompleted;
+        public event DeleteItemSaleFinalCompletedEventHandler DeleteItemSaleFinalCompleted { add { gm += value; } remove { gm -= value; } }
         
-        public event GetDialogItemSaleCompletedEventHandler GetDialogItemSaleCompleted;
+        public event GetDialogItemSaleCompletedEventHandler GetDialogItemSaleCompleted { add { gn += value; } remove { gn -= value; } }
         
-        public event UnLockItemSaleCompletedEventHandler UnLockItemSaleCompleted;
+        public event UnLockItemSaleCompletedEventHandler UnLockItemSaleCompleted { add { go += value; } remove { go -= value; } }
         
-        public event GetListOfItemObjectsWithCasesCompletedEventHandler GetListOfItemObjectsWithCasesCompleted;
+        public event GetListOfItemObjectsWithCasesCompletedEventHandler GetListOfItemObjectsWithCasesCompleted { add { gp += value; } remove { gp -= value; } }
         
-        public event GetListOfItemObjectsCompletedEventHandler GetListOfItemObjectsCompleted;
+        public event GetListOfItemObjectsCompletedEventHandler GetListOfItemObjectsCompleted { add { gq += value; } remove { gq -= value; } }
         
-        public event GetItemObjectRentCompletedEventHandler GetItemObjectRentCompleted;
+        public event GetItemObjectRentCompletedEventHandler GetItemObjectRentCompleted { add { gr += value; } remove { gr -= value; } }
         
-        public event GetItemObjectRentReducedCompletedEventHandler GetItemObjectRentReducedCompleted;
+        public event GetItemObjectRentReducedCompletedEventHandler GetItemObjectRentReducedCompleted { add { gs += value; } remove { gs -= value; } }
         
-        public event GetListOfItemObjectRentsCompletedEventHandler GetListOfItemObjectRentsCompleted;
+        public event GetListOfItemObjectRentsCompletedEventHandler GetListOfItemObjectRentsCompleted { add { gt += value; } remove { gt -= value; } }
         
-        public event UpdateItemObjectRentCompletedEventHandler UpdateItemObjectRentCompleted;
+        public event UpdateItemObjectRentCompletedEventHandler UpdateItemObjectRentCompleted { add { gu += value; } remove { gu -= value; } }
         
-        public event DeleteItemObjectRentCompletedEventHandler DeleteItemObjectRentCompleted;
+        public event DeleteItemObjectRentCompletedEventHandler DeleteItemObjectRentCompleted { add { gv += value; } remove { gv -= value; } }
         
-        public event RestoreItemObjectRentCompletedEventHandler RestoreItemObjectRentCompleted;
+        public event RestoreItemObjectRentCompletedEventHandler RestoreItemObjectRentCompleted { add { gw += value; } remove { gw -= value; } }
     }
 }

@@ -294,25 +294,25 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
             }
         }
         
-        public event PingCompletedEventHandler PingCompleted;
+        public event PingCompletedEventHandler PingCompleted { add { fn += value; } remove { fn -= value; } }
         
-        public event UpdateAllItemObjectQuantityJoinCompletedEventHandler UpdateAllItemObjectQuantityJoinCompleted;
+        public event UpdateAllItemObjectQuantityJoinCompletedEventHandler UpdateAllItemObjectQuantityJoinCompleted { add { fo += value; } remove { fo -= value; } }
         
-        public event GetListOfItemsExtendedCompletedEventHandler GetListOfItemsExtendedCompleted;
+        public event GetListOfItemsExtendedCompletedEventHandler GetListOfItemsExtendedCompleted { add { fp += value; } remove { fp -= value; } }
         
-        public event GetListOfItemObjectsExtendedCompletedEventHandler GetListOfItemObjectsExtendedCompleted;
+        public event GetListOfItemObjectsExtendedCompletedEventHandler GetListOfItemObjectsExtendedCompleted { add { fq += value; } remove { fq -= value; } }
         
-        public event GetItemObjectStatusCompletedEventHandler GetItemObjectStatusCompleted;
+        public event GetItemObjectStatusCompletedEventHandler GetItemObjectStatusCompleted { add { fr += value; } remove { fr -= value; } }
         
-        public event GetItemRentCompletedEventHandler GetItemRentCompleted;
+        public event GetItemRentCompletedEventHandler GetItemRentCompleted { add { fs += value; } remove { fs -= value; } }
         
-        public event GetListOfItemRentsCompletedEventHandler GetListOfItemRentsCompleted;
+        public event GetListOfItemRentsCompletedEventHandler GetListOfItemRentsCompleted { add { ft += value; } remove { ft -= value; } }
         
-        public event UpdateItemRentCompletedEventHandler UpdateItemRentCompleted;
+        public event UpdateItemRentCompletedEventHandler UpdateItemRentCompleted { add { fu += value; } remove { fu -= value; } }
         
-        public event UpdateItemRentLocalRenterCompletedEventHandler UpdateItemRentLocalRenterCompleted;
+        public event UpdateItemRentLocalRenterCompletedEventHandler UpdateItemRentLocalRenterCompleted { add { fv += value; } remove { fv -= value; } }
         
-        public event UpdateItemRentLocalRenterOrganisationCompletedEventHandler UpdateItemRentLocalRenterOrganisationCompleted;
+        public event UpdateItemRentLocalRenterOrganisationCompletedEventHandler UpdateItemRentLocalRenterOrganisationCompleted { add { fw += value; } remove { fw -= value; } }
     }
 }
 

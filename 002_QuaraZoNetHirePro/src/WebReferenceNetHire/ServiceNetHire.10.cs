@@ -8,118 +8,6 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        public event UpdateFranchiseGiverNonPaymentDayCompletedEventHandler UpdateFranchiseGiverNonPaymentDayCompleted {
-            // Handlers are combined with delegate +=. Adding the same handler twice makes it run
-            // twice per completion.
-            add { this.vp += value; }
-            // Removing a handler that was never added leaves the list unchanged and does not
-            // throw.
-            remove { this.vp -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteFranchiseGiverNonPaymentDayCompletedEventHandler DeleteFranchiseGiverNonPaymentDayCompleted {
-            add { this.vq += value; }
-            remove { this.vq -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteFranchiseGiverNonPaymentDayFinalCompletedEventHandler DeleteFranchiseGiverNonPaymentDayFinalCompleted {
-            add { this.vr += value; }
-            remove { this.vr -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetGeographicalAreaCompletedEventHandler GetGeographicalAreaCompleted {
-            add { this.vs += value; }
-            remove { this.vs -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetListOfGeographicalAreasCompletedEventHandler GetListOfGeographicalAreasCompleted {
-            add { this.vt += value; }
-            remove { this.vt -= value; }
-        }
-        
-        /// <remarks/>
-        public event UpdateGeographicalAreaCompletedEventHandler UpdateGeographicalAreaCompleted {
-            add { this.vu += value; }
-            remove { this.vu -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteGeographicalAreaCompletedEventHandler DeleteGeographicalAreaCompleted {
-            add { this.vv += value; }
-            remove { this.vv -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteGeographicalAreaFinalCompletedEventHandler DeleteGeographicalAreaFinalCompleted {
-            add { this.vw += value; }
-            remove { this.vw -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteAllGeographicalAreaFinalCompletedEventHandler DeleteAllGeographicalAreaFinalCompleted {
-            add { this.vx += value; }
-            remove { this.vx -= value; }
-        }
-        
-        /// <remarks/>
-        public event UpdateGeographicalAreaOnBusinessPartnersCompletedEventHandler UpdateGeographicalAreaOnBusinessPartnersCompleted {
-            add { this.vy += value; }
-            remove { this.vy -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetHistoryCompletedEventHandler GetHistoryCompleted {
-            add { this.vz += value; }
-            remove { this.vz -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetListOfHistorysCompletedEventHandler GetListOfHistorysCompleted {
-            add { this.wa += value; }
-            remove { this.wa -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetInvoiceCompletedEventHandler GetInvoiceCompleted {
-            add { this.wb += value; }
-            remove { this.wb -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetListOfInvoicesCompletedEventHandler GetListOfInvoicesCompleted {
-            add { this.wc += value; }
-            remove { this.wc -= value; }
-        }
-        
-        /// <remarks/>
-        public event GetListOfInvoicesPredefinedCompletedEventHandler GetListOfInvoicesPredefinedCompleted {
-            add { this.wd += value; }
-            remove { this.wd -= value; }
-        }
-        
-        /// <remarks/>
-        public event UpdateInvoiceCompletedEventHandler UpdateInvoiceCompleted {
-            add { this.we += value; }
-            remove { this.we -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteInvoiceCompletedEventHandler DeleteInvoiceCompleted {
-            add { this.wf += value; }
-            remove { this.wf -= value; }
-        }
-        
-        /// <remarks/>
-        public event DeleteInvoiceFinalCompletedEventHandler DeleteInvoiceFinalCompleted {
-            add { this.wg += value; }
-            remove { this.wg -= value; }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.QuaraZo.dk/webservices/SimulateTurnover", RequestNamespace="http://www.QuaraZo.dk/webservices/", ResponseNamespace="http://www.QuaraZo.dk/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public SimulateTurnoverReturnStruct SimulateTurnover(long RenterId, long StartDate, long EndDate, bool ReturnTurnoverCustomers, bool ReturnTurnoverOrders, string UniqueHandle) {
             // Invoke finds the SOAP metadata by the method name passed here, so renaming this C#
@@ -186,13 +74,13 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnSimulateTurnoverOperationCompleted(object arg) {
             // If nothing is subscribed when the call finishes, the results and any Error or
             // cancellation are dropped without notice.
-            if ((this.kh != null)) {
+            if ((this.SimulateTurnoverCompleted != null)) {
                 // InvokeAsync always passes an InvokeCompletedEventArgs here, so the cast holds
                 // only for callbacks created in this class.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. A handler must
                 // check Error and Cancelled before reading results.
-                this.kh(this, new SimulateTurnoverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SimulateTurnoverCompleted(this, new SimulateTurnoverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +138,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSimulateTurnover_NewOperationCompleted(object arg) {
-            if ((this.ki != null)) {
+            if ((this.SimulateTurnover_NewCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ki(this, new SimulateTurnover_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SimulateTurnover_NewCompleted(this, new SimulateTurnover_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,11 +189,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnStartPeriodInvoicingForRenterOperationCompleted(object arg) {
-            if ((this.kj != null)) {
+            if ((this.StartPeriodInvoicingForRenterCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results to wrap, so only the error, cancellation flag
                 // and userState reach the handler.
-                this.kj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.StartPeriodInvoicingForRenterCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -29,13 +29,13 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// raised, and the outcome is dropped, including any Error.
         /// </summary>
         private void OnDeleteItemProducerFinalOperationCompleted(object arg) {
-            if ((this.nc != null)) {
+            if ((this.DeleteItemProducerFinalCompleted != null)) {
                 // The base class always hands an InvokeCompletedEventArgs to a callback registered
                 // through InvokeAsync, so this cast holds while the callback is only passed there.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A delete returns nothing, so only Error, Cancelled and UserState are passed on.
                 // A handler must check Error before treating the item as removed.
-                this.nc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteItemProducerFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -91,11 +91,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetItemSupplierOperationCompleted(object arg) {
-            if ((this.nd != null)) {
+            if ((this.GetItemSupplierCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is handed over as received. A failed or cancelled call still raises,
                 // with Error or Cancelled set, so the result should only be read when neither is.
-                this.nd(this, new GetItemSupplierCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetItemSupplierCompleted(this, new GetItemSupplierCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +171,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When ne is null the list is fetched but never delivered.
         /// </summary>
         private void OnGetListOfItemSuppliersOperationCompleted(object arg) {
-            if ((this.ne != null)) {
+            if ((this.GetListOfItemSuppliersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ne(this, new GetListOfItemSuppliersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfItemSuppliersCompleted(this, new GetListOfItemSuppliersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -224,9 +224,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateItemSupplierOperationCompleted(object arg) {
-            if ((this.nf != null)) {
+            if ((this.UpdateItemSupplierCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nf(this, new UpdateItemSupplierCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateItemSupplierCompleted(this, new UpdateItemSupplierCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -271,9 +271,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// The event arguments carry no result, only the error, cancellation flag and state.
         /// </summary>
         private void OnDeleteItemSupplierOperationCompleted(object arg) {
-            if ((this.ng != null)) {
+            if ((this.DeleteItemSupplierCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ng(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteItemSupplierCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,9 +322,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When nh is null the completion, including any failure, goes unseen.
         /// </summary>
         private void OnDeleteItemSupplierFinalOperationCompleted(object arg) {
-            if ((this.nh != null)) {
+            if ((this.DeleteItemSupplierFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteItemSupplierFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When ni is null the fetched language is discarded.
         /// </summary>
         private void OnGetLanguageOperationCompleted(object arg) {
-            if ((this.ni != null)) {
+            if ((this.GetLanguageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ni(this, new GetLanguageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetLanguageCompleted(this, new GetLanguageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -444,9 +444,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When nj is null the list is dropped.
         /// </summary>
         private void OnGetListOfLanguagesOperationCompleted(object arg) {
-            if ((this.nj != null)) {
+            if ((this.GetListOfLanguagesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nj(this, new GetListOfLanguagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfLanguagesCompleted(this, new GetListOfLanguagesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When nk is null the outcome of the save is never reported.
         /// </summary>
         private void OnUpdateLanguageOperationCompleted(object arg) {
-            if ((this.nk != null)) {
+            if ((this.UpdateLanguageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nk(this, new UpdateLanguageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateLanguageCompleted(this, new UpdateLanguageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -544,9 +544,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// Only Error tells a handler whether the delete went through.
         /// </summary>
         private void OnDeleteLanguageOperationCompleted(object arg) {
-            if ((this.nl != null)) {
+            if ((this.DeleteLanguageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nl(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteLanguageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -590,9 +590,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When nm is null a failure of this call passes unnoticed.
         /// </summary>
         private void OnDeleteLanguageFinalOperationCompleted(object arg) {
-            if ((this.nm != null)) {
+            if ((this.DeleteLanguageFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nm(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteLanguageFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -645,9 +645,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When nn is null the licence is fetched but not delivered.
         /// </summary>
         private void OnGetLicenseOperationCompleted(object arg) {
-            if ((this.nn != null)) {
+            if ((this.GetLicenseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.nn(this, new GetLicenseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetLicenseCompleted(this, new GetLicenseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -697,9 +697,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When no is null the fetched address is dropped.
         /// </summary>
         private void OnGetMessageAddressOperationCompleted(object arg) {
-            if ((this.no != null)) {
+            if ((this.GetMessageAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.no(this, new GetMessageAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetMessageAddressCompleted(this, new GetMessageAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -761,9 +761,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When np is null the search results are discarded, errors included.
         /// </summary>
         private void OnGetListOfMessageAddressesOperationCompleted(object arg) {
-            if ((this.np != null)) {
+            if ((this.GetListOfMessageAddressesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.np(this, new GetListOfMessageAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfMessageAddressesCompleted(this, new GetListOfMessageAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -46,13 +46,13 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
             // Completion is reported only when the checked field is non-null. Otherwise the Error,
             // Cancelled and UserState of the finished call are dropped here, and a failed delete
             // is not surfaced through this path.
-            if ((this.ot != null)) {
+            if ((this.DeleteMessageMailFinalCompleted != null)) {
                 // The cast holds because InvokeAsync always hands its completion callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This operation returns nothing, so only Error, Cancelled and UserState are
                 // forwarded and Results is ignored.
-                this.ot(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteMessageMailFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -105,9 +105,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnGetMessageRecipientOperationCompleted(object arg) {
             // Results are read from the event args only when the checked field is set. Otherwise
             // the recipient returned by the service is discarded.
-            if ((this.ou != null)) {
+            if ((this.GetMessageRecipientCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ou(this, new GetMessageRecipientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetMessageRecipientCompleted(this, new GetMessageRecipientCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -152,9 +152,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetMessageTaskOperationCompleted(object arg) {
-            if ((this.ov != null)) {
+            if ((this.GetMessageTaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ov(this, new GetMessageTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetMessageTaskCompleted(this, new GetMessageTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -199,9 +199,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateMessageTaskOperationCompleted(object arg) {
-            if ((this.ow != null)) {
+            if ((this.UpdateMessageTaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ow(this, new UpdateMessageTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateMessageTaskCompleted(this, new UpdateMessageTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -242,9 +242,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnDeleteMessageTaskOperationCompleted(object arg) {
             // Like the other void operations, completion goes through the checked field only.
             // Otherwise the Error of a failed delete is lost here.
-            if ((this.ox != null)) {
+            if ((this.DeleteMessageTaskCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ox(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteMessageTaskCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -283,9 +283,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteMessageTaskFinalOperationCompleted(object arg) {
-            if ((this.oy != null)) {
+            if ((this.DeleteMessageTaskFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.oy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteMessageTaskFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateNotificationOperationCompleted(object arg) {
-            if ((this.oz != null)) {
+            if ((this.UpdateNotificationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.oz(this, new UpdateNotificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateNotificationCompleted(this, new UpdateNotificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -398,9 +398,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSendNotificationExceptionMessageOperationCompleted(object arg) {
-            if ((this.pa != null)) {
+            if ((this.SendNotificationExceptionMessageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pa(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendNotificationExceptionMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,9 +454,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSendNotificationBusinessPartnerMessageOperationCompleted(object arg) {
-            if ((this.pb != null)) {
+            if ((this.SendNotificationBusinessPartnerMessageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendNotificationBusinessPartnerMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -507,9 +507,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSendNotificationAdmUserMessageOperationCompleted(object arg) {
-            if ((this.pc != null)) {
+            if ((this.SendNotificationAdmUserMessageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendNotificationAdmUserMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -562,9 +562,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSendNotificationEmailMessageOperationCompleted(object arg) {
-            if ((this.pd != null)) {
+            if ((this.SendNotificationEmailMessageCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pd(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendNotificationEmailMessageCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -617,9 +617,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnGetOrderOperationCompleted(object arg) {
             // The loaded Order reaches the caller only through the checked field. Without it, the
             // completed result is dropped.
-            if ((this.pe != null)) {
+            if ((this.GetOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pe(this, new GetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetOrderCompleted(this, new GetOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

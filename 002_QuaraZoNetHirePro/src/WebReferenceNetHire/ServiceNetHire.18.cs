@@ -132,11 +132,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnGetListOfOrdersOperationCompleted(object arg) {
             // When pf is null, nothing is raised and the outcome is dropped. That includes any
             // Error, so a failed call goes unnoticed.
-            if ((this.pf != null)) {
+            if ((this.GetListOfOrdersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are forwarded unchanged. When Error is
                 // set, Results is not a usable order list.
-                this.pf(this, new GetListOfOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfOrdersCompleted(this, new GetListOfOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +296,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// The result is discarded, including any error, when pg is null.
         /// </summary>
         private void OnGetListOfOrderObjectsOperationCompleted(object arg) {
-            if ((this.pg != null)) {
+            if ((this.GetListOfOrderObjectsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pg(this, new GetListOfOrderObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfOrderObjectsCompleted(this, new GetListOfOrderObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +381,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When ph is null, the outcome, including an error, is dropped.
         /// </summary>
         private void OnGetListOfOrdersPredefinedOperationCompleted(object arg) {
-            if ((this.ph != null)) {
+            if ((this.GetListOfOrdersPredefinedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ph(this, new GetListOfOrdersPredefinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfOrdersPredefinedCompleted(this, new GetListOfOrdersPredefinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -450,9 +450,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When pi is null, the save's outcome, including a failure, is not reported to anyone.
         /// </summary>
         private void OnUpdateOrderOperationCompleted(object arg) {
-            if ((this.pi != null)) {
+            if ((this.UpdateOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pi(this, new UpdateOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateOrderCompleted(this, new UpdateOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -516,9 +516,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When pj is null, the outcome is dropped.
         /// </summary>
         private void OnUpdateOrderShortOperationCompleted(object arg) {
-            if ((this.pj != null)) {
+            if ((this.UpdateOrderShortCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pj(this, new UpdateOrderShortCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateOrderShortCompleted(this, new UpdateOrderShortCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -577,9 +577,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// </summary>
         private void OnDeleteOrderOperationCompleted(object arg) {
             // When pk is null, a failed delete goes unreported.
-            if ((this.pk != null)) {
+            if ((this.DeleteOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteOrderCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -636,9 +636,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// </summary>
         private void OnDeleteOrderFinalOperationCompleted(object arg) {
             // When pl is null, the outcome is dropped.
-            if ((this.pl != null)) {
+            if ((this.DeleteOrderFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pl(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteOrderFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -709,9 +709,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// When pm is null, the dialog result and any error are dropped.
         /// </summary>
         private void OnGetDialogOrderOperationCompleted(object arg) {
-            if ((this.pm != null)) {
+            if ((this.GetDialogOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pm(this, new GetDialogOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDialogOrderCompleted(this, new GetDialogOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -6,9 +6,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         /// including any Error, is dropped.
         /// </summary>
         private void OnGetDialogOrderShortOperationCompleted(object arg) {
-            if ((this.pn != null)) {
+            if ((this.GetDialogOrderShortCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pn(this, new GetDialogOrderShortCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDialogOrderShortCompleted(this, new GetDialogOrderShortCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -77,11 +77,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnCalculateTotalAmountOrderOperationCompleted(object arg) {
             // When po is null the completion is dropped, including any Error, and nothing else
             // reports the outcome.
-            if ((this.po != null)) {
+            if ((this.CalculateTotalAmountOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled are handed on as they arrived; when Error is set or
                 // Cancelled is true, Results holds no usable value.
-                this.po(this, new CalculateTotalAmountOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CalculateTotalAmountOrderCompleted(this, new CalculateTotalAmountOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -121,11 +121,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUnLockOrderOperationCompleted(object arg) {
-            if ((this.pp != null)) {
+            if ((this.UnLockOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // UnLockOrder returns nothing, so only error, cancellation and user state are
                 // reported; there is no result to read.
-                this.pp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UnLockOrderCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -164,11 +164,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnSendUserNotificationNotReturnedOnTimeOperationCompleted(object arg) {
-            if ((this.pq != null)) {
+            if ((this.SendUserNotificationNotReturnedOnTimeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Like UnLockOrder, this operation has no result; a null Error is the only sign of
                 // success.
-                this.pq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendUserNotificationNotReturnedOnTimeCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,11 +231,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnMoveItemObjectToOrderOperationCompleted(object arg) {
-            if ((this.pr != null)) {
+            if ((this.MoveItemObjectToOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on even when Error is set, so a handler must check Error
                 // before reading the OrderReturnStruct.
-                this.pr(this, new MoveItemObjectToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MoveItemObjectToOrderCompleted(this, new MoveItemObjectToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -292,10 +292,10 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnMoveItemObjectsToOrderOperationCompleted(object arg) {
-            if ((this.ps != null)) {
+            if ((this.MoveItemObjectsToOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // As with the single-item move, check Error before reading the result.
-                this.ps(this, new MoveItemObjectsToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.MoveItemObjectsToOrderCompleted(this, new MoveItemObjectsToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -330,9 +330,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnTEMPGetOrderLineOperationCompleted(object arg) {
-            if ((this.pt != null)) {
+            if ((this.TEMPGetOrderLineCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pt(this, new TEMPGetOrderLineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TEMPGetOrderLineCompleted(this, new TEMPGetOrderLineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,10 +437,10 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnCalculateOrderLineTotalOperationCompleted(object arg) {
-            if ((this.pu != null)) {
+            if ((this.CalculateOrderLineTotalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // When pu is null the computed totals and any Error are discarded.
-                this.pu(this, new CalculateOrderLineTotalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CalculateOrderLineTotalCompleted(this, new CalculateOrderLineTotalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,11 +480,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnCheckOrderLinesForBookingOperationCompleted(object arg) {
-            if ((this.pv != null)) {
+            if ((this.CheckOrderLinesForBookingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No result is carried; callers learn only whether the call failed or was
                 // cancelled.
-                this.pv(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckOrderLinesForBookingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -526,10 +526,10 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetPaymentMethodOperationCompleted(object arg) {
-            if ((this.pw != null)) {
+            if ((this.GetPaymentMethodCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // When pw is null the PaymentMethod and any Error are discarded.
-                this.pw(this, new GetPaymentMethodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPaymentMethodCompleted(this, new GetPaymentMethodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -576,10 +576,10 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetListOfPaymentMethodsOperationCompleted(object arg) {
-            if ((this.px != null)) {
+            if ((this.GetListOfPaymentMethodsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // When px is null the list and any Error are discarded.
-                this.px(this, new GetListOfPaymentMethodsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfPaymentMethodsCompleted(this, new GetListOfPaymentMethodsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -7,14 +7,6 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.example/webservices/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DALConnection))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseClass))]
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public long EndUpdatePaymentMethod(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);

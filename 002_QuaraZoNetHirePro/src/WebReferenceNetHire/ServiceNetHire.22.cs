@@ -1,12 +1,4 @@
 namespace QuaraZo.NetHirePro.WebReferenceNetHire {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.dk/webservices/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseClass))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DALConnection))]
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void GetRenterStatisticsGeneralRentAsync(long RenterId, long StatisticsPeriodStartTimeStamp, long StatisticsPeriodEndTimeStamp, string UniqueHandle, object userState) {

@@ -7,20 +7,12 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
     using System.Web.Services;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.dk/webservices/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseClass))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DALConnection))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnDeleteAdmUserProfileOperationCompleted(object arg) {
-            if ((this.DeleteAdmUserProfileOperationCompleted != null)) {
+            if ((this.DeleteAdmUserProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteAdmUserProfileOperationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteAdmUserProfileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -55,9 +47,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteAdmUserProfileFinalOperationCompleted(object arg) {
-            if ((this.DeleteAdmUserProfileFinalOperationCompleted != null)) {
+            if ((this.DeleteAdmUserProfileFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteAdmUserProfileFinalOperationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteAdmUserProfileFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -94,9 +86,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetAttachmentOperationCompleted(object arg) {
-            if ((this.GetAttachmentOperationCompleted != null)) {
+            if ((this.GetAttachmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAttachmentOperationCompleted(this, new GetAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAttachmentCompleted(this, new GetAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -143,9 +135,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetListOfAttachmentsOperationCompleted(object arg) {
-            if ((this.GetListOfAttachmentsOperationCompleted != null)) {
+            if ((this.GetListOfAttachmentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetListOfAttachmentsOperationCompleted(this, new GetListOfAttachmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfAttachmentsCompleted(this, new GetListOfAttachmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -182,9 +174,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateAttachmentOperationCompleted(object arg) {
-            if ((this.UpdateAttachmentOperationCompleted != null)) {
+            if ((this.UpdateAttachmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateAttachmentOperationCompleted(this, new UpdateAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateAttachmentCompleted(this, new UpdateAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +211,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteAttachmentOperationCompleted(object arg) {
-            if ((this.DeleteAttachmentOperationCompleted != null)) {
+            if ((this.DeleteAttachmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteAttachmentOperationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteAttachmentCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,9 +248,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteAttachmentFinalOperationCompleted(object arg) {
-            if ((this.DeleteAttachmentFinalOperationCompleted != null)) {
+            if ((this.DeleteAttachmentFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteAttachmentFinalOperationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteAttachmentFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +288,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetAttachmentFileDataOperationCompleted(object arg) {
-            if ((this.GetAttachmentFileDataOperationCompleted != null)) {
+            if ((this.GetAttachmentFileDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAttachmentFileDataOperationCompleted(this, new GetAttachmentFileDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAttachmentFileDataCompleted(this, new GetAttachmentFileDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +328,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateAttachmentFileDataOperationCompleted(object arg) {
-            if ((this.UpdateAttachmentFileDataOperationCompleted != null)) {
+            if ((this.UpdateAttachmentFileDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateAttachmentFileDataOperationCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateAttachmentFileDataCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,9 +376,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetBusinessPartnerCalendarsOperationCompleted(object arg) {
-            if ((this.GetBusinessPartnerCalendarsOperationCompleted != null)) {
+            if ((this.GetBusinessPartnerCalendarsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetBusinessPartnerCalendarsOperationCompleted(this, new GetBusinessPartnerCalendarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBusinessPartnerCalendarsCompleted(this, new GetBusinessPartnerCalendarsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -433,9 +425,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnBusinessPartnerIsDayClosedOperationCompleted(object arg) {
-            if ((this.BusinessPartnerIsDayClosedOperationCompleted != null)) {
+            if ((this.BusinessPartnerIsDayClosedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.BusinessPartnerIsDayClosedOperationCompleted(this, new BusinessPartnerIsDayClosedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BusinessPartnerIsDayClosedCompleted(this, new BusinessPartnerIsDayClosedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,9 +464,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetNextAvailableBusinessPartnerElementNumberOperationCompleted(object arg) {
-            if ((this.GetNextAvailableBusinessPartnerElementNumberOperationCompleted != null)) {
+            if ((this.GetNextAvailableBusinessPartnerElementNumberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetNextAvailableBusinessPartnerElementNumberOperationCompleted(this, new GetNextAvailableBusinessPartnerElementNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNextAvailableBusinessPartnerElementNumberCompleted(this, new GetNextAvailableBusinessPartnerElementNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,9 +503,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetContractFranchiseOperationCompleted(object arg) {
-            if ((this.GetContractFranchiseOperationCompleted != null)) {
+            if ((this.GetContractFranchiseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetContractFranchiseOperationCompleted(this, new GetContractFranchiseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetContractFranchiseCompleted(this, new GetContractFranchiseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -50,11 +50,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnGetListOfCustomersOperationCompleted(object arg) {
             // When tm is null nothing is raised, and the results, including any error, are
             // dropped.
-            if ((this.tm != null)) {
+            if ((this.GetListOfCustomersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed on as received. A failed call still reaches the
                 // handler, so Error needs checking before the results are used.
-                this.tm(this, new GetListOfCustomersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfCustomersCompleted(this, new GetListOfCustomersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +111,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnUpdateCustomerOperationCompleted(object arg) {
             // When tn is null the outcome is discarded, including a failed update.
-            if ((this.tn != null)) {
+            if ((this.UpdateCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tn(this, new UpdateCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustomerCompleted(this, new UpdateCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -158,11 +158,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnDeleteCustomerOperationCompleted(object arg) {
             // When to is null the completion is dropped, and an error from the delete goes unseen.
-            if ((this.to != null)) {
+            if ((this.DeleteCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Void operations have no results, so plain AsyncCompletedEventArgs is used. Error
                 // is the only sign that the call failed.
-                this.to(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteCustomerCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,9 +209,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnRestoreCustomerOperationCompleted(object arg) {
             // When tp is null the completion, including any error, is dropped.
-            if ((this.tp != null)) {
+            if ((this.RestoreCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RestoreCustomerCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -253,9 +253,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnDeleteCustomerFinalOperationCompleted(object arg) {
             // When tq is null nothing is raised and any error is lost.
-            if ((this.tq != null)) {
+            if ((this.DeleteCustomerFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteCustomerFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -318,9 +318,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnGetDialogCustomerOperationCompleted(object arg) {
             // When tr is null the fetched record and any error are dropped.
-            if ((this.tr != null)) {
+            if ((this.GetDialogCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tr(this, new GetDialogCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDialogCustomerCompleted(this, new GetDialogCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnUnLockCustomerOperationCompleted(object arg) {
             // When ts is null the completion is dropped without a trace.
-            if ((this.ts != null)) {
+            if ((this.UnLockCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ts(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UnLockCustomerCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -466,11 +466,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnCalculatePriceReductionOperationCompleted(object arg) {
             // When tt is null nothing is raised, and the calculated values are discarded.
-            if ((this.tt != null)) {
+            if ((this.CalculatePriceReductionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The whole results array is handed over, so the out values at indexes 1 to 5
                 // travel with the event args along with the bool at 0.
-                this.tt(this, new CalculatePriceReductionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CalculatePriceReductionCompleted(this, new CalculatePriceReductionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -520,9 +520,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnGetCustomerDiscountOperationCompleted(object arg) {
             // When tu is null the fetched discount and any error are dropped.
-            if ((this.tu != null)) {
+            if ((this.GetCustomerDiscountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tu(this, new GetCustomerDiscountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustomerDiscountCompleted(this, new GetCustomerDiscountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -575,9 +575,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnGetListOfCustomerDiscountsOperationCompleted(object arg) {
             // When tv is null the list and any error are dropped.
-            if ((this.tv != null)) {
+            if ((this.GetListOfCustomerDiscountsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tv(this, new GetListOfCustomerDiscountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfCustomerDiscountsCompleted(this, new GetListOfCustomerDiscountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -623,9 +623,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnUpdateCustomerDiscountOperationCompleted(object arg) {
             // When tw is null the returned long and any error are dropped.
-            if ((this.tw != null)) {
+            if ((this.UpdateCustomerDiscountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tw(this, new UpdateCustomerDiscountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustomerDiscountCompleted(this, new UpdateCustomerDiscountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -672,9 +672,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         
         private void OnDeleteCustomerDiscountFinalOperationCompleted(object arg) {
             // When tx is null the completion, including any error, is dropped.
-            if ((this.tx != null)) {
+            if ((this.DeleteCustomerDiscountFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tx(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteCustomerDiscountFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

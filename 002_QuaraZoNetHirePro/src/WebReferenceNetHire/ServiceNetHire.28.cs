@@ -1,12 +1,4 @@
 namespace QuaraZo.NetHirePro.WebReferenceNetHire {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[]))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseClass))]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.dk/webservices/")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DALConnection))]
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public void GetCustomerEnsuranceAsync(long CustomerEnsuranceId, long OverrideLanguageId, string UniqueHandle, object userState) {
             if ((this.GetCustomerEnsuranceOperationCompleted == null)) {

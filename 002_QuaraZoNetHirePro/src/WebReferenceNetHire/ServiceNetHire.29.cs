@@ -6,14 +6,6 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
 	using System;
 	using System.Xml.Serialization;
 
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Web.Services.WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.dk/webservices/")]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(object[]))]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(BaseClass))]
-	[System.Xml.Serialization.XmlIncludeAttribute(typeof(DALConnection))]
 	public partial class ServiceNetHire: System.Web.Services.Protocols.SoapHttpClientProtocol {
 		
 		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.QuaraZo.dk/webservices/DeleteCustomerType", RequestNamespace="http://www.QuaraZo.dk/webservices/", ResponseNamespace="http://www.QuaraZo.dk/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

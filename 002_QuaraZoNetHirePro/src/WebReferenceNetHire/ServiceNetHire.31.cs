@@ -7,14 +7,6 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
-    [DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [WebServiceBindingAttribute(Name="ServiceNetHireSoap", Namespace="http://www.QuaraZo.dk/webservices/")]
-    [XmlIncludeAttribute(typeof(BaseClass))]
-    [XmlIncludeAttribute(typeof(FranchiseGiverStatisticsStruct))]
-    [XmlIncludeAttribute(typeof(DALConnection))]
-    [XmlIncludeAttribute(typeof(object[]))]
     public partial class ServiceNetHire : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnDeleteFranchiseGiverFinalOperationCompleted(object arg) {

@@ -64,13 +64,13 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnUpdateGeographicalAreaOnBusinessPartnersOperationCompleted(object arg) {
             // When vy is null the outcome of the call is dropped, including any error. Failures of
             // the Async form are never thrown to the caller.
-            if ((this.vy != null)) {
+            if ((this.UpdateGeographicalAreaOnBusinessPartnersCompleted != null)) {
                 // InvokeAsync always hands its callback an InvokeCompletedEventArgs, which is why
                 // this cast is made without a check.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Only Error, Cancelled and UserState are forwarded, because this operation has no
                 // return value.
-                this.vy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateGeographicalAreaOnBusinessPartnersCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -115,11 +115,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetHistoryOperationCompleted(object arg) {
-            if ((this.vz != null)) {
+            if ((this.GetHistoryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results carries the deserialized History so the completed event args can expose
                 // it.
-                this.vz(this, new GetHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetHistoryCompleted(this, new GetHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,9 +198,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetListOfHistorysOperationCompleted(object arg) {
-            if ((this.wa != null)) {
+            if ((this.GetListOfHistorysCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wa(this, new GetListOfHistorysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfHistorysCompleted(this, new GetListOfHistorysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -237,9 +237,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetInvoiceOperationCompleted(object arg) {
-            if ((this.wb != null)) {
+            if ((this.GetInvoiceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wb(this, new GetInvoiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetInvoiceCompleted(this, new GetInvoiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -369,9 +369,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         private void OnGetListOfInvoicesOperationCompleted(object arg) {
             // When wc is null the result is discarded. When it is set, it receives the array
             // through GetListOfInvoicesCompletedEventArgs, together with any error.
-            if ((this.wc != null)) {
+            if ((this.GetListOfInvoicesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wc(this, new GetListOfInvoicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfInvoicesCompleted(this, new GetListOfInvoicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -430,9 +430,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnGetListOfInvoicesPredefinedOperationCompleted(object arg) {
-            if ((this.wd != null)) {
+            if ((this.GetListOfInvoicesPredefinedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wd(this, new GetListOfInvoicesPredefinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetListOfInvoicesPredefinedCompleted(this, new GetListOfInvoicesPredefinedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -477,11 +477,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnUpdateInvoiceOperationCompleted(object arg) {
-            if ((this.we != null)) {
+            if ((this.UpdateInvoiceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // UpdateInvoiceCompletedEventArgs receives the raw Results array and reads the
                 // long out of it.
-                this.we(this, new UpdateInvoiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateInvoiceCompleted(this, new UpdateInvoiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,11 +518,11 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteInvoiceOperationCompleted(object arg) {
-            if ((this.wf != null)) {
+            if ((this.DeleteInvoiceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Delete operations return nothing, so plain AsyncCompletedEventArgs is enough.
                 // Only Error tells the handler whether the deletion failed.
-                this.wf(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteInvoiceCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -557,9 +557,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
         }
         
         private void OnDeleteInvoiceFinalOperationCompleted(object arg) {
-            if ((this.wg != null)) {
+            if ((this.DeleteInvoiceFinalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteInvoiceFinalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -78,4 +78,7 @@ namespace QuaraZo.NetHirePro.Enums.Client
     public enum EnumMaxNumberOfListElements { General = 800, GeneralRenterOrganisation = 5000 }
     // Bulk update
     public enum EnumBulkDataTypes {MessageCases = 0, CustomerDiscounts}
+    public enum EnumClientDataRowModifiedTypes { New = 0, Modified, Distributed }
+    public enum EnumFormBaseTabPages { General = 0, Printers, History }
+    public enum EnumFormControlSpecial { SearchZipcode = 0 }
 }
