@@ -1,0 +1,466 @@
+// Stand-in for the business back end's four SOAP web services: what a web method does,
+// worked out from its name, its parameters' names and its declared types. Update/Insert/Save
+// store, Get reads, GetListOf lists with the filters the call passes, Delete/Restore move an
+// element to and from the deleted ones, Lock/UnLock hold locks per logon handle, and the
+// logon checks the stored users. The licence in a logon answer always refuses: this
+// stand-in answers for the licence server too.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace NetHireServer
+{
+    public class Services
+    {
+        private readonly Store _store;
+        private readonly Assembly _program;
+        private readonly Dictionary<string, object> _sessions = new Dictionary<string, object>();
+
+        public Services(Store store, Assembly program)
+        {
+            _store = store;
+            _program = program;
+        }
+
+        private class CallInfo
+        {
+            public MethodInfo Method;
+            public ParameterInfo[] Parameters;
+            public object[] Args;
+            public string Handle;
+
+            public object Arg(Func<ParameterInfo, bool> match)
+            {
+                ParameterInfo p = Parameters.FirstOrDefault(match);
+                return p == null ? null : Args[p.Position];
+            }
+        }
+
+        public object Call(MethodInfo method, object[] args)
+        {
+            var call = new CallInfo { Method = method, Parameters = method.GetParameters(), Args = args };
+            ParameterInfo handle = call.Parameters.FirstOrDefault(p => p.ParameterType == typeof(string) && Regex.IsMatch(p.Name, "^(unique)?handle$", RegexOptions.IgnoreCase));
+            lock (_store.Sync)
+            {
+                if (handle != null)
+                {
+                    call.Handle = (string)args[handle.Position] ?? "";
+                    // The statistics service is called with the user's logon and password instead.
+                    string logon = call.Arg(p => p.Name == "Logon") as string, password = call.Arg(p => p.Name == "Password") as string;
+                    if (!_sessions.ContainsKey(call.Handle) && !(logon != null && _store.All("AdmUser").Any(u => logon.Equals(Member.Value(u, "Logon")) && password == (string)Member.Value(u, "Password"))))
+                        throw new FaultException("NotLoggedOn");
+                }
+                string name = method.Name;
+                Match verb = Regex.Match(name, "^(GetListOf|Update|Insert|Save|Get|Delete|Restore|UnLock|Lock)(.+)$");
+                if (name.StartsWith("PerformLogon"))
+                    return Logon(call);
+                if (name.StartsWith("PerformLogoff"))
+                    return Logoff(call);
+                if (name == "ChangePassword")
+                    return ChangePassword(call);
+                if (name.Contains("Version"))
+                    return Version(method.ReturnType);
+                if (name.StartsWith("CheckIf") && name.EndsWith("Exist"))
+                    return Exists(name.Substring(7, name.Length - 12), call.Args.FirstOrDefault(a => a is string));
+                if (Regex.IsMatch(name, "Next.*Number"))
+                    return NextNumber(call);
+                if (name.Contains("Total") && IsNumber(method.ReturnType))
+                    return Total(call);
+                if (name.EndsWith("Count") && method.ReturnType.IsClass)
+                    return Counts(method.ReturnType);
+                if (verb.Success)
+                {
+                    string kind = Kind(verb.Groups[2].Value);
+                    switch (verb.Groups[1].Value)
+                    {
+                        case "GetListOf": return List(call, Singular(verb.Groups[2].Value));
+                        case "Get": return Get(call, kind);
+                        case "Update":
+                        case "Insert":
+                        case "Save": return Update(call, kind);
+                        case "Delete": return Delete(call, kind, name.EndsWith("Final"));
+                        case "Restore": return Restore(call, kind);
+                        case "Lock": return LockElement(call, kind, true);
+                        case "UnLock": return LockElement(call, kind, false);
+                    }
+                }
+                return Empty(method.ReturnType);
+            }
+        }
+
+        // ---- kinds from method names ----
+
+        private static readonly string[] _kindSuffixes = { "Final", "LocalRenterOrganisation", "LocalRenter", "LocalFranchiseGiver", "Short" };
+
+        private static string Kind(string name)
+        {
+            if (name.StartsWith("Dialog"))
+                name = name.Substring(6);
+            foreach (string suffix in _kindSuffixes)
+                if (name.EndsWith(suffix) && name.Length > suffix.Length)
+                    return Kind(name.Substring(0, name.Length - suffix.Length));
+            return name;
+        }
+
+        private static string Singular(string plural)
+        {
+            plural = Regex.Replace(plural, "^ListOf", "");
+            plural = Regex.Replace(plural, "s(For|From|With|In)[A-Z].*$", "s");
+            if (plural.EndsWith("ies"))
+                return plural.Substring(0, plural.Length - 3) + "y";
+            if (Regex.IsMatch(plural, "(x|ss|ch|sh)es$"))
+                return plural.Substring(0, plural.Length - 2);
+            return plural.EndsWith("s") ? plural.Substring(0, plural.Length - 1) : plural;
+        }
+
+        /// <summary>The stored kind a name means: itself, or without a leading word ("CurrentSecurityLevel").</summary>
+        private string Stored(string kind)
+        {
+            for (string k = kind; k.Length > 0; k = Regex.Replace(k, "^[A-Z][a-z0-9]*", ""))
+                if (_store.Knows(k))
+                    return k;
+            return kind;
+        }
+
+        // ---- the verbs ----
+
+        private object Get(CallInfo call, string kind)
+        {
+            kind = Stored(kind);
+            long id = IdArgument(call, kind, out bool byId);
+            object element = byId && id != 0 ? _store.Find(kind, id) : Matching(call, kind, _store.All(kind)).FirstOrDefault();
+            if (element == null)
+            {
+                if (byId && id != 0 && _store.Knows(kind))
+                    throw new FaultException("Error", string.Format("{0} {1} not found", kind, id));
+                return Empty(call.Method.ReturnType);
+            }
+            if (true.Equals(call.Arg(p => p.Name.Contains("Lock"))))
+                TakeLock(call, kind, Store.IdOf(element));
+            return Answer(call.Method.ReturnType, kind, element);
+        }
+
+        private object List(CallInfo call, string kind)
+        {
+            kind = Stored(kind);
+            Type type = call.Method.ReturnType;
+            Type elementType = type.IsArray ? type.GetElementType() : type;
+            bool deleted = call.Parameters.Any(p => p.ParameterType == typeof(bool) && p.Name.IndexOf("Deleted", StringComparison.OrdinalIgnoreCase) >= 0 && true.Equals(call.Args[p.Position]));
+            var found = Matching(call, kind, _store.All(kind, deleted)).Select(e => Answer(elementType, kind, e)).ToList();
+            Array array = Array.CreateInstance(elementType, found.Count);
+            for (int i = 0; i < found.Count; i++)
+                array.SetValue(found[i], i);
+            return type.IsArray ? array : found.FirstOrDefault() ?? Empty(type);
+        }
+
+        private object Update(CallInfo call, string kind)
+        {
+            ParameterInfo p = call.Parameters.FirstOrDefault(x => x.ParameterType.IsClass && x.ParameterType != typeof(string) && !x.ParameterType.IsArray);
+            object sent = p == null ? null : call.Args[p.Position];
+            if (sent == null)
+                return Empty(call.Method.ReturnType);
+            kind = Stored(kind);
+            long id = Store.IdOf(sent);
+            string holder = _store.LockHolder(kind, id);
+            if (holder != null && holder != call.Handle)
+                throw new FaultException("ObjectLocked");
+            object stored = _store.Find(kind, id);
+            object element = Store.Copy(sent, sent.GetType());
+            if (stored != null && stored.GetType() != element.GetType())
+            {
+                Store.CopyInto(stored, element);
+                element = stored;
+            }
+            id = _store.Put(kind, element);
+            if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
+                _store.UnLock(kind, id);
+            Type result = call.Method.ReturnType;
+            if (result == typeof(bool))
+                return true;
+            if (IsNumber(result) || result == typeof(string))
+                return Store.Copy(id, result);
+            return Answer(result, kind, element);
+        }
+
+        private object Delete(CallInfo call, string kind, bool final)
+        {
+            kind = Stored(kind);
+            long id = IdArgument(call, kind, out _);
+            string holder = _store.LockHolder(kind, id);
+            if (holder != null && holder != call.Handle)
+                throw new FaultException("ObjectLocked");
+            // An element that another element points at (by <kind>Id, or holds as its <kind>) stays.
+            foreach (string other in _store.Kinds.Where(k => !k.Equals(kind, StringComparison.OrdinalIgnoreCase)))
+                if (_store.All(other).Any(e => Member.Find(e, kind + "Id")?.Type == typeof(long) && id.Equals(Member.Value(e, kind + "Id"))
+                    || Member.Find(e, kind)?.Type.Name == kind && Member.Value(e, kind) is object held && Store.IdOf(held) == id))
+                    throw new FaultException("DeleteNotAllowed");
+            if (!_store.Delete(kind, id) && !(final && _store.Find(kind, id, true) != null))
+                throw new FaultException("Error", string.Format("{0} {1} not found", kind, id));
+            if (final)
+                _store.Purge(kind, id);
+            _store.UnLock(kind, id);
+            return Done(call.Method.ReturnType, id);
+        }
+
+        private object Restore(CallInfo call, string kind)
+        {
+            kind = Stored(kind);
+            long id = IdArgument(call, kind, out _);
+            if (!_store.Restore(kind, id))
+                throw new FaultException("Error", string.Format("{0} {1} not deleted", kind, id));
+            return Done(call.Method.ReturnType, id);
+        }
+
+        private object LockElement(CallInfo call, string kind, bool take)
+        {
+            kind = Stored(kind);
+            long id = IdArgument(call, kind, out _);
+            if (take)
+                TakeLock(call, kind, id);
+            else if (_store.LockHolder(kind, id) == call.Handle || call.Handle == null)
+                _store.UnLock(kind, id);
+            return Done(call.Method.ReturnType, id);
+        }
+
+        private void TakeLock(CallInfo call, string kind, long id)
+        {
+            string holder = _store.LockHolder(kind, id);
+            if (holder != null && holder != call.Handle)
+                throw new FaultException("ObjectLocked");
+            _store.Lock(kind, id, call.Handle);
+        }
+
+        // ---- computed answers ----
+
+        private object Exists(string memberName, object value)
+        {
+            return _store.Kinds.SelectMany(k => _store.All(k)).Any(e => value != null && value.Equals(Member.Value(e, memberName)));
+        }
+
+        /// <summary>One more than the highest numeric element number of the kind an enum argument or the name gives.</summary>
+        private object NextNumber(CallInfo call)
+        {
+            object type = call.Args.FirstOrDefault(a => a is Enum);
+            var kinds = type != null ? new[] { type.ToString() } : _store.Kinds.Where(k => call.Method.Name.Contains(k)).ToArray();
+            long highest = kinds.SelectMany(k => _store.All(k))
+                .Select(e => long.TryParse(Member.Value(e, "ElementNumber") as string, out long n) ? n : 0).DefaultIfEmpty(0).Max();
+            return Store.Copy(highest + 1, call.Method.ReturnType);
+        }
+
+        /// <summary>The sum of the Total* amounts of the lines of the element sent.</summary>
+        private object Total(CallInfo call)
+        {
+            object sent = call.Args.FirstOrDefault(a => a != null && a.GetType().IsClass && !(a is string));
+            decimal total = 0;
+            if (sent != null)
+                foreach (Member m in Member.Of(sent.GetType()).Values.Where(m => m.Type.IsArray))
+                    foreach (object line in (m.Get(sent) as Array ?? new object[0]))
+                    {
+                        Member amount = line == null ? null : Member.Of(line.GetType()).Values.FirstOrDefault(x => x.Name.StartsWith("Total") && IsNumber(x.Type));
+                        if (amount != null)
+                            total += Convert.ToDecimal(amount.Get(line), CultureInfo.InvariantCulture);
+                    }
+            return Store.Copy(total, call.Method.ReturnType);
+        }
+
+        /// <summary>A structure of counts: each numeric member counts the stored elements of the kind it names.</summary>
+        private object Counts(Type type)
+        {
+            object counts = Activator.CreateInstance(type);
+            foreach (Member m in Member.Of(type).Values.Where(m => IsNumber(m.Type)))
+            {
+                string kind = Stored(Singular(Regex.Replace(m.Name, "^(NumberOf|Count)|Count$", "")));
+                Member.Assign(counts, m.Name, _store.All(kind).Count());
+            }
+            return counts;
+        }
+
+        private object Version(Type type)
+        {
+            return Store.Copy(ProgramVersion(), type);
+        }
+
+        // ---- logon ----
+
+        private object Logon(CallInfo call)
+        {
+            Type infoType = call.Method.ReturnType;
+            object info = Activator.CreateInstance(infoType);
+            Member.Assign(info, "ServerVersion", ProgramVersion());
+            Member.Assign(info, "ServerDate", File.GetLastWriteTime(_program.Location).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            string[] strings = call.Args.OfType<string>().ToArray();
+            string logon = strings.Length > 0 ? Decrypt(strings[0]) : null;
+            string password = strings.Length > 1 ? Decrypt(strings[1].Split('!')[0]) : null;
+            object user = _store.All("AdmUser").FirstOrDefault(u => logon != null && logon.Equals(Member.Value(u, "Logon") as string, StringComparison.OrdinalIgnoreCase));
+            string code = user == null ? "LogonUnknown"
+                : password != (string)Member.Value(user, "Password") ? "PasswordUnknown"
+                : true.Equals(Member.Value(user, "BlockedFlag")) ? "LogonBlocked"
+                : true.Equals(Member.Value(user, "ClosedFlag")) ? "LogonClosed"
+                : true.Equals(Member.Value(user, "HiddenFlag")) ? "LogonHidden"
+                : "LogonOk";
+            Member.Assign(info, "ReturnCode", code);
+            if (code != "LogonOk")
+                return info;
+
+            Store.CopyInto(info, user);
+            string handle = Guid.NewGuid().ToString("N");
+            _sessions[handle] = user;
+            Member.Assign(info, "ReturnCode", code);
+            Member.Assign(info, "UniqueHandle", handle);
+            Member.Assign(info, "ServerVersion", ProgramVersion());
+            Member.Assign(info, "UserFormularSetting", Member.Value(user, "FormularSetting"));
+            object profile = _store.Find("AdmUserProfile", Convert.ToInt64(Member.Value(user, "ProfileId") ?? 0L, CultureInfo.InvariantCulture));
+            if (profile != null)
+            {
+                Member.Assign(info, "ProfileTitle", Member.Value(profile, "Title"));
+                Member.Assign(info, "Permissions", Member.Value(profile, "Permissions"));
+                Member.Assign(info, "FrontpageElements", Member.Value(profile, "FrontpageElements"));
+            }
+            // The licence server refuses: a licence with every flag false.
+            Member license = Member.Find(info, "License");
+            if (license != null)
+                license.Set(info, Activator.CreateInstance(license.Type));
+            // Arrays and structures the client reads are never missing.
+            foreach (Member m in Member.Of(infoType).Values.Where(m => m.Get(info) == null && m.Type != typeof(string)))
+                m.Set(info, Empty(m.Type));
+            return info;
+        }
+
+        private object Logoff(CallInfo call)
+        {
+            object key = call.Args.FirstOrDefault();
+            foreach (var session in _sessions.Where(s => s.Key.Equals(key) || Store.IdOf(s.Value).Equals(key)).ToList())
+            {
+                _sessions.Remove(session.Key);
+                _store.UnLockAll(session.Key);
+            }
+            return Done(call.Method.ReturnType, 0);
+        }
+
+        private object ChangePassword(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Arg(p => p.ParameterType == typeof(long)) ?? 0L, CultureInfo.InvariantCulture);
+            object user = _store.Find("AdmUser", id);
+            if (user == null || (string)call.Arg(p => p.Name == "Password") != (string)Member.Value(user, "Password"))
+                throw new FaultException("Error", "Wrong user or password");
+            Member.Assign(user, "Password", call.Arg(p => p.Name == "NewPassword"));
+            Member.Assign(user, "PasswordExpiredFlag", false);
+            return Done(call.Method.ReturnType, id);
+        }
+
+        /// <summary>The program's own CryptLogon decrypts, with the key the program reads.</summary>
+        private string Decrypt(string encrypted)
+        {
+            Type crypt = _program.GetType("QuaraZo.NetHirePro.Helpers.CryptLogon", true);
+            object[] args = { encrypted, null };
+            return (bool)crypt.GetMethod("DecryptString").Invoke(null, args) ? (string)args[1] : null;
+        }
+
+        private string ProgramVersion()
+        {
+            FieldInfo version = _program.GetType("QuaraZo.NetHirePro.FormMain")?.GetField("ProgramVersion");
+            return (string)version?.GetValue(null) ?? _program.GetName().Version.ToString();
+        }
+
+        // ---- helpers ----
+
+        /// <summary>The id a call names: the parameter &lt;kind&gt;Id, Id or ElementId, else the first long one.</summary>
+        private static long IdArgument(CallInfo call, string kind, out bool byId)
+        {
+            ParameterInfo p = call.Parameters.FirstOrDefault(x => Regex.IsMatch(x.Name, "^(" + kind + "|Element)?Id$", RegexOptions.IgnoreCase))
+                ?? call.Parameters.FirstOrDefault(x => x.Name.EndsWith(kind + "Id", StringComparison.OrdinalIgnoreCase));
+            byId = p != null;
+            p = p ?? call.Parameters.FirstOrDefault(x => x.ParameterType == typeof(long));
+            return p == null ? 0 : Convert.ToInt64(call.Args[p.Position], CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The elements that pass the filters the call gives: an argument matches the element's
+        /// member of the same name (ids and numbers equal, text contained); a search text with no
+        /// such member is looked for in the title, number and description.
+        /// </summary>
+        private IEnumerable<object> Matching(CallInfo call, string kind, IEnumerable<object> elements)
+        {
+            var filters = new List<KeyValuePair<string, object>>();
+            foreach (ParameterInfo p in call.Parameters)
+            {
+                object value = call.Args[p.Position];
+                if (value == null || p.ParameterType == typeof(string) && Regex.IsMatch(p.Name, "handle$", RegexOptions.IgnoreCase))
+                    continue;
+                if (p.ParameterType.IsClass && p.ParameterType != typeof(string) && !p.ParameterType.IsArray)
+                    filters.AddRange(Member.Of(value.GetType()).Values.Select(m => new KeyValuePair<string, object>(m.Name, m.Get(value))));
+                else
+                    filters.Add(new KeyValuePair<string, object>(p.Name, value));
+            }
+            filters.RemoveAll(f => f.Value == null || f.Value is bool || "".Equals(f.Value) || f.Value is Array
+                || IsNumber(f.Value.GetType()) && Convert.ToDecimal(f.Value, CultureInfo.InvariantCulture) == 0 || f.Key.EndsWith("Specified"));
+            return elements.Where(e => filters.All(f => Passes(e, f.Key, f.Value)));
+        }
+
+        private static bool Passes(object element, string name, object value)
+        {
+            Member m = Member.Find(element, name);
+            if (value is string text)
+            {
+                if (m != null && m.Type == typeof(string))
+                    return (m.Get(element) as string ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                if (!Regex.IsMatch(name, "Search|Text|String|Title|Name", RegexOptions.IgnoreCase))
+                    return true;
+                return new[] { "Title", "ElementNumber", "Number", "Description" }.Any(n => (Member.Value(element, n) as string ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+            if (m == null)
+                return true;
+            object own = m.Get(element);
+            return own != null && string.Equals(own.ToString(), value.ToString(), StringComparison.OrdinalIgnoreCase)
+                || own != null && IsNumber(own.GetType()) && IsNumber(value.GetType()) && Convert.ToDecimal(own, CultureInfo.InvariantCulture) == Convert.ToDecimal(value, CultureInfo.InvariantCulture)
+                || own is Enum && IsNumber(value.GetType()) && Convert.ToInt64(own, CultureInfo.InvariantCulture) == Convert.ToInt64(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The element as the declared type; a wrapping type (a dialog) also gets it in its member of the element's type.</summary>
+        private static object Answer(Type type, string kind, object element)
+        {
+            if (type == typeof(void))
+                return null;
+            object answer = Store.Copy(element, type);
+            if (answer == null || answer.GetType() == element.GetType())
+                return answer;
+            foreach (Member m in Member.Of(answer.GetType()).Values.Where(m => m.Type.Name == kind || m.Type.Name == element.GetType().Name))
+                m.Set(answer, Store.Copy(element, m.Type));
+            Member id = Member.Find(answer, kind + "Id");
+            if (id != null && IsNumber(id.Type))
+                id.Set(answer, Store.Copy(Store.IdOf(element), id.Type));
+            return answer;
+        }
+
+        /// <summary>What a method with nothing to hand back answers by its return type.</summary>
+        private static object Done(Type type, long id)
+        {
+            if (type == typeof(bool))
+                return true;
+            return IsNumber(type) ? Store.Copy(id, type) : Empty(type);
+        }
+
+        private static object Empty(Type type)
+        {
+            if (type == typeof(void))
+                return null;
+            if (type == typeof(string))
+                return "";
+            if (type.IsArray)
+                return Array.CreateInstance(type.GetElementType(), 0);
+            if (type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null && !type.IsAbstract)
+                return Activator.CreateInstance(type);
+            return null;
+        }
+
+        private static bool IsNumber(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive && type != typeof(bool) && type != typeof(char) || type == typeof(decimal);
+        }
+    }
+}

@@ -1,0 +1,300 @@
+// Stand-in for the business back end's four SOAP web services: the data they keep. Elements
+// are held in memory per kind (the element's type name, as the web methods name it), keyed
+// by ElementId, seeded from a plain XML data file, and copied between the proxy types that
+// share a kind by matching member names.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+
+namespace NetHireServer
+{
+    /// <summary>A public field or read/write property, found by name without regard to case.</summary>
+    public class Member
+    {
+        public string Name;
+        public Type Type;
+        public Func<object, object> Get;
+        public Action<object, object> Set;
+
+        private static readonly Dictionary<Type, Dictionary<string, Member>> _cache = new Dictionary<Type, Dictionary<string, Member>>();
+
+        public static Dictionary<string, Member> Of(Type type)
+        {
+            lock (_cache)
+            {
+                if (_cache.TryGetValue(type, out var members))
+                    return members;
+                members = new Dictionary<string, Member>(StringComparer.OrdinalIgnoreCase);
+                foreach (PropertyInfo p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                    if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && !members.ContainsKey(p.Name))
+                        members[p.Name] = new Member { Name = p.Name, Type = p.PropertyType, Get = p.GetValue, Set = p.SetValue };
+                foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                    if (!f.IsInitOnly && !members.ContainsKey(f.Name))
+                        members[f.Name] = new Member { Name = f.Name, Type = f.FieldType, Get = f.GetValue, Set = f.SetValue };
+                return _cache[type] = members;
+            }
+        }
+
+        public static Member Find(object element, string name)
+        {
+            return element != null && Of(element.GetType()).TryGetValue(name, out Member m) ? m : null;
+        }
+
+        public static object Value(object element, string name)
+        {
+            return Find(element, name)?.Get(element);
+        }
+
+        /// <summary>Sets a member (converting strings and numbers) and its XmlSerializer "Specified" flag.</summary>
+        public static bool Assign(object element, string name, object value)
+        {
+            Member m = Find(element, name);
+            if (m == null)
+                return false;
+            m.Set(element, Store.Copy(value, m.Type));
+            Member specified = Find(element, m.Name + "Specified");
+            if (specified != null && specified.Type == typeof(bool) && value != null)
+                specified.Set(element, true);
+            return true;
+        }
+    }
+
+    public class Store
+    {
+        public readonly object Sync = new object();
+        private readonly Assembly _program;
+        private readonly Dictionary<string, SortedDictionary<long, object>> _live = new Dictionary<string, SortedDictionary<long, object>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, SortedDictionary<long, object>> _deleted = new Dictionary<string, SortedDictionary<long, object>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, string> _locks = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        public Store(Assembly program, string dataFile)
+        {
+            _program = program;
+            foreach (XElement seed in XDocument.Load(dataFile).Root.Elements())
+            {
+                Type type = TypeFor(seed.Name.LocalName) ?? throw new InvalidOperationException("No type for the kind " + seed.Name.LocalName);
+                Put(seed.Name.LocalName, Read(seed, type));
+            }
+        }
+
+        // ---- elements ----
+
+        public static long IdOf(object element)
+        {
+            object id = Member.Value(element, "ElementId") ?? Member.Value(element, "Id");
+            return id == null ? 0 : Convert.ToInt64(id, CultureInfo.InvariantCulture);
+        }
+
+        public bool Knows(string kind) => _live.ContainsKey(kind) || _deleted.ContainsKey(kind);
+
+        public IEnumerable<string> Kinds => _live.Keys.ToList();
+
+        public IEnumerable<object> All(string kind, bool deleted = false)
+        {
+            var table = deleted ? _deleted : _live;
+            return table.TryGetValue(kind, out var elements) ? elements.Values.ToList() : new List<object>();
+        }
+
+        public object Find(string kind, long id, bool deleted = false)
+        {
+            var table = deleted ? _deleted : _live;
+            return table.TryGetValue(kind, out var elements) && elements.TryGetValue(id, out object element) ? element : null;
+        }
+
+        /// <summary>Stores the element, giving it a new id where it has none; answers the id.</summary>
+        public long Put(string kind, object element)
+        {
+            long id = IdOf(element);
+            if (id == 0)
+            {
+                id = 1 + new[] { _live, _deleted }.Where(t => t.ContainsKey(kind)).SelectMany(t => t[kind].Keys).DefaultIfEmpty(0).Max();
+                if (!Member.Assign(element, "ElementId", id))
+                    Member.Assign(element, "Id", id);
+            }
+            Table(_live, kind)[id] = element;
+            return id;
+        }
+
+        public bool Delete(string kind, long id)
+        {
+            object element = Find(kind, id);
+            if (element == null)
+                return false;
+            _live[kind].Remove(id);
+            Table(_deleted, kind)[id] = element;
+            return true;
+        }
+
+        public bool Restore(string kind, long id)
+        {
+            object element = Find(kind, id, true);
+            if (element == null)
+                return false;
+            _deleted[kind].Remove(id);
+            Table(_live, kind)[id] = element;
+            return true;
+        }
+
+        public void Purge(string kind, long id)
+        {
+            if (_deleted.TryGetValue(kind, out var elements))
+                elements.Remove(id);
+        }
+
+        private static SortedDictionary<long, object> Table(Dictionary<string, SortedDictionary<long, object>> table, string kind)
+        {
+            if (!table.TryGetValue(kind, out var elements))
+                table[kind] = elements = new SortedDictionary<long, object>();
+            return elements;
+        }
+
+        // ---- locks per logon handle ----
+
+        public string LockHolder(string kind, long id)
+        {
+            return _locks.TryGetValue(kind + ":" + id, out string handle) ? handle : null;
+        }
+
+        public void Lock(string kind, long id, string handle) => _locks[kind + ":" + id] = handle;
+
+        public void UnLock(string kind, long id) => _locks.Remove(kind + ":" + id);
+
+        public void UnLockAll(string handle)
+        {
+            foreach (string key in _locks.Where(l => l.Value == handle).Select(l => l.Key).ToList())
+                _locks.Remove(key);
+        }
+
+        // ---- copying between the proxy types by member names ----
+
+        // The same members under the short names some list elements give them.
+        private static readonly string[][] _aliases =
+        {
+            new[] { "ElementId", "Id" }, new[] { "ElementNumber", "Number", "No" }, new[] { "Title", "Tit" }, new[] { "ExternalNumber", "ExNo" },
+            new[] { "ClosedFlag", "bCl" }, new[] { "BlockedFlag", "bBl" }, new[] { "HiddenFlag", "bHd" }, new[] { "DeletedFlag", "bDl" }
+        };
+
+        /// <summary>A deep copy of value as the target type, member by member where names match.</summary>
+        public static object Copy(object value, Type target, int depth = 0)
+        {
+            Type type = Nullable.GetUnderlyingType(target) ?? target;
+            if (value == null)
+                return target.IsValueType && type == target ? Activator.CreateInstance(target) : null;
+            if (type == typeof(object))
+                return value;
+            if (type.IsEnum)
+                return value is string || value is Enum ? Enum.Parse(type, value.ToString(), true) : Enum.ToObject(type, value);
+            if (type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime))
+            {
+                if (value is Enum)
+                    value = Convert.ToInt64(value, CultureInfo.InvariantCulture);
+                if (type == typeof(DateTime) && value is string s)
+                    return DateTime.Parse(s, CultureInfo.InvariantCulture);
+                return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+            }
+            if (type.IsArray)
+            {
+                if (!(value is IEnumerable items) || value is string)
+                    return null;
+                var copies = items.Cast<object>().Select(i => Copy(i, type.GetElementType(), depth + 1)).ToList();
+                Array array = Array.CreateInstance(type.GetElementType(), copies.Count);
+                for (int i = 0; i < copies.Count; i++)
+                    array.SetValue(copies[i], i);
+                return array;
+            }
+            if (depth > 10)
+                return null;
+            Type concrete = Concrete(type, value.GetType());
+            if (concrete == null)
+                return null;
+            object copy = Activator.CreateInstance(concrete);
+            CopyInto(copy, value, depth);
+            return copy;
+        }
+
+        /// <summary>Copies each member of source that target has a member of the same name for.</summary>
+        public static void CopyInto(object target, object source, int depth = 0)
+        {
+            var sourceMembers = Member.Of(source.GetType());
+            foreach (Member m in Member.Of(target.GetType()).Values)
+            {
+                if (!sourceMembers.TryGetValue(m.Name, out Member from))
+                {
+                    string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a));
+                    if (alias == null)
+                        continue;
+                    from = sourceMembers[alias];
+                }
+                try
+                {
+                    object value = from.Get(source);
+                    if (value != null)
+                        m.Set(target, Copy(value, m.Type, depth + 1));
+                }
+                catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException || e is OverflowException)
+                {
+                    // A member of the same name and another meaning stays as it is.
+                }
+            }
+        }
+
+        /// <summary>The type to make for an abstract or base target: the source's own type, or the type of that name beside the target.</summary>
+        private static Type Concrete(Type target, Type source)
+        {
+            if (target.IsAssignableFrom(source) && !source.IsAbstract)
+                return source;
+            if (!target.IsAbstract)
+                return target.GetConstructor(Type.EmptyTypes) != null || target.IsValueType ? target : null;
+            return target.Assembly.GetTypes().FirstOrDefault(t => t.Name == source.Name && target.IsAssignableFrom(t) && !t.IsAbstract);
+        }
+
+        // ---- the data file ----
+
+        private static readonly string[] _namespaces = { "WebReferenceNetHire", "WebReferenceItem", "WebReferenceLogon", "WebReferenceStat" };
+        private static readonly string[] _typeSuffixes = { "", "ReturnStruct", "Struct", "Element" };
+
+        /// <summary>The proxy type that holds a kind: the type of that name, or with a usual suffix.</summary>
+        public Type TypeFor(string kind)
+        {
+            Type[] types;
+            try { types = _program.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            return _typeSuffixes.SelectMany(suffix => _namespaces.Select(ns => types.FirstOrDefault(t =>
+                    t.Name == kind + suffix && t.Namespace != null && t.Namespace.EndsWith(ns) && !t.IsAbstract && t.IsClass)))
+                .FirstOrDefault(t => t != null);
+        }
+
+        /// <summary>
+        /// An element from the data file: attributes are members; a child element is a member
+        /// holding an element, or, for an array member, holding one element per child. A child
+        /// with only an ElementId is the stored element of its kind with that id.
+        /// </summary>
+        private object Read(XElement xml, Type type)
+        {
+            var attributes = xml.Attributes().ToList();
+            if (attributes.Count == 1 && attributes[0].Name == "ElementId" && !xml.HasElements)
+            {
+                object stored = Find(type.Name, long.Parse(attributes[0].Value, CultureInfo.InvariantCulture));
+                if (stored != null)
+                    return Copy(stored, type);
+            }
+            object element = Activator.CreateInstance(type);
+            foreach (XAttribute attribute in attributes)
+                if (!Member.Assign(element, attribute.Name.LocalName, attribute.Value))
+                    throw new InvalidOperationException(string.Format("{0} has no member {1}", type.Name, attribute.Name));
+            foreach (XElement child in xml.Elements())
+            {
+                Member m = Member.Find(element, child.Name.LocalName) ?? throw new InvalidOperationException(string.Format("{0} has no member {1}", type.Name, child.Name));
+                object value = m.Type.IsArray
+                    ? child.Elements().Select(item => Read(item, m.Type.GetElementType())).ToArray()
+                    : Read(child, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
+                Member.Assign(element, m.Name, value);
+            }
+            return element;
+        }
+    }
+}
