@@ -54,7 +54,7 @@ namespace QuaraZo.NetHirePro
 				// The license type only picks the caption keys for columns 3 and 4. The widths and
 				// positions are the same in both branches, so rows keep the same layout under
 				// either license type.
-				if (this._currentLogonInfo.License.BasicSystemType == QuaraZo.NetHirePro.Enums.EnumSdiSddiBasicSystemType.Rent)
+				if (this._currentLogonInfo.License.BasicSystemType == WebReferenceLogon.EnumBasicSystemTypes.RentalSystem)
 				{
 					clmn3.Text = this._myResourceManager.GetString("contentListTransportOrderCol3");
 					clmn3.Width = 80;
@@ -180,7 +180,7 @@ namespace QuaraZo.NetHirePro
 				this._listViewContent.Columns.Add(clmn3);
 				// Only the caption keys for columns 4 and 5 depend on the license type. The widths
 				// are the same in both branches.
-				if (this._currentLogonInfo.License.BasicSystemType == QuaraZo.NetHirePro.Enums.EnumSdiSddiBasicSystemType.Rent)
+				if (this._currentLogonInfo.License.BasicSystemType == WebReferenceLogon.EnumBasicSystemTypes.RentalSystem)
 				{
 					clmn4.Text = this._myResourceManager.GetString("contentListQuotationOrderCol4");
 					clmn4.Width = 80;
@@ -218,7 +218,7 @@ namespace QuaraZo.NetHirePro
 				this._listViewContent.Columns.Add(clmn10);
 				// The license type is checked a second time for column 11. Only the caption key
 				// changes, and the width stays at 80.
-				if (this._currentLogonInfo.License.BasicSystemType == QuaraZo.NetHirePro.Enums.EnumSdiSddiBasicSystemType.Rent)
+				if (this._currentLogonInfo.License.BasicSystemType == WebReferenceLogon.EnumBasicSystemTypes.RentalSystem)
 				{
 					clmn11.Text = this._myResourceManager.GetString("contentListQuotationOrderCol11");
 					clmn11.Width = 80;

@@ -244,7 +244,7 @@ namespace QuaraZo.NetHirePro
                             // both branches, so the 90-pixel difference in the base of column 2
                             // changes the total column width by 90.
                             if ((int) _currentLogonInfo.BusinessPartnerType ==
-                                (int) Common.Libraries.Enums.General.EnumBusinessPartnerType.RenterForOwnBusiness)
+                                (int) WebReferenceLogon.EnumBusinessPartnerTypes.Renter)
                             {
                                 _listViewContent.Columns[2].Width = changeableWidthPercent33 + 100;
                             }

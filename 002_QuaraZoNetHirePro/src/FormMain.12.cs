@@ -22,6 +22,12 @@ using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumBusinessPartnerTypes;
+using EnumItemTypes = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
+using EnumSpecificationTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumSpecificationTypes;
 
 
 

@@ -14,6 +14,7 @@ using QuaraZo.NetHirePro.WebReferenceLogon;
 
 using EnumMessageCaseTypes = QuaraZo.NetHirePro.Enums.Server.EnumMessageCaseTypes;
 using EnumServiceControlTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumServiceControlTypes;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro
 {

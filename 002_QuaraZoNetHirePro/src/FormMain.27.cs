@@ -62,7 +62,7 @@ namespace QuaraZo.NetHirePro
                 // other license gets the _Asset variants. Both branches add five items, so the
                 // list always has eight entries in the same order and an entry keeps its index
                 // whatever the license.
-                if (_currentLogonInfo.License.BasicSystemType == BasicSystemTypes.Staffing)
+                if (_currentLogonInfo.License.BasicSystemType == WebReferenceLogon.EnumBasicSystemTypes.RentalSystem)
                 {
                     _comboBoxSearchIn.Items.Add(_myResourceManager.GetString("contentSearchTransportOrderIn02"));
                     _comboBoxSearchIn.Items.Add(_myResourceManager.GetString("contentSearchTransportOrderIn03"));

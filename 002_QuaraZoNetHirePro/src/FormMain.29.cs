@@ -6,6 +6,7 @@ using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using System.Linq;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 
 namespace QuaraZo.NetHirePro
 {

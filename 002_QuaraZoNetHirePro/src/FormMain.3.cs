@@ -23,6 +23,8 @@ using System.Web;
 
 using System.Drawing.Design;
 using System.ComponentModel;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumItemTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumItemTypes;
 
 #endregion
 

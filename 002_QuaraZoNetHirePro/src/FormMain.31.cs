@@ -11,6 +11,7 @@ using QuaraZo.NetHirePro.Print;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer;
 using QuaraZo.NetHirePro.Forms.Common.TimedMessageBox;
+using EnumOrderLineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
 
 namespace QuaraZo.NetHirePro
 {

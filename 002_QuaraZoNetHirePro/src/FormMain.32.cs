@@ -16,33 +16,18 @@ namespace QuaraZo.NetHirePro
     {
         #region Containerelement
 
-        private IContainer components;
 
         #endregion // Containerelement
 
 
         #region Private Attribute
 
-        private ListView _listViewContent;
-        private Label _labelPageTitle;
-
-        /// <summary>
-        /// readonly, so the logon info keeps the same instance for the form's lifetime. All server
-        /// calls use its handle.
-        /// </summary>
-        private readonly LogonInfo _currentLogonInfo;
 
         #endregion // Private Attribute
 
 
         #region Formatvariablen
 
-        private ResourceManager _myResourceManager;
-
-        /// <summary>
-        /// Chooses which detail print is used for the selected list item.
-        /// </summary>
-        private EnumListViewTypes _listViewType;
 
         #endregion // Formatvariablen
 

@@ -10,6 +10,7 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using DevComponents.DotNetBar;
 using QuaraZo.NetHirePro.Helpers;
 using System.Net.Sockets;
+using EnumModuleTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumModuleTypes;
 
 namespace QuaraZo.NetHirePro
 {

@@ -122,7 +122,7 @@ namespace QuaraZo.NetHirePro {
 				}
 
 				try {
-					if(searchFor.businessPartnerType == BusinessPartners.BusinessPartnerType.RenterOrganisation) {
+					if(searchFor.businessPartnerType == WebReferenceItem.EnumBusinessPartnerTypes.RenterOrganisation) {
 						// Renter organisations always get their own result limit, whatever the
 						// caller passed in. The status bar below compares against this overridden
 						// value.

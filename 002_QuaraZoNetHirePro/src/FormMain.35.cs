@@ -17,6 +17,8 @@ using System.Linq;
 using Stringt = System.String;
 using System.Resources;
 using DevComponents.DotNetBar;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
+using TreeNode = System.Windows.Forms.TreeNode;
 
 namespace QuaraZo.NetHirePro
 {

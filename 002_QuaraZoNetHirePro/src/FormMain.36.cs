@@ -9,6 +9,7 @@ using QuaraZo.NetHirePro.Attributes;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 #endregion
 

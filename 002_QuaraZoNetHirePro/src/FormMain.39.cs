@@ -16,6 +16,8 @@ using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using TransportCodeElement = QuaraZo.NetHirePro.WebReferenceNetHire.TransportCodeElement;
 
 
 #endregion

@@ -137,8 +137,8 @@ namespace QuaraZo.NetHirePro
                                    AllowDeleteFlag = false,
                                    MultiSelectFlag = false,
                                    ElementType = elementType == Enums.Server.EnumItemTypes.ItemObjects
-                                                   ? (int)EnumElementTypes.ItemObjects
-                                                   : (int)EnumElementTypes.ItemMasters
+                                                   ? (int)EnumListViewTypes.ItemObjects
+                                                   : (int)EnumListViewTypes.ItemMasters
                                })
         {
           frmList.ShowDialog();
@@ -231,8 +231,8 @@ namespace QuaraZo.NetHirePro
                                  AllowDeleteFlag = false,
                                  MultiSelectFlag = false,
                                  ElementType = elementType == Enums.Server.EnumItemTypes.ItemObjects
-                                                 ? (int)EnumElementTypes.ItemObjects
-                                                 : (int)EnumElementTypes.ItemMasters
+                                                 ? (int)EnumListViewTypes.ItemObjects
+                                                 : (int)EnumListViewTypes.ItemMasters
                                })
         {
           frmList.ShowDialog();

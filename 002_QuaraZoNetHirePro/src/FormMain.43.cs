@@ -30,6 +30,7 @@ using QuaraZo.NetHirePro.WebReferenceStat;
 using DevComponents.DotNetBar;
 
 using FenveRix;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 namespace QuaraZo.NetHirePro
 {
@@ -831,6 +832,7 @@ namespace QuaraZo.NetHirePro
 				{
 					MessageBox.Show(_myResourceManager.GetString("messageBoxNHPROLicenseText"), _myResourceManager.GetString("messageBoxNHPROLicenseTitle"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					Application.Exit();
+					return;
 				}
 
 				// The form is hidden and layout is suspended while the menus and lists are built,

@@ -5,6 +5,7 @@ using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Items.ItemPriceRegulation;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
 
 namespace QuaraZo.NetHirePro
 {
@@ -187,7 +188,7 @@ namespace QuaraZo.NetHirePro
             mnuOpen = new MenuItem(_myResourceManager.GetString("contextMenuOpen"));
             mnuDelete = new MenuItem(_myResourceManager.GetString("contextMenuDelete"));
             mnuPrint = new MenuItem(_myResourceManager.GetString("contextMenuPrint"));
-            mnuNewOrder = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro
+            mnuNewOrder = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem
                               ? new MenuItem(_myResourceManager.GetString("contextMenuNewOrderCustomer"))
                               : new MenuItem(_myResourceManager.GetString("contextMenuNewOrderCustomer_Asset"));
             mnuPrintList = new MenuItem(_myResourceManager.GetString("contextMenuPrintList"));
@@ -241,7 +242,7 @@ namespace QuaraZo.NetHirePro
             mnuOpen = new MenuItem(_myResourceManager.GetString("contextMenuOpen"));
             mnuDelete = new MenuItem(_myResourceManager.GetString("contextMenuDelete"));
             mnuPrint = new MenuItem(_myResourceManager.GetString("contextMenuPrint"));
-            if (_currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro)
+            if (_currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem)
             {
                 mnuItemService = new MenuItem(_myResourceManager.GetString("contextMenuItemService"));
                 mnuItemRepair = new MenuItem(_myResourceManager.GetString("contextMenuItemRepair"));
@@ -257,7 +258,7 @@ namespace QuaraZo.NetHirePro
             }
             mnuPrintList = new MenuItem(_myResourceManager.GetString("contextMenuPrintList"));
             mnuRestore = new MenuItem(_myResourceManager.GetString("contextMenuRestore"));
-            if (_currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro)
+            if (_currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem)
             {
                 mnuItemCheckStatus = new MenuItem(_myResourceManager.GetString("contextMenuItemCheckStatus"));
                 mnuItemMoveToStore = new MenuItem(_myResourceManager.GetString("contextMenuItemMoveToStore"));
@@ -738,18 +739,18 @@ namespace QuaraZo.NetHirePro
             mnuOpen = new MenuItem(_myResourceManager.GetString("contextMenuOpen"));
             mnuDelete = new MenuItem(_myResourceManager.GetString("contextMenuDelete"));
             mnuPrint = new MenuItem(_myResourceManager.GetString("contextMenuPrint"));
-            mnuNew = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro
+            mnuNew = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem
                          ? new MenuItem(_myResourceManager.GetString("contextMenuNewItemObject"))
                          : new MenuItem(_myResourceManager.GetString("contextMenuNewItemObject_Asset"));
             mnuPriceRegulate = new MenuItem(_myResourceManager.GetString("contextMenuPriceRegulate"));
             mnuMakeCopy = new MenuItem(_myResourceManager.GetString("contextMenuMakeCopy"));
-            mnuMoveGeneralItemToMasterItem = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro
+            mnuMoveGeneralItemToMasterItem = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem
                                                  ? new MenuItem(_myResourceManager.GetString("contextMenuMoveItemObjects"))
                                                  : new MenuItem(
                                                            _myResourceManager.GetString("contextMenuMoveItemObjects_Asset"));
             mnuPrintList = new MenuItem(_myResourceManager.GetString("contextMenuPrintList"));
             mnuRestore = new MenuItem(_myResourceManager.GetString("contextMenuRestore"));
-            mnuItemMasterRenters = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemType.Hirepro
+            mnuItemMasterRenters = _currentLogonInfo.License.BasicSystemType == EnumBasicSystemTypes.RentalSystem
                                        ? new MenuItem(_myResourceManager.GetString("contextMenuItemMasterRenters"))
                                        : new MenuItem(_myResourceManager.GetString("contextMenuItemMasterRenters_Asset"));
 

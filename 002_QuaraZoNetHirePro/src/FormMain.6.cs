@@ -14,6 +14,8 @@ using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumItemTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumItemTypes;
 
 
 namespace QuaraZo.NetHirePro
@@ -230,7 +232,7 @@ namespace QuaraZo.NetHirePro
                                             // format as the other timestamps passed to the
                                             // service.
                                             messageCaseNew.TimeStampStarted = DateTime.Now.ToFileTime();
-                                            messageCaseNew.Status = (int)EnumMessageCaseStatus.Opened;
+                                            messageCaseNew.Status = (int)Enums.Server.EnumMessageCaseStatus.Started;
 
                                             messageCaseNew.OwnerBusinessPartnerType = (int)_currentLogonInfo.BusinessPartnerType;
                                             messageCaseNew.OwnerBusinessPartnerId = _currentLogonInfo.BusinessPartnerId;
@@ -430,7 +432,7 @@ namespace QuaraZo.NetHirePro
                                         }
 
                                         messageCaseNew.TimeStampStarted = DateTime.Now.ToFileTime();
-                                        messageCaseNew.Status = (int)EnumMessageCaseStatus.Opened;
+                                        messageCaseNew.Status = (int)Enums.Server.EnumMessageCaseStatus.Started;
 
                                         messageCaseNew.OwnerBusinessPartnerType = (int)_currentLogonInfo.BusinessPartnerType;
                                         messageCaseNew.OwnerBusinessPartnerId = _currentLogonInfo.BusinessPartnerId;

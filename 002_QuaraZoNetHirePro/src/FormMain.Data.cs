@@ -10,6 +10,7 @@ using QuaraZo.NetHirePro.Attributes;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 namespace QuaraZo.NetHirePro
 {

@@ -98,7 +98,7 @@ namespace QuaraZo.NetHirePro
             // The caption depends on the licence type. Rent systems get the plain "relating order"
             // text and all other systems get the asset wording. The click handler is the same in
             // both cases.
-            mnuContextMenuRelatingOrder = _currentLogonInfo.License.BasicSystemType == QuaraZo.NetHirePro.WebReference.EnumLicenceBasicSystemTypes.Rent ? new MenuItem(_myResourceManager.GetString("contextMenuRelatingOrder")) : new MenuItem(_myResourceManager.GetString("contextMenuRelatingOrder_Asset"));            
+            mnuContextMenuRelatingOrder = _currentLogonInfo.License.BasicSystemType == WebReferenceLogon.EnumBasicSystemTypes.RentalSystem ? new MenuItem(_myResourceManager.GetString("contextMenuRelatingOrder")) : new MenuItem(_myResourceManager.GetString("contextMenuRelatingOrder_Asset"));            
             MenuItem mnuContextMenuPrintList = new MenuItem(_myResourceManager.GetString("contextMenuPrintList"));
             _mnuContextMenuTransportOrders.MenuItems.Clear();
             _mnuContextMenuTransportOrders.MenuItems.Add(mnuContextMenuOpen);
@@ -416,11 +416,11 @@ namespace QuaraZo.NetHirePro
                             // other text counts as sale.
                             if (selectedItem.SubItems[4].Text == _myResourceManager.GetString("ObjectItemMasterRentTitle") || selectedItem.SubItems[4].Text == _myResourceManager.GetString("ObjectItemMasterRentAmountTitle"))
                             {
-                                miscType = (int)WebReference.EnumItemMasterBusinessTypes.RentItem;
+                                miscType = (int)Enums.Server.EnumItemTypes.Rent;
                             }
                             else
                             {
-                                miscType = (int)WebReference.EnumItemMasterBusinessTypes.SaleItem;
+                                miscType = (int)Enums.Server.EnumItemTypes.Sale;
                             }
                             _formLauncher.MiscType = miscType;
                             break;
@@ -428,11 +428,11 @@ namespace QuaraZo.NetHirePro
                             int miscType2 = 0;
                             if (selectedItem.SubItems[4].Text == _myResourceManager.GetString("ObjectItemObjectRentTitle") || selectedItem.SubItems[4].Text == _myResourceManager.GetString("ObjectItemObjectRentAmountTitle"))
                             {
-                                miscType2 = (int)WebReference.EnumItemObjectBusinessTypes.RentItem;
+                                miscType2 = (int)Enums.Server.EnumItemTypes.Rent;
                             }
                             else
                             {
-                                miscType2 = (int)WebReference.EnumItemObjectBusinessTypes.SaleItem;
+                                miscType2 = (int)Enums.Server.EnumItemTypes.Sale;
                             }
                             _formLauncher.MiscType = miscType2;
                             break;

@@ -16,6 +16,9 @@ using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceStat;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
+using PartnerStruct = QuaraZo.NetHirePro.WebReferenceNetHire.PartnerStruct;
 
 namespace QuaraZo.NetHirePro
 {

@@ -13,6 +13,7 @@ using QuaraZo.NetHirePro.Print.ContractFranchise;
 using QuaraZo.NetHirePro.Print.List;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro
 {

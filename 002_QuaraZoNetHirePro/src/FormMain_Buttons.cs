@@ -16,6 +16,7 @@ using EnumServiceControlTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumServiceC
 using ServiceGroupElement = QuaraZo.NetHirePro.WebReferenceItem.ServiceGroupElement;
 using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
 using PartnerStruct = QuaraZo.NetHirePro.WebReferenceNetHire.PartnerStruct;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 
 namespace QuaraZo.NetHirePro
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumBusinessPartnerTypes;
 #pragma warning disable 1591
 
 namespace QuaraZo.NetHirePro {
@@ -30,7 +31,7 @@ namespace QuaraZo.NetHirePro {
         {
             // Throws before the wait cursor or stopwatch start, so a failed check leaves the
             // cursor and the list untouched. The outer catch does not cover it.
-            ValidateAuthorization(_currentLogonInfo);
+            ValidateAuthorization(_currentLogonInfo, NotAuthorizedUIResponse.None, NotAuthorizedResponse.NotAuthorizedException);
 
             try {
                 this.Cursor = Cursors.WaitCursor;

@@ -10,6 +10,7 @@ using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
 
 namespace QuaraZo.NetHirePro
 {
@@ -130,7 +131,7 @@ namespace QuaraZo.NetHirePro
 
                         // Any status other than Active is drawn bold. A new Font object is created
                         // for every row that matches.
-                        if (messageCase.Status != (short)Enums.Server.EnumMessageCaseStatus.Active)
+                        if (messageCase.Status != (short)Enums.Server.EnumMessageCaseStatus.InProgress)
                         {
                             listViewItem.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
                         }

@@ -11,6 +11,8 @@ using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Attributes;
 using QuaraZo.NetHirePro.Enums.Server;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumBasicSystemTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBasicSystemTypes;
 
 namespace QuaraZo.NetHirePro
 {

@@ -284,7 +284,7 @@ namespace QuaraZo.NetHirePro.Forms
 			LocalResourceManager = new ResourceManager(type.FullName + @"Strings", type.Assembly);
 		}
 
-		protected String GetResourceString(String name, String defaultValue)
+		protected String GetResourceString(String name, String defaultValue = "")
 		{
 			var localString = LocalResourceManager.GetString(name);
 			// Both a missing and an empty resource fall back to defaultValue. SetResources must
@@ -454,7 +454,7 @@ namespace QuaraZo.NetHirePro.Forms
 		/// and each input takes the next TabIndexCounter value. Any exception, such as a bad page
 		/// index, is reported with code 300002.
 		/// </summary>
-		public void AddControlToForm(EnumFormControlTypes controlType, string captionName, string captionText, string name, string text, int width, int height, int maxLenght, bool multiLine, bool enabled, int tabPageIndex, int columnIndex, bool incrementVerticalFlag)
+		public void AddControlToForm(EnumFormControlTypes controlType, string captionName, string captionText, string name, string text, int width = InputWidth, int height = 0, int maxLenght = 0, bool multiLine = false, bool enabled = true, int tabPageIndex = 0, int columnIndex = 0, bool incrementVerticalFlag = true)
 		{
 			try
 			{

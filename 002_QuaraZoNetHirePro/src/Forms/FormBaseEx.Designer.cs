@@ -5,7 +5,7 @@ namespace QuaraZo.NetHirePro.Forms
         /// <summary>
         /// Påkrævet designervariabel.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
+        protected System.ComponentModel.IContainer components = null;
 
 
         protected DevComponents.DotNetBar.DotNetBarManager DotNetBarManager1;

@@ -1447,7 +1447,7 @@ namespace QuaraZo.NetHirePro.Forms
         /// </summary>
         public const int defaultHorizontalOrigin = 6;
         public const int defaultCaptionWidth = 114;
-        public const int defaultInputWidth = 256;
+        public readonly int defaultInputWidth = 256;
         public const int defaultColumnSpacer = 28;
         public const int defaultVerticalOrigin = 16;
         public const int defaultControlHeight = 20;

@@ -47,7 +47,10 @@ namespace QuaraZo.NetHirePro.Enums.Client
     /// <summary>
     /// UserPeriod comes last, after the fixed lengths from Day to Year.
     /// </summary>
-    public enum EnumReportPeriodTypes { Day = 0, Week, Month, Year, UserPeriod }
+    public enum EnumReportPeriodTypes { Day = 0, Week, Month, Year, UserPeriod, NotSet, None, InvaildPeriod }
+    // Invoice list report: list type sent to GetListOfInvoices, and the customer payment methods (PaymentMethod.Method) it filters on
+    public enum EnumInvoiceListTypes { Booking = 0 }
+    public enum EnumPaymentMethodMethods { PayNow = 0, BankTransfer, Invoice, InvoiceCustomAmount }
     // List controlls
     public enum EnumListViewTypes { Orders = 0, Customers, ItemObjects, ItemMasters, ItemTreeStructure, MessageCases, MessageMails, MessageTasks, MessageCasesUpcomming, Invoices, Reports, Accounts, ShortCuts, Users, UserProfiles, UsersOnline, CustomerGroups, CustomerTypes, CustomerEnsurances, CustomerDiscounts, SpecificationTypes, ItemClassifications, EnvironmentalTaxes, ItemObjectFinanceAccounts, Renters, RenterOrganisations, ItemHolders, ItemSuppliers, ItemProducers, ServiceSuppliers, TransportSuppliers, FranchiseGivers, Portals, ContractPartners, ContractItemHolders, ContractFranchiseGivers, ContractPortals, Currencies, Countries, ZipCodes, PaymentMethods, TaxCodes, NonPaymentDays, DataIntegrationElements, ServiceGroups, ServiceControls, ServiceTypes, Languages, TransportCodes, TransportMatrices, TransportOrders, QuotationOrders, DataIntegrationAdapters, SecurityLevels }
     /// <summary>
@@ -78,7 +81,7 @@ namespace QuaraZo.NetHirePro.Enums.Client
     public enum EnumMaxNumberOfListElements { General = 800, GeneralRenterOrganisation = 5000 }
     // Bulk update
     public enum EnumBulkDataTypes {MessageCases = 0, CustomerDiscounts}
-    public enum EnumClientDataRowModifiedTypes { New = 0, Modified, Distributed }
+    public enum EnumClientDataRowModifiedTypes { New = 0, Modified, Distributed, Inserted = New, InsertedThenUpdated = Modified }
     public enum EnumFormBaseTabPages { General = 0, Printers, History }
     public enum EnumFormControlSpecial { SearchZipcode = 0 }
 }

@@ -34,19 +34,19 @@ namespace QuaraZo.NetHirePro.Enums.Server
     /// <summary>
     /// NotDefined is last, at 3, so 0 stands for Rent and not for an unset value.
     /// </summary>
-    public enum EnumItemTypes { Rent = 0, Sale, Amount, NotDefined }
+    public enum EnumItemTypes { Rent = 0, Sale, Amount, NotDefined, ItemObjects = 5, NotSet = NotDefined }
     public enum EnumBookingTypes { Rent = 0, Service, Repair, Other, NotReturnedOnTime, Temporary, ServiceInProgress, Transport }
 	/// <summary>
 	/// These values are counted from 0 in declaration order and line records depend on them.
 	/// TransportNotUsed and InfoLineStatic keep their places only if new line types go at the end.
 	/// </summary>
-	public enum EnumInvoiceLineTypes { Rent = 0, Sale, Amount, Transport, TransportNotUsed, Deposit, Ensurance, EnvironmentalTax, AccessoryRent, AccessorySale, AccessoryAmount, ItemPartRent, ItemPartSale, ItemPartAmount, Credited, InfoLine, GeneralItemRent, GeneralItemSale, NonPaymentPeriod, UsedTime, UsageStart, UsageEnd, UsageIncluded, InfoLineStatic }
+	public enum EnumInvoiceLineTypes { Rent = 0, Sale, Amount, Transport, TransportNotUsed, Deposit, Ensurance, EnvironmentalTax, AccessoryRent, AccessorySale, AccessoryAmount, ItemPartRent, ItemPartSale, ItemPartAmount, Credited, InfoLine, GeneralItemRent, GeneralItemSale, NonPaymentPeriod, UsedTime, UsageStart, UsageEnd, UsageIncluded, InfoLineStatic, Journal, ComaClean, ComaReturn, ComaContract, ComaTitle, OrderTitle, Prepayment, ObjectsNotReturned, ObjectsNotReturnedAlt, ObjectsLost }
     public enum EnumAccountTypes { TurnoverAccount = 0, ExpenseAccount, CashRegisterAccount }
     public enum EnumAccountElementTypes { Rent = 0, CommissionRent, GeneralRent, Sale, GeneralSale, Deposit, Ensurance, EnvironmentalTax, FranchiceGiverRoyalty, ItemHolderRoyalty, Transport, Service, Repair, ManualAdjustment, PortalRoyalty }
     public enum EnumInvoiceTypes { Default = 0, Service, Repair }
     public enum EnumBasicSystemTypes { RentalSystem = 0, AssetManagementSystem }
     public enum EnumMessageFolderTypes { MessageFolder = 0, TaskFolder, MessageSendFolder, TaskEndedFolder, DeletedFolder, UserFolder }
-    public enum EnumMessageCaseTypes { Service=0, Repair, General }
+    public enum EnumMessageCaseTypes { Service=0, Repair, General, All = -1 }
     public enum EnumMessageCaseStatus { Started = 0, Finished, InProgress }
     public enum EnumMessagePriorities { Low = 0, Normal, High }
     public enum EnumMessageMailStatus { Unread=0, Read }
@@ -125,7 +125,7 @@ namespace QuaraZo.NetHirePro.Enums.Server
     /// </summary>
     public enum EnumCustomerDiscountRules{ NotDefined = 0, Highest, Lowest, CustomerDiscountFirst, SummarizeAll}
     // Document
-    public enum EnumDocumentTypes { Order = 0, OrderCopy, Invoice, ReturnReceipt, PrimaryGuide, Guide, RentalTerms, HintsAndAdvices, TransportOrder, InvoiceCopy, Quotation }
+    public enum EnumDocumentTypes { Order = 0, OrderCopy, Invoice, ReturnReceipt, PrimaryGuide, Guide, RentalTerms, HintsAndAdvices, TransportOrder, InvoiceCopy, Quotation, OptionConfirmation, TransportConfirmation, AccountingConfirmation, OptionConfirmationOriginals, TransportConfirmationOriginals, AccountingConfirmationOriginals, OptionStayList, OptionStayListOriginals, SalesPromotionList }
     /// <summary>
     /// PrimaryGuide here is 3, while in EnumDocumentTypes it is 4; the two types do not share
     /// numbering.
@@ -151,7 +151,8 @@ namespace QuaraZo.NetHirePro.Enums.Server
     public enum EnumOrderGetListOrderByTypes { ElementNumber = 0 }
     public enum EnumOrderLineModifiedTypes { AddAdvanced = 0, ConvertedToIncomingInvoice, DeletedOrderLine, DistributedItem, Insert, Modified, NewOrderLine, NoChanges, Return, Transfered }
     public enum EnumOrderLineTransportSubTypes { Delivery = 0 }
-    public enum EnumOrderLineTypes { Rent = 0, Sale, Amount, Transport, TransportNotUsed, Deposit, Ensurance, EnvironmentalTax, AccessoryRent, AccessorySale, AccessoryAmount, ItemPartRent, ItemPartSale, ItemPartAmount, Credited, InfoLine, GeneralItemRent, GeneralItemSale, NonPaymentPeriod, UsedTime, UsageStart, UsageEnd, UsageIncluded, InfoLineStatic, AccessoriesHeader, Accessory, AccessoryAddedByCondition, AccessoryText, Bundle, BundleAddedByCondition, CollectionLabour, CorrectionAmount, CorrectionRent, CorrectionSale, CorrectionSaleIncoming, CorrectionTransport, Credit, DealAccount, Default, DeliveryLabour, Document, EndOrderPeriod, Extra, ExtraAccount, ExtraTotalAccount, Fee, FeeExternal, InfoLinePrice, IntelligentTransport, Item, ItemAddedByCondition, ItemHistoryParentReturned, ItemHistoryTotal, ItemObjectSale, ItemPackage, ItemsHeader, NotDefined, OldCorrectionRent, OldCorrectionSale, OpportunityLine, OrderLine, PackageComponent, PackageDiscount, PackageNormalPrice, PackagePrice, PackagePriceEdit, PartSale, PartSaleService, PartService, Period, PeriodGrouping, PeriodPeriodGrouping, PeriodeChange, PriceComment, PriceReductionAddition, PriceReductionDelta, PurchaseFee, RemovedFromOrder, RentAccount, RentContract, RentCounter, RentCounterFinalValue, RentFee, RentNormalPrice, RentOut, RentOutSingleCost, RentOutWeekendFee, RepairCompletion, RepairEstimation, RepairRegistration, SalesArticle, SalesArticleService, SemiManual, Service, ServiceControlUse, ServiceControlUseTotal, ServiceControlUseTotalPrevious, ServiceItem, ServiceItemPackage, Set, SetAccount, SetTotalAccount, StartOrderPeriod, StatementFee, StockItemSale, Text, TransportHistory, TransportNormalPrice, TransportOrderNotYetCreated, TransportationAccount, UsageSlide }
+    public enum EnumOrderLineTypes { Rent = 0, Sale, Amount, Transport, TransportNotUsed, Deposit, Ensurance, EnvironmentalTax, AccessoryRent, AccessorySale, AccessoryAmount, ItemPartRent, ItemPartSale, ItemPartAmount, Credited, InfoLine, GeneralItemRent, GeneralItemSale, NonPaymentPeriod, UsedTime, UsageStart, UsageEnd, UsageIncluded, InfoLineStatic, AccessoriesHeader, Accessory, AccessoryAddedByCondition, AccessoryText, Bundle, BundleAddedByCondition, CollectionLabour, CorrectionAmount, CorrectionRent, CorrectionSale, CorrectionSaleIncoming, CorrectionTransport, Credit, DealAccount, Default, DeliveryLabour, Document, EndOrderPeriod, Extra, ExtraAccount, ExtraTotalAccount, Fee, FeeExternal, InfoLinePrice, IntelligentTransport, Item, ItemAddedByCondition, ItemHistoryParentReturned, ItemHistoryTotal, ItemObjectSale, ItemPackage, ItemsHeader, NotDefined, OldCorrectionRent, OldCorrectionSale, OpportunityLine, OrderLine, PackageComponent, PackageDiscount, PackageNormalPrice, PackagePrice, PackagePriceEdit, PartSale, PartSaleService, PartService, Period, PeriodGrouping, PeriodPeriodGrouping, PeriodeChange, PriceComment, PriceReductionAddition, PriceReductionDelta, PurchaseFee, RemovedFromOrder, RentAccount, RentContract, RentCounter, RentCounterFinalValue, RentFee, RentNormalPrice, RentOut, RentOutSingleCost, RentOutWeekendFee, RepairCompletion, RepairEstimation, RepairRegistration, SalesArticle, SalesArticleService, SemiManual, Service, ServiceControlUse, ServiceControlUseTotal, ServiceControlUseTotalPrevious, ServiceItem, ServiceItemPackage, Set, SetAccount, SetTotalAccount, StartOrderPeriod, StatementFee, StockItemSale, Text, TransportHistory, TransportNormalPrice, TransportOrderNotYetCreated, TransportationAccount, UsageSlide, ServicesHeader, GoodsEndPosition }
+    public enum EnumInvoiceLineTypeSubs { AccountingNoVat = 0 }
     public enum EnumOrderLineTypesTransportSub { Delivery = 0, DeliveryPickup, Pickup }
     public enum EnumOrderPredefinedSearchTypes { ActiveOrders = 0, ClosedOrders, CreatedSpecificDate, DeletedOrders, DistributedDateExpired, DistributedSpecificDate, EndedSpecificDate, NotDistributed, PartnerOrders, PartnerOwnOrders, PortalActiveOrders, PortalClosedOrders, ReturnedDateExpired, ReturnedRequestOrders, ReturnedSpecificDate }
     public enum EnumOrderStatusTypesQuotationFlow { NotConfirmed = 0 }
@@ -166,4 +167,5 @@ namespace QuaraZo.NetHirePro.Enums.Server
     public enum EnumStatusTypes { Quotation = 0 }
     public enum EnumTransportTypes { Away = 0, Home, Other }
     public enum EnumUnitTypes { Millimeters = 0, Centimeters, Meters, Kilometers, Kelvin, Ampere, Voltage, Square_meters, Cubic_meters, Kilowatt_hours, Miliseconds, Hours }
+    public enum EnumUsageCounterUnitTypes { Day = 3, Week }
 }

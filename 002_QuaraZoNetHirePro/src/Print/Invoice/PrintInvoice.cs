@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Resources;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Server;
 using Font = System.Drawing.Font;

@@ -6,6 +6,8 @@ using System.Resources;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
 using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 
 namespace QuaraZo.NetHirePro.Print.Order
@@ -223,7 +225,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 				vPosition = vPosition + 136;
 				foreach (var orderLine in _myOrder.OrderLines)
 				{
-					if (orderLine.OrderLineType == Convert.ToByte(EnumOrderLineTypes.Transport) && orderLine.OrderLineTypeSub == Convert.ToByte(EnumOrderLineTypeSubs.Delivery))
+					if (orderLine.OrderLineType == Convert.ToByte(EnumOrderLineTypes.Transport) && orderLine.OrderLineTypeSub == Convert.ToByte(EnumOrderLineTypesTransportSub.Delivery))
 					{
 						hasTransportOrderLines = false;
 						break;
@@ -478,7 +480,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 								{
 									// For Period lines, the date range is shown only on the
 									// pick-up subtype.
-									if (orderLine.OrderLineTypeSub == Convert.ToByte(EnumOrderLineTypeSubs.PickUp))
+									if (orderLine.OrderLineTypeSub == Convert.ToByte(EnumOrderLineTypesTransportSub.Pickup))
 									{
 										vPosition = vPosition + 20;
 										myFont = new Font("Courier New", 8, FontStyle.Regular);

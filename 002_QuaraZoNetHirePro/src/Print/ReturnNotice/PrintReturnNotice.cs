@@ -5,6 +5,8 @@ using System.Linq;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
 
 namespace QuaraZo.NetHirePro.Print.ReturnNotice
 {
@@ -18,7 +20,7 @@ namespace QuaraZo.NetHirePro.Print.ReturnNotice
 
         private readonly System.Resources.ResourceManager _myResourceManager;
 
-        private readonly Order _myOrder = new Order();
+        private readonly WebReferenceNetHire.Order _myOrder = new WebReferenceNetHire.Order();
         private readonly Customer _myCustomer = new Customer();
         private readonly Renter _myRenter = new Renter();
 
@@ -33,7 +35,7 @@ namespace QuaraZo.NetHirePro.Print.ReturnNotice
         /// <param name="customer"></param>
         /// <param name="renter"></param>
         /// <param name="currentLogonInfo"></param>
-        public PrintReturnNotice(Order order, Customer customer, Renter renter, LogonInfo currentLogonInfo)
+        public PrintReturnNotice(WebReferenceNetHire.Order order, Customer customer, Renter renter, LogonInfo currentLogonInfo)
         {
             // Set first so the property is never null, even if the try block below stops early.
             CurrentLogonInfo = new LogonInfo();

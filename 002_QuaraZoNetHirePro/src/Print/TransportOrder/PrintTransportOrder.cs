@@ -6,6 +6,8 @@ using System.Resources;
 using System.Globalization;
 using System.IO;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Enums.Server;
 
@@ -24,7 +26,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
         private bool _hasPrintedFrontPage;
         private int _frontPagesCounter;
 
-        private readonly Order _myOrder = new Order();
+        private readonly WebReferenceNetHire.Order _myOrder = new WebReferenceNetHire.Order();
         private readonly Customer _myCustomer = new Customer();
         private readonly Renter _myRenter = new Renter();
 
@@ -44,7 +46,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
         #region Event & Constructor
 
         public PrintTransportOrder(
-                    Order order
+                    WebReferenceNetHire.Order order
                     , Customer customer
                     , Renter renter
                     , TransportSupplier transportSupplier
@@ -152,7 +154,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
                 // exists, the empty Address objects created above are printed.
                 foreach (OrderLine ol in _myOrder.OrderLines)
                 {
-                    if (ol.OrderLineType == (int)EnumOrderLineType.GoodsEndPosition)
+                    if (ol.OrderLineType == (int)EnumOrderLineTypes.GoodsEndPosition)
                     {
                         sw = ol.TransportAddressCollection;
                         tz = ol.TransportAddressDelivery;
@@ -166,7 +168,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
                 // empty, the customer's element number is printed instead.
                 foreach (OrderLine ol in _myOrder.OrderLines)
                 {
-                    if (ol.OrderLineType == (int)EnumOrderLineType.GoodsEndPosition)
+                    if (ol.OrderLineType == (int)EnumOrderLineTypes.GoodsEndPosition)
                     {
                         customerAccountNumber = ol.UserDefinedAccountNumber.Trim();
                         break;
@@ -487,7 +489,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
                         // GoodsEndPosition lines hold the addresses and account number and are not
                         // printed as item lines, but they still advance yPos by 20 and count
                         // toward the page break.
-                        if (_myOrderLine.OrderLineType != (int)EnumOrderLineType.GoodsEndPosition)
+                        if (_myOrderLine.OrderLineType != (int)EnumOrderLineTypes.GoodsEndPosition)
                         {
                             _myFont = new Font("Courier New", 9, FontStyle.Regular);
                             ev.Graphics.DrawString(_myOrderLine.ItemObjectNumber, _myFont, _myFontBrush, marginX + 16, yPos);

@@ -11,7 +11,7 @@ using FenveRix;
 
 namespace QuaraZo.NetHirePro.Forms.Account.AccountAddDetail
 {
-    public class FormAccountAddDetail : QuaraZo.NetHirePro.FormBase
+    public class FormAccountAddDetail : QuaraZo.NetHirePro.Forms.FormBase
     {
         private System.ComponentModel.IContainer components;
 

@@ -116,10 +116,10 @@ namespace QuaraZo.NetHirePro.Forms.Account.AccountList
 				// --------------------------------------------------------
 				tabPageNo = 0;
 				this.curVerticalPos = 0;
-				int leftPosition = this.spacingLeft;
+				int leftPosition = HorizontalOrigin;
 				// The right column starts about half the form width in. For example, with a width
-				// of 776 it begins at spacingLeft + 372.
-				int rightPosition = this.spacingLeft + ((this.Width / 2) - 16);
+				// of 776 it begins at HorizontalOrigin + 372.
+				int rightPosition = HorizontalOrigin + ((this.Width / 2) - 16);
 				Label labelHeaderCaption1 = new Label();
 
 				// 

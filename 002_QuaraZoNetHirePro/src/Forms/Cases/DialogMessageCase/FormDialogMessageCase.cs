@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCase
 {

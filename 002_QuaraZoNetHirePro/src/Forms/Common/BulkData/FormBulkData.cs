@@ -19,6 +19,7 @@ using QuaraZo.NetHirePro.Print.BulkData;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceItem;
+using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
 
 namespace QuaraZo.NetHirePro.Forms.Common.BulkData
 {
@@ -1358,7 +1359,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                         this._gridControlData[i + 1, 9].CellValue = "";
                         // Closed cases get a locked status cell. The save step reads ReadOnly to
                         // tell "already closed" apart from "close now".
-                        if (resultArray[i].Status == (int)EnumMessageCaseStatus.Closed)
+                        if (resultArray[i].Status == (int)EnumMessageCaseStatus.Finished)
                         {
                             this._gridControlData[i + 1, 6].ReadOnly = true;
                             this._gridControlData[i + 1, 6].Enabled = false;

@@ -23,6 +23,14 @@ using QuaraZo.NetHirePro.Print.List;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Address = QuaraZo.NetHirePro.WebReferenceNetHire.Address;
+using AdmUserElement = QuaraZo.NetHirePro.WebReferenceNetHire.AdmUserElement;
+using Country = QuaraZo.NetHirePro.WebReferenceNetHire.Country;
+using EnumItemTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumItemTypes;
+using EnumSpecificationObjectTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumSpecificationObjectTypes;
+using EnumSpecificationTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumSpecificationTypes;
+using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
+using ZipCode = QuaraZo.NetHirePro.WebReferenceNetHire.ZipCode;
 
 namespace QuaraZo.NetHirePro.Forms.Common.List
 {

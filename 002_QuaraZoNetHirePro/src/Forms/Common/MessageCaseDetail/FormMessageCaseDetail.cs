@@ -14,6 +14,11 @@ using QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail;
 using QuaraZo.NetHirePro.Forms.Items.SelectServiceControl;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectServiceSupplier;
+using Attachment = QuaraZo.NetHirePro.WebReferenceNetHire.Attachment;
+using AttachmentElement = QuaraZo.NetHirePro.WebReferenceNetHire.AttachmentElement;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumBusinessPartnerTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
 
 namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
 {
@@ -1756,7 +1761,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                                         myMessageCase.Type = this.MessageCaseType;
                                         myMessageCase.ObjectId = ItemObjectRentId;
                                         myMessageCase.ObjectType = (int)EnumMessageCaseObjectTypes.ItemObjectRent;
-                                        myMessageCase.Status = (int)EnumMessageCaseStatus.New;
+                                        myMessageCase.Status = (int)EnumMessageCaseStatus.Started;
                                         myMessageCase.InternalFlag = myServiceControlInternalFlag;
                                         if (myServiceControlInternalFlag)
                                         {
@@ -1890,7 +1895,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                                     myMessageCase = CurrentLogonInfo.WsNh.GetMessageCase(0, CurrentLogonInfo.UniqueHandle);
 
                                     myMessageCase.Type = this.MessageCaseType;
-                                    myMessageCase.Status = (int)EnumMessageCaseStatus.New;
+                                    myMessageCase.Status = (int)EnumMessageCaseStatus.Started;
                                     myMessageCase.OwnerBusinessPartnerType = (int)CurrentLogonInfo.BusinessPartnerType;
                                     myMessageCase.OwnerBusinessPartnerId = CurrentLogonInfo.BusinessPartnerId;
                                     myMessageCase.TimeStampStarted = System.DateTime.Now.ToFileTime();
@@ -2175,7 +2180,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                             // text. An unknown status gets a fixed text and no time.
                             switch (messageTask.Status) 
                             {
-                                case (int)EnumMessageTaskStatus.New:
+                                case (int)EnumMessageTaskStatus.Unread:
                                     newRow[4] = "Ulæst";
                                     break;
                                 case (int)EnumMessageTaskStatus.Read:
@@ -2190,7 +2195,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                                     newRow[4] = "Afvist  (" + System.DateTime.FromFileTime(messageTask.TimeStampRejected).ToShortDateString()
                                         + " " + System.DateTime.FromFileTime(messageTask.TimeStampRejected).ToShortTimeString() + ")";
                                     break;
-                                case (int)EnumMessageTaskStatus.Completed:
+                                case (int)EnumMessageTaskStatus.Finished:
                                     newRow[4] = "Afsluttet  (" + System.DateTime.FromFileTime(messageTask.TimeStampCompleted).ToShortDateString()
                                         + " " + System.DateTime.FromFileTime(messageTask.TimeStampCompleted).ToShortTimeString() + ")";
                                     break;
@@ -2803,7 +2808,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                     updatedRow[3] = myMessageTask.Status;
                     switch (myMessageTask.Status) 
                     {
-                        case (int)EnumMessageTaskStatus.New:
+                        case (int)EnumMessageTaskStatus.Unread:
                             updatedRow[4] = "Ulæst";
                             break;
                         case (int)EnumMessageTaskStatus.Read:
@@ -2818,7 +2823,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                             updatedRow[4] = "Afvist  (" + System.DateTime.FromFileTime(myMessageTask.TimeStampRejected).ToShortDateString()
                                 + " " + System.DateTime.FromFileTime(myMessageTask.TimeStampRejected).ToShortTimeString() + ")";
                             break;
-                        case (int)EnumMessageTaskStatus.Completed:
+                        case (int)EnumMessageTaskStatus.Finished:
                             updatedRow[4] = "Afsluttet  (" + System.DateTime.FromFileTime(myMessageTask.TimeStampCompleted).ToShortDateString()
                                 + " " + System.DateTime.FromFileTime(myMessageTask.TimeStampCompleted).ToShortTimeString() + ")";
                             break;
@@ -3243,16 +3248,16 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                     // Completed case keeps Completed either way.
                     if (this.comboBoxInProgress.SelectedIndex == 1)
                     {
-                        if (myMessageCase.Status != (int)EnumMessageCaseStatus.Completed)
+                        if (myMessageCase.Status != (int)EnumMessageCaseStatus.Finished)
                         {
                             myMessageCase.Status = (int)EnumMessageCaseStatus.InProgress;
                         }
                     }
                     else
                     {
-                        if (myMessageCase.Status != (int)EnumMessageCaseStatus.Completed)
+                        if (myMessageCase.Status != (int)EnumMessageCaseStatus.Finished)
                         {
-                            myMessageCase.Status = (int)EnumMessageCaseStatus.New;
+                            myMessageCase.Status = (int)EnumMessageCaseStatus.Started;
                         }
                     }
                     // Description and performed-by are trimmed, so leading and trailing blank

@@ -13,6 +13,7 @@ using QuaraZo.NetHirePro.UserControls.Relation;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using Relation = QuaraZo.NetHirePro.WebReferenceNetHire.Relation;
 
 namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
     public class FormCustomerDetail : FormBaseEx {

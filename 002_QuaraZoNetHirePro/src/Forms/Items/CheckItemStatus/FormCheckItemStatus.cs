@@ -47,10 +47,19 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
         /// </summary>
         private static string                       RFID = "";
         private static bool                         ScanIsRunning;
-        private static string                       myIPAdd = "192.168.100.101";
-        private static int                          myPort = 3001;
         private static string                       myComport;
         private static bool                         commandAnswered;
+
+        // The recorder's address is read from the recorder element of app.xml in the working
+        // directory: <servers><recorder address="..." port="..." />...
+        private static string RecorderSetting(string name)
+        {
+            var document = new System.Xml.XmlDocument();
+            document.XmlResolver = null;
+            document.Load("app.xml");
+            var element = document.SelectSingleNode("/servers/recorder") as System.Xml.XmlElement;
+            return element != null && element.HasAttribute(name) ? element.GetAttribute(name) : null;
+        }
 
         private System.ComponentModel.IContainer    components;
 
@@ -1292,11 +1301,10 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                         myComport = string.Empty;
                         myComport = "COM" + i;
                         // The serial port and the network socket both have to open for a port to
-                        // be tried; the socket always uses the fixed address and port from the
-                        // static fields.
+                        // be tried; the socket uses the recorder address and port from app.xml.
                         if (myASCProt.OpenRSCom(19200, myComport))
                         {
-                            if (myASCProt.OpenSocket(myIPAdd, myPort))
+                            if (myASCProt.OpenSocket(RecorderSetting("address"), int.Parse(RecorderSetting("port"))))
                             {
                                 // Reset before the heartbeat so that only a reply to this attempt
                                 // counts.

@@ -14,7 +14,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 	/// <summary>
 	/// Summary description for FormItemMasterDetail.
 	/// </summary>
-	public partial class FormItemMasterDetail : QuaraZo.NetHirePro.Forms.ClientBaseForm.FormBaseEx
+	public partial class FormItemMasterDetail : QuaraZo.NetHirePro.Forms.FormBaseEx
 	{
 		#region Private Methods
 

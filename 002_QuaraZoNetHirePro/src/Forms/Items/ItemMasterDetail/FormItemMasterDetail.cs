@@ -10,20 +10,6 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
         private WebReferenceItem.DialogItemRent _myDialogItemRent;
         private WebReferenceItem.DialogItemSale _myDialogItemSale;
 
-        #region Public Properties
-
-        public EnumItemTypes ItemType { get; set; }
-
-        public bool AmountFlag { get; set; }
-
-        public long ItemObjectId { get; set; }
-
-        public bool ShowItemObjectPrice { get; set; }
-
-        public bool AllowInitiallyUnknownItemGroup { get; set; }
-
-        #endregion //Public Properties
-
         private readonly UserControls.SpecificationSets.UserControlSpecificationSets _userControlSpecificationSets
             = new UserControls.SpecificationSets.UserControlSpecificationSets();
 
@@ -43,7 +29,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
             ShowItemObjectPrice = false;
             ItemObjectId = 0L;
             AmountFlag = false;
-            ItemType=EnumItemTypes.Undefined;
+            ItemType=EnumItemTypes.NotDefined;
             AllowInitiallyUnknownItemGroup = false;
             InitializeComponent();
         }

@@ -8,6 +8,10 @@ using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Syncfusion.Windows.Forms.Grid;
 using System.Resources;
+using EnumItemTypes = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using TransportCodeElement = QuaraZo.NetHirePro.WebReferenceItem.TransportCodeElement;
 
 namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 {

@@ -6,6 +6,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceItem;
+using EnumItemTypes = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 {

@@ -8,6 +8,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using EnumItemTypes = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes;
 using HelpNavigator = System.Windows.Forms.HelpNavigator;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;

@@ -11,6 +11,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 	using QuaraZo.NetHirePro.Enums.Client;
 	using QuaraZo.NetHirePro.WebReferenceItem;
 	using QuaraZo.NetHirePro.WebReferenceLogon;
+	using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 	#endregion
 

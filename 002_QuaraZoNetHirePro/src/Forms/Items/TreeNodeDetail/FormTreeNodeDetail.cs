@@ -10,6 +10,10 @@ using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms;
 using TreeNode = QuaraZo.NetHirePro.WebReferenceItem.TreeNode;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using AttachmentElement = QuaraZo.NetHirePro.WebReferenceItem.AttachmentElement;
 
 namespace QuaraZo.NetHirePro.Forms.Items.TreeNodeDetail
 {

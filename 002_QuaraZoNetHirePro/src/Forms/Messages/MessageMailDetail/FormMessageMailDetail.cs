@@ -12,6 +12,8 @@ using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.Print.MessageMail;
 using QuaraZo.NetHirePro.Print;
 using QuaraZo.NetHirePro.Forms.Common.TimedMessageBox;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
 {

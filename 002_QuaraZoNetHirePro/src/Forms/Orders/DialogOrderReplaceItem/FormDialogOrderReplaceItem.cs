@@ -8,6 +8,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.Helpers;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 {
@@ -378,7 +379,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					formOrderAddItem.PeriodStartTimeStamp = this.PeriodStartTimeStamp;
 					formOrderAddItem.PeriodEndTimeStamp = this.PeriodEndTimeStamp;
 					formOrderAddItem.CreateNewOrder = false;
-					formOrderAddItem.OrderType = EnumOrderTypes.Order;
+					formOrderAddItem.OrderType = (int)EnumOrderTypes.Order;
 
 					formOrderAddItem.FooterTitle = this.FooterTitle;
 
@@ -396,7 +397,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					// An id of 0 or less means nothing was picked. Sale items are rejected even
 					// though the picker is asked for rental items only. In both cases this dialog
 					// stays open.
-					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.WebReferenceOrder.EnumItemTypes.Sale))
+					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.Enums.Server.EnumItemTypes.Sale))
 					{
 						this.NewItemObjectId = selectItemId;
 						this.SelectedOkFlag = true;
@@ -432,7 +433,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					formOrderAddItem.PeriodStartTimeStamp = this.PeriodStartTimeStamp;
 					formOrderAddItem.PeriodEndTimeStamp = this.PeriodEndTimeStamp;
 					formOrderAddItem.CreateNewOrder = false;
-					formOrderAddItem.OrderType = EnumOrderTypes.Order;
+					formOrderAddItem.OrderType = (int)EnumOrderTypes.Order;
 
 					formOrderAddItem.FooterTitle = this.FooterTitle;
 
@@ -444,7 +445,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					long periodStart = formOrderAddItem.PeriodStartTimeStamp;
 					long periodEnd = formOrderAddItem.PeriodEndTimeStamp;
 
-					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.WebReferenceOrder.EnumItemTypes.Sale))
+					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.Enums.Server.EnumItemTypes.Sale))
 					{
 						this.NewItemObjectId = selectItemId;
 						this.SelectedOkFlag = true;
@@ -481,7 +482,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					formOrderAddItem.PeriodStartTimeStamp = this.PeriodStartTimeStamp;
 					formOrderAddItem.PeriodEndTimeStamp = this.PeriodEndTimeStamp;
 					formOrderAddItem.CreateNewOrder = false;
-					formOrderAddItem.OrderType = EnumOrderTypes.Order;
+					formOrderAddItem.OrderType = (int)EnumOrderTypes.Order;
 
 					formOrderAddItem.FooterTitle = this.FooterTitle;
 
@@ -493,7 +494,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem
 					long periodStart = formOrderAddItem.PeriodStartTimeStamp;
 					long periodEnd = formOrderAddItem.PeriodEndTimeStamp;
 
-					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.WebReferenceOrder.EnumItemTypes.Sale))
+					if ((selectItemId > 0) && (selectItemType != (int)QuaraZo.NetHirePro.Enums.Server.EnumItemTypes.Sale))
 					{
 						this.NewItemObjectId = selectItemId;
 						this.SelectedOkFlag = true;

@@ -10,6 +10,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
     using QuaraZo.NetHirePro.UserControls.Address;
     using QuaraZo.NetHirePro.WebReferenceLogon;
     using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Country = QuaraZo.NetHirePro.WebReferenceNetHire.Country;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
     public partial class FormOrderDetail : FormBase
     {

@@ -9,6 +9,7 @@ using DevComponents.DotNetBar;
 
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail

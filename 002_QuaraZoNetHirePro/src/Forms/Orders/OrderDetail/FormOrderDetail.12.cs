@@ -6,6 +6,8 @@ using QuaraZo.NetHirePro.Forms.Orders.OrderReturn;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumOrderLineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

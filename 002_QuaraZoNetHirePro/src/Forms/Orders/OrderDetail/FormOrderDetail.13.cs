@@ -12,6 +12,9 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Forms.Orders.OrderCredit;
 using QuaraZo.NetHirePro.Forms.Orders.OrderCreditQuestion;
 using QuaraZo.NetHirePro.Forms.Orders.OrderItemParts;
+using EnumItemTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes;
+using EnumOrderLineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

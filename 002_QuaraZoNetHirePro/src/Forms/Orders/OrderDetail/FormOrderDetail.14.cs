@@ -121,7 +121,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                     // first match, so a duplicate ElementId is compared only once.
                                     foreach (var myOrderLine in _myDialogOrder.Order.OrderLines)
                                     {
-                                        foreach (var myOriginalOrderLine in originalOrderLines)
+                                        foreach (WebReferenceNetHire.OrderLine myOriginalOrderLine in originalOrderLines)
                                         {
                                             if (myOrderLine.ElementId == myOriginalOrderLine.ElementId)
                                             {

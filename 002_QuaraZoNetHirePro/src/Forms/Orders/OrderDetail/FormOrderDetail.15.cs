@@ -8,6 +8,8 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Orders.Note;
 using QuaraZo.NetHirePro.UserControls.Address;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

@@ -12,6 +12,7 @@ using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
 	public partial class FormOrderDetail : FormBase {

@@ -31,14 +31,6 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
         /// </summary>
         private readonly System.Collections.Generic.List<QuaraZo.NetHirePro.WebReferenceNetHire.OrderLine> workOrderLines = new System.Collections.Generic.List<QuaraZo.NetHirePro.WebReferenceNetHire.OrderLine>();
 
-        public EnumOrderTypes OrderType { get; set; }
-
-        /// <summary>
-        /// Items are addressed by casting OrderDetailMenuItem to int. The enum order must therefore
-        /// match the order in which items were added to this menu, or every Enabled assignment
-        /// below hits the wrong item.
-        /// </summary>
-        private readonly System.Windows.Forms.ContextMenu _mnuContextMenu;
 
         #endregion
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Enums.Server;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

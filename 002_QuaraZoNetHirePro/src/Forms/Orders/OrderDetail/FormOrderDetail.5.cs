@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using QuaraZo.NetHirePro.Enums.Server;
+using EnumModifiedTypes = QuaraZo.NetHirePro.Enums.Client.EnumClientDataRowModifiedTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Helpers;
+using EnumModifiedTypes = QuaraZo.NetHirePro.Enums.Client.EnumClientDataRowModifiedTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

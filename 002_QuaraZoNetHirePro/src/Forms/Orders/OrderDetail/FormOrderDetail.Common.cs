@@ -24,6 +24,8 @@ using QuaraZo.NetHirePro.Print.Terms;
 using QuaraZo.NetHirePro.Print.UserGuide;
 using QuaraZo.NetHirePro.UserControls.Address;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 
 #endregion
 
@@ -31,8 +33,6 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {
     public partial class FormOrderDetail
     {
-        private const int NumberOfGridRows = 10;
-        private readonly List<OrderLine> workOrderLines = new List<OrderLine>();
         private readonly ContextMenu _mnuContextMenu = new ContextMenu();
 
         /// <summary>
@@ -56,7 +56,6 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
         private readonly FormNote _noteItemObject = new FormNote();
 
         private readonly ArrayList originalOrderLines = new ArrayList();
-        private DialogOrder _myDialogOrder;
         /// <summary>
         /// -1 means the status has not been loaded yet.
         /// </summary>
@@ -69,11 +68,6 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
         private readonly List<long> _transportOrdersToBePrinted = new List<long>();
 
 
-        public EnumOrderTypes OrderType { get; set; }
-        public long DefaultStartObjectId { get; set; }
-        public EnumObjectTypes DefaultStartObjectType { get; set; }
-        public long DefaultStartTimeStamp { get; set; }
-        public long DefaultEndTimeStamp { get; set; }
 
         public FormOrderDetail()
         {

@@ -15,7 +15,7 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {
-    public partial class FormOrderDetail : Templates.FormBase
+    public partial class FormOrderDetail : FormBase
     {
         #region Local Events Procedures
 

@@ -17,6 +17,13 @@ using System.Text;
 using System.Web.Services.Protocols;
 using System.Resources;
 using System.Reflection;
+using AttachmentElement = QuaraZo.NetHirePro.WebReferenceNetHire.AttachmentElement;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumBusinessPartnerTypes;
+using EnumItemTypes = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using EnumOrderLineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
 #endregion
 namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 {

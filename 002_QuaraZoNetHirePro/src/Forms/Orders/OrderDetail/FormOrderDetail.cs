@@ -20,19 +20,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 	public partial class FormOrderDetail : FormBase
 	{
 		// Constant declarations
-		private const int NumberOfGridColumns = 13;
-		private const int NumberOfGridRows = 10;
-		private const int NumberOfGridColumns2 = 11;
 		private const int NumberOfGridRows2 = 3;
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ImageList imageListOrder;
 
 		// Object attributes
-		private DialogOrder _myDialogOrder;
-		private PageSettings _pageSettings;
 		private long _lastUsedReturnDate;
-		private int _lastRightClickedRow;
 		private bool _customerTextChanged;
 		private bool _itemPartsModifiedFlag;
 		private bool _showOrderNote;

@@ -12,6 +12,9 @@ using QuaraZo.NetHirePro.Forms.Orders.OrderAddItem;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
+using EnumCustomerDiscountRules = QuaraZo.NetHirePro.WebReferenceNetHire.EnumCustomerDiscountRules;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 
 //*** 101 *** Calc PriceReduction *** Functions coupled to 'GridPriceReductionPriceCellDoubleClick' & 'RecalculateCostPrice' & 'ButtonOkRecalculateClick' & 'ButtonOkClick' 
 //*** 102 *** Set order line defaults *** Functions coupled to 'SetOrderLineDefaultPeriod' & 'SetNewOrderLineDefaults'

@@ -4,7 +4,7 @@ using System;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
-using QuaraZo.NetHirePro.Helpers.LogonInfo;
+using static QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 #endregion
 

@@ -17,6 +17,9 @@ using EnumBusinessPartnerTypes=QuaraZo.NetHirePro.WebReferenceLogon.EnumBusiness
 using QuaraZo.NetHirePro.UserControls.History;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
+using AdmUserElement = QuaraZo.NetHirePro.WebReferenceNetHire.AdmUserElement;
+using AttachmentElement = QuaraZo.NetHirePro.WebReferenceNetHire.AttachmentElement;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.FranchiseGiverDetail
 {

@@ -151,25 +151,25 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.IntegrationSettings
                 // Starts the vertical layout position at the top of the new tab before the rows
                 // are added.
                 curVerticalPos = 0;
-                AddControlToForm(EnumFormControlTypes.LabelHeader, "labelImportCaption", LocalResourceManager.GetString("LabelImport"), "", "", 0, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.ComboBox, "labelImportAdaptorCaption", LocalResourceManager.GetString("LabelImportAdaptor"), "comboBoxImportAdaptor", "", this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
+                AddControlToForm(EnumFormControlTypes.LabelHeader, "labelImportCaption", LocalResourceManager.GetString("LabelImport"), "", "", 0, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.ComboBox, "labelImportAdaptorCaption", LocalResourceManager.GetString("LabelImportAdaptor"), "comboBoxImportAdaptor", "", defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
                 // The path is shown in a wide read-only label, so a folder can only be set through
                 // the browse button, never typed in.
-                AddControlToForm(EnumFormControlTypes.Label, "labelImportPathCaption", LocalResourceManager.GetString("LabelImportPath"), "labelImportPath", "", 500, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonImportBrowse", LocalResourceManager.GetString("LabelButtonImportBrowse"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption", LocalResourceManager.GetString("LabelImportCustomerCaption"), "checkBoxImportCustomer", LocalResourceManager.GetString("LabelImportCustomer"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
+                AddControlToForm(EnumFormControlTypes.Label, "labelImportPathCaption", LocalResourceManager.GetString("LabelImportPath"), "labelImportPath", "", 500, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonImportBrowse", LocalResourceManager.GetString("LabelButtonImportBrowse"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption", LocalResourceManager.GetString("LabelImportCustomerCaption"), "checkBoxImportCustomer", LocalResourceManager.GetString("LabelImportCustomer"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
                 // The second and third check boxes get empty captions so the three options line up
                 // under the one caption of the first.
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption2", "", "checkBoxImportItem", LocalResourceManager.GetString("LabelImportItem"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption3", "", "checkBoxImportInvoice", LocalResourceManager.GetString("LabelImportInvoice"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.LabelHeader, "labelExportCaption", LocalResourceManager.GetString("LabelExport"), "", "", 0, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.ComboBox, "labelExportAdaptorCaption", LocalResourceManager.GetString("LabelExportAdaptor"), "comboBoxExportAdaptor", "", this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.Label, "labelExportPathCaption", LocalResourceManager.GetString("LabelExportPath"), "labelExportPath", "", 500, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonExportBrowse", LocalResourceManager.GetString("LabelButtonExportBrowse"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption", LocalResourceManager.GetString("LabelExportCustomerCaption"), "checkBoxExportCustomer", LocalResourceManager.GetString("LabelExportCustomer"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption2", "", "checkBoxExportItem", LocalResourceManager.GetString("LabelExportItem"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
-                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption3", "", "checkBoxExportInvoice", LocalResourceManager.GetString("LabelExportInvoice"), this.defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption2", "", "checkBoxImportItem", LocalResourceManager.GetString("LabelImportItem"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelImportTypesCaption3", "", "checkBoxImportInvoice", LocalResourceManager.GetString("LabelImportInvoice"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.LabelHeader, "labelExportCaption", LocalResourceManager.GetString("LabelExport"), "", "", 0, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.ComboBox, "labelExportAdaptorCaption", LocalResourceManager.GetString("LabelExportAdaptor"), "comboBoxExportAdaptor", "", defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.Label, "labelExportPathCaption", LocalResourceManager.GetString("LabelExportPath"), "labelExportPath", "", 500, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonExportBrowse", LocalResourceManager.GetString("LabelButtonExportBrowse"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption", LocalResourceManager.GetString("LabelExportCustomerCaption"), "checkBoxExportCustomer", LocalResourceManager.GetString("LabelExportCustomer"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption2", "", "checkBoxExportItem", LocalResourceManager.GetString("LabelExportItem"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
+                AddControlToForm(EnumFormControlTypes.CheckBox, "labelExportTypesCaption3", "", "checkBoxExportInvoice", LocalResourceManager.GetString("LabelExportInvoice"), defaultInputWidth, 0, 0, false, true, ColIndex, CtlIndex, true);
 
                 foreach (Control ctl in TabControlMain.TabPages[0].Controls)
                 {

@@ -1043,7 +1043,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.ItemHolderDetail
             {
                 if (myItemHolder != null)
                 {
-                    int elementId = myItemHolder.ElementId;
+                    long elementId = myItemHolder.ElementId;
                 }
             }
 

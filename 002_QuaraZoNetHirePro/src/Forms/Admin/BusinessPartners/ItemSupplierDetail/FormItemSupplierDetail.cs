@@ -365,19 +365,19 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.ItemSupplierDetail
 				// --------------------------------------------------------------------------------------
 				// General
 				// --------------------------------------------------------------------------------------
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", base.defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", base.defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", base.defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", base.defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
 				// The description is the only multiline field: height 116 and no length limit,
 				// while the other textboxes have a 50-character limit.
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", base.defaultInputWidth, 116, 0, true, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", base.defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", defaultInputWidth, 116, 0, true, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", defaultInputWidth, 0, 50, false, true, TabPageIndex, ControlPanelIndex, true);
 				this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), base.defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
 				this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", base.defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", base.defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
 
 				// --------------------------------------------------------------------------------------
 				// Address
@@ -397,7 +397,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.ItemSupplierDetail
 				ControlPanelIndex = 0;
 				this.curVerticalPos = 0;
 				this.AddControlToForm(EnumFormControlTypes.Label, "labelCurrencyCaption2", LocalResourceManager.GetString("LabelCurrency"), "labelCurrency", "(currency)", 0, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
-				this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", LocalResourceManager.GetString("LabelButtonCurrency"), base.defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
+				this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", LocalResourceManager.GetString("LabelButtonCurrency"), defaultInputWidth, 0, 0, false, true, TabPageIndex, ControlPanelIndex, true);
 				// --------------------------------------------------------------------------------------
 				// Bank account
 				// --------------------------------------------------------------------------------------

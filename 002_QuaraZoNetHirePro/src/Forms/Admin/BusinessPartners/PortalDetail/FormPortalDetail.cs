@@ -22,7 +22,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
     /// <summary>
     /// FormPortalDetail.
     /// </summary>
-    public class FormPortalDetail : QuaraZo.NetHirePro.Forms.Common.Base.FormBaseEx
+    public class FormPortalDetail : QuaraZo.NetHirePro.Forms.FormBaseEx
     {
         private System.ComponentModel.IContainer components;
         private readonly UserControlAddress userControlAddress1 = new UserControlAddress();
@@ -367,18 +367,18 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
                 // The vertical position is reset to 0 at the start of each column and each tab, so
                 // every column starts at the top of its page.
                 this.curVerticalPos = 0;
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", this.defaultInputWidth, 116, 0, true, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
-                this.AddControlToForm(QuaraZo.NetHirePro.Enums.Client.EnumFormControlTypes.TextBox, "labelCustomerPrefixCaption", this.LocalResourceManager.GetString("LabelCustomerPrefix"), "textBoxCustomerPrefix", "", this.defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", defaultInputWidth, 116, 0, true, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
+                this.AddControlToForm(QuaraZo.NetHirePro.Enums.Client.EnumFormControlTypes.TextBox, "labelCustomerPrefixCaption", this.LocalResourceManager.GetString("LabelCustomerPrefix"), "textBoxCustomerPrefix", "", defaultInputWidth, 0, 50, false, true, tabPageId, collId, true);
                 this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), this.defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
                 this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", this.defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", this.defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
 
                 // general - column 2
                 collId = 1;
@@ -399,7 +399,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
                 collId = 0;
                 this.curVerticalPos = 0;
                 this.AddControlToForm(EnumFormControlTypes.Label, "labelCurrencyCaption2", LocalResourceManager.GetString("LabelCurrency"), "labelCurrency", "(currency)", 0, 0, 0, false, true, tabPageId, collId, true);
-                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", LocalResourceManager.GetString("LabelButtonCurrency"), this.defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
+                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", LocalResourceManager.GetString("LabelButtonCurrency"), defaultInputWidth, 0, 0, false, true, tabPageId, collId, true);
 
                 // finance - column 2
                 collId = 1;

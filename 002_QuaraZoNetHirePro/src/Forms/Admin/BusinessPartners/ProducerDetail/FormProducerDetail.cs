@@ -288,19 +288,19 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.ProducerDetail
                 // by. It is reset to 0 at the top of each column and each page.
                 this.curVerticalPos = 0;
                 // Column[0]
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", this.LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", this.defaultInputWidth, 0, 50, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", this.LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", this.defaultInputWidth, 0, 50, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", this.LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", this.defaultInputWidth, 0, 50, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", this.LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", this.defaultInputWidth, 0, 50, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelNumber", this.LocalResourceManager.GetString("LabelNumber"), "textBoxNumber", "", defaultInputWidth, 0, 50, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitle", this.LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", defaultInputWidth, 0, 50, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelCVR", this.LocalResourceManager.GetString("LabelCVR"), "textBoxCVR", "", defaultInputWidth, 0, 50, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelEANCaption", this.LocalResourceManager.GetString("LabelEAN"), "textBoxEAN", "", defaultInputWidth, 0, 50, false, true, i0, i1, true);
                 // The description field is the only multiline box, with height 116. The 0 after
                 // the height appears to mean no length limit, while the single-line fields use 50.
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", this.LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", this.defaultInputWidth, 116, 0, true, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", this.LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", this.defaultInputWidth, 0, 50, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelDescription", this.LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", defaultInputWidth, 116, 0, true, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.TextBox, "labelExternalNumber", this.LocalResourceManager.GetString("LabelExternalNumber"), "textBoxExternalNumber", "", defaultInputWidth, 0, 50, false, true, i0, i1, true);
                 this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", this.LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), this.defaultInputWidth, 0, 0, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonResponsibleRecipients", this.LocalResourceManager.GetString("LabelButtonResponsibleRecipients"), defaultInputWidth, 0, 0, false, true, i0, i1, true);
                 this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", this.LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", this.defaultInputWidth, 0, 0, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", this.LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", this.defaultInputWidth, 0, 0, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", this.LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "", defaultInputWidth, 0, 0, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", this.LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", defaultInputWidth, 0, 0, false, true, i0, i1, true);
                 // Column[1]
                 i1 = 1; this.curVerticalPos = 0;
                 // The address control takes the whole second column of the general page.
@@ -315,7 +315,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.ProducerDetail
                 i0 = 1; i1 = 0; this.curVerticalPos = 0;
                 // Column[0]
                 this.AddControlToForm(EnumFormControlTypes.Label, "labelCurrencyCaption2", this.LocalResourceManager.GetString("LabelCurrency"), "labelCurrency", "(currency)", 0, 0, 0, false, true, i0, i1, true);
-                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", this.LocalResourceManager.GetString("LabelButtonCurrency"), this.defaultInputWidth, 0, 0, false, true, i0, i1, true);
+                this.AddControlToForm(EnumFormControlTypes.Button, "", "", "buttonCurrency", this.LocalResourceManager.GetString("LabelButtonCurrency"), defaultInputWidth, 0, 0, false, true, i0, i1, true);
                 // Column[1]
                 i1 = 1;
                 this.curVerticalPos = 0;

@@ -15,6 +15,12 @@ using QuaraZo.NetHirePro.UserControls.BankAccount;
 using QuaraZo.NetHirePro.UserControls.OpeningHours;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Country = QuaraZo.NetHirePro.WebReferenceNetHire.Country;
+using OpeningHoursSpecial = QuaraZo.NetHirePro.WebReferenceNetHire.OpeningHoursSpecial;
+using AttachmentElement = QuaraZo.NetHirePro.WebReferenceNetHire.AttachmentElement;
+using AdmUserElement = QuaraZo.NetHirePro.WebReferenceNetHire.AdmUserElement;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumBusinessPartnerTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 
 #endregion
 
@@ -1532,7 +1538,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterOrganisationDeta
       {
         if (myDialogRenterOrganisation != null && myDialogRenterOrganisation.RenterOrganisation != null)
         {
-          int id = myDialogRenterOrganisation.RenterOrganisation.ElementId;
+          long id = myDialogRenterOrganisation.RenterOrganisation.ElementId;
         }
       }
       catch (System.Exception ex)

@@ -9,6 +9,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using System.Web.Services.Protocols;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.TransportZoneDetail
 {

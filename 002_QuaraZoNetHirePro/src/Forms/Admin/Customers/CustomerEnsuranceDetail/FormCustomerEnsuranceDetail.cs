@@ -10,6 +10,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerEnsuranceDetail
 {

@@ -9,6 +9,7 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.Forms.Main;
 using QuaraZo.NetHirePro.Enums.Client;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceItem;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.Items.DialogServiceControl
 {

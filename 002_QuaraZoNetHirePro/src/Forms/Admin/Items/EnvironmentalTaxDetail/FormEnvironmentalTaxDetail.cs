@@ -8,6 +8,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
     using QuaraZo.NetHirePro.Enums.Client;
     using QuaraZo.NetHirePro.WebReferenceLogon;
     using QuaraZo.NetHirePro.WebReferenceNetHire;
+    using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
     /// <summary>
     /// Form FormEnvironmentalTaxDetail

@@ -15,7 +15,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail
     using WebLogon = QuaraZo.NetHirePro.WebReferenceLogon;
     using WebNetHire = QuaraZo.NetHirePro.WebReferenceNetHire;
 
-    public class FormServiceControlDetail : Common.FormBase
+    public class FormServiceControlDetail : QuaraZo.NetHirePro.Forms.FormBase
     {
         private System.ComponentModel.IContainer components;
 

@@ -10,6 +10,7 @@ using QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail;
 using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.WebReferenceItem;
 using QuaraZo.NetHirePro.WebReferenceLogon;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 #endregion
 

@@ -11,7 +11,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceInstructionDetail {
 	/// <summary>
 	/// Summary description for FormServiceInstructionDetail.
 	/// </summary>
-	public class FormServiceInstructionDetail : QuaraZo.NetHirePro.Forms.Admin.FormBase {
+	public class FormServiceInstructionDetail : QuaraZo.NetHirePro.Forms.FormBase {
 
 		//////////////////////////////////////////////////////////////////////
 		#region Variables

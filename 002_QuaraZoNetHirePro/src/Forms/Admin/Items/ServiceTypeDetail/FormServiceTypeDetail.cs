@@ -11,7 +11,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceTypeDetail {
 	/// <summary>
 	/// Summary description for FormServiceTypeDetail.
 	/// </summary>
-	public class FormServiceTypeDetail : QuaraZo.NetHirePro.Forms.Admin.FormBase {
+	public class FormServiceTypeDetail : QuaraZo.NetHirePro.Forms.FormBase {
 
 		//////////////////////////////////////////////////////////////////////
 		#region Variables

@@ -13,6 +13,7 @@ using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Forms.Common.List;
+using EnumPeriodTypes = QuaraZo.NetHirePro.Enums.Server.EnumPeriodTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Admin.Items.TransportMatrixDetail
 {

@@ -692,33 +692,33 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
                 // Each column (partNr) on each tab page restarts layout at the top;
                 // AddControlToForm advances curVerticalPos.
                 curVerticalPos = 0;
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelTitleCaption", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", 256, 0, 50, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelLogonCaption", LocalResourceManager.GetString("LabelLogon"), "textBoxLogon", "", 256, 0, 50, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelPasswordCaption", LocalResourceManager.GetString("LabelPassword"), "textBoxPassword", "", 256, 0, 50, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelTitleCaption", LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", 256, 0, 50, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelLogonCaption", LocalResourceManager.GetString("LabelLogon"), "textBoxLogon", "", 256, 0, 50, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelPasswordCaption", LocalResourceManager.GetString("LabelPassword"), "textBoxPassword", "", 256, 0, 50, false, true, tabPage, partNr, true);
                 // The password button appears only for one's own account, for a System logon, or
                 // when the caller supplies the user object.
                 if (ElementId == CurrentLogonInfo.LogonId || CurrentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.System || UseLocalObject)
                     {
-                    AddControlToForm(Enums.Client.EnumFormControlTypes.Button, "", "", "buttonPassword", LocalResourceManager.GetString("LabelButtonPassword"), 256, 0, 0, false, true, tabPage, partNr);
+                    AddControlToForm(Enums.Client.EnumFormControlTypes.Button, "", "", "buttonPassword", LocalResourceManager.GetString("LabelButtonPassword"), 256, 0, 0, false, true, tabPage, partNr, true);
                     }
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", 256, 116, 0, true, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.Label, "labelProfileCaption", LocalResourceManager.GetString("LabelProfile"), "labelProfile", "",0,0,0, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelDescription", LocalResourceManager.GetString("LabelDescription"), "textBoxDescription", "", 256, 116, 0, true, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.Label, "labelProfileCaption", LocalResourceManager.GetString("LabelProfile"), "labelProfile", "",0,0,0, false, true, tabPage, partNr, true);
                 // Users cannot change their own profile, status or hidden flag, so those controls
                 // are not created for their own account; code that looks them up by name must
                 // allow for their absence.
                 if (ElementId != CurrentLogonInfo.LogonId)
                     {
-                    AddControlToForm(Enums.Client.EnumFormControlTypes.Button, "", "", "buttonProfile", LocalResourceManager.GetString("LabelButtonSelectProfile"), 256, 0, 0, false, true, tabPage, partNr);
+                    AddControlToForm(Enums.Client.EnumFormControlTypes.Button, "", "", "buttonProfile", LocalResourceManager.GetString("LabelButtonSelectProfile"), 256, 0, 0, false, true, tabPage, partNr, true);
                     }
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.Label, "labelBusinessPartnerCaption", LocalResourceManager.GetString("LabelBusinessPartner"), "labelBusinessPartner", "",0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "",256,0,0, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.Label, "labelBusinessPartnerCaption", LocalResourceManager.GetString("LabelBusinessPartner"), "labelBusinessPartner", "",0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelDefaultLanguageCaption", LocalResourceManager.GetString("LabelDefaultLanguage"), "comboBoxDefaultLanguage", "",256,0,0, false, true, tabPage, partNr, true);
                 if(ElementId!=CurrentLogonInfo.LogonId)
                     {
-                    AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelStatus", LocalResourceManager.GetString("LabelStatus"), "comboBoxStatus", "",256,0,0, false, true, tabPage, partNr);
-                    AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "",256,0,0, false, true, tabPage, partNr);
+                    AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelStatus", LocalResourceManager.GetString("LabelStatus"), "comboBoxStatus", "",256,0,0, false, true, tabPage, partNr, true);
+                    AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelHidden", LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "",256,0,0, false, true, tabPage, partNr, true);
                     }
 
 
@@ -738,38 +738,38 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
 
                 //User defined data
                 curVerticalPos+=8;
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelUserDefinedHeaderCaption", LocalResourceManager.GetString("LabelUserDefinedHeader"), "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined1Caption", LocalResourceManager.GetString("LabelUserDefined1"), "textBoxUserDefined1", "",256,0,50, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined2Caption", LocalResourceManager.GetString("LabelUserDefined2"), "textBoxUserDefined2", "",256,0,50, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined3Caption", LocalResourceManager.GetString("LabelUserDefined3"), "textBoxUserDefined3", "",256,0,50, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelUserDefinedHeaderCaption", LocalResourceManager.GetString("LabelUserDefinedHeader"), "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined1Caption", LocalResourceManager.GetString("LabelUserDefined1"), "textBoxUserDefined1", "",256,0,50, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined2Caption", LocalResourceManager.GetString("LabelUserDefined2"), "textBoxUserDefined2", "",256,0,50, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.TextBox, "labelUserDefined3Caption", LocalResourceManager.GetString("LabelUserDefined3"), "textBoxUserDefined3", "",256,0,50, false, true, tabPage, partNr, true);
 
                 //Tabpage Printers
                 tabPage=(int)Enums.Client.EnumFormBaseTabPages.Printers;
                 partNr=0;
 
                 curVerticalPos = 0;
-                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader , "labelPrinterHeaderCaption", LocalResourceManager.GetString("LabelPrinterHeader"), "", "", 0, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterCaption", LocalResourceManager.GetString("LabelPrinters"), "comboBoxPrinters", "", 256, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterSource1Caption", LocalResourceManager.GetString("LabelPrinterSource1"), "comboBoxPrinterSource1", "", 256, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterSource2Caption", LocalResourceManager.GetString("LabelPrinterSource2"), "comboBoxPrinterSource2", "", 256, 0, 0, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader , "labelPrinterHeaderCaption", LocalResourceManager.GetString("LabelPrinterHeader"), "", "", 0, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterCaption", LocalResourceManager.GetString("LabelPrinters"), "comboBoxPrinters", "", 256, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterSource1Caption", LocalResourceManager.GetString("LabelPrinterSource1"), "comboBoxPrinterSource1", "", 256, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterSource2Caption", LocalResourceManager.GetString("LabelPrinterSource2"), "comboBoxPrinterSource2", "", 256, 0, 0, false, true, tabPage, partNr, true);
 
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelPrinterOrientationCaption", LocalResourceManager.GetString("LabelPrinterOrientationHeader"), "", "", 0, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterOrientaionCaption2", LocalResourceManager.GetString("LabelPrinterOrientation"), "comboBoxPrinterOrientation", "", 256, 0, 0, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelPrinterOrientationCaption", LocalResourceManager.GetString("LabelPrinterOrientationHeader"), "", "", 0, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelPrinterOrientaionCaption2", LocalResourceManager.GetString("LabelPrinterOrientation"), "comboBoxPrinterOrientation", "", 256, 0, 0, false, true, tabPage, partNr, true);
                 
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelPrinterMarginsCaption", LocalResourceManager.GetString("LabelPrinterMargins"), "", "", 0, 0, 0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginTopCaption", LocalResourceManager.GetString("LabelPrinterMarginTop"), "numericUpDownMarginTop", "", 64, 0,10, true, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginBottomCaption", LocalResourceManager.GetString("LabelPrinterMarginBottom"), "numericUpDownMarginBottom", "", 64, 0, 10, true, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginLeftCaption", LocalResourceManager.GetString("LabelPrinterMarginLeft"), "numericUpDownMarginLeft", "", 64, 0, 10, true, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginRightCaption", LocalResourceManager.GetString("LabelPrinterMarginRight"), "numericUpDownMarginRight", "", 64, 0, 10, true, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.LabelHeader, "labelPrinterMarginsCaption", LocalResourceManager.GetString("LabelPrinterMargins"), "", "", 0, 0, 0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginTopCaption", LocalResourceManager.GetString("LabelPrinterMarginTop"), "numericUpDownMarginTop", "", 64, 0,10, true, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginBottomCaption", LocalResourceManager.GetString("LabelPrinterMarginBottom"), "numericUpDownMarginBottom", "", 64, 0, 10, true, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginLeftCaption", LocalResourceManager.GetString("LabelPrinterMarginLeft"), "numericUpDownMarginLeft", "", 64, 0, 10, true, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.NumericUpDown, "labelMarginRightCaption", LocalResourceManager.GetString("LabelPrinterMarginRight"), "numericUpDownMarginRight", "", 64, 0, 10, true, true, tabPage, partNr, true);
 
                 //Tabpage printers , Part 2
                 partNr=1;
                 curVerticalPos = 0;
-                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr);
-                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelAllowOverWritingPriceCaption", LocalResourceManager.GetString("LabelAllowOverWritingPrice"), "comboBoxAllowOverWritingPrice", "", 256, 0, 0, false, true, tabPage, partNr);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.SeparatorBlank, "", "", "", "" ,0,0,0, false, true, tabPage, partNr, true);
+                AddControlToForm(Enums.Client.EnumFormControlTypes.ComboBox, "labelAllowOverWritingPriceCaption", LocalResourceManager.GetString("LabelAllowOverWritingPrice"), "comboBoxAllowOverWritingPrice", "", 256, 0, 0, false, true, tabPage, partNr, true);
 
                 //For definition of the history tabpage
                 tabPage=(int)Enums.Client.EnumFormBaseTabPages.History;

@@ -11,6 +11,9 @@ using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.WebReferenceStat;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Helpers;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceItem.EnumBusinessPartnerTypes;
+using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
+using EnumAccountElementTypes = QuaraZo.NetHirePro.Enums.Server.EnumAccountElementTypes;
 
 namespace QuaraZo.NetHirePro.Forms.Finance.Reports.CashRegister
 {
@@ -88,7 +91,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.CashRegister
         public PageSettings myPageSettings;
 
         public Renter myRenter           = new Renter();
-        public Account myCashRegisterAccount = new Account();
+        public WebReferenceStat.Account myCashRegisterAccount = new WebReferenceStat.Account();
 
 		/// <summary>
 		/// Sets defaults before InitializeComponent. Header and footer start hidden, and
@@ -300,37 +303,37 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.CashRegister
                     {
                         // Element types not listed here add nothing to any category line. Their
                         // tax is still counted below.
-                        switch ((EnumJournalElementTypes)myAccountElement.AccountElementType)
+                        switch ((EnumAccountElementTypes)myAccountElement.AccountElementType)
                         {
-                            case EnumJournalElementTypes.RentInternal:
+                            case EnumAccountElementTypes.Rent:
                                 myAmountRent += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.RentGeneral:
+                            case EnumAccountElementTypes.GeneralRent:
                                 myAmountGeneralRent += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.RentCommission:
+                            case EnumAccountElementTypes.CommissionRent:
                                 myAmountCommissionRent += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.BuyProduct:
+                            case EnumAccountElementTypes.Sale:
                                 myAmountSale += myAccountElement.AmountInAccountCurrency;
                                 break;
                             // Product and service purchases share the one "Salg" line.
-                            case EnumJournalElementTypes.BuyService:
+                            case EnumAccountElementTypes.Service:
                                 myAmountSale += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.Deposit:
+                            case EnumAccountElementTypes.Deposit:
                                 myAmountDeposit += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.EnviromentalTax:
+                            case EnumAccountElementTypes.EnvironmentalTax:
                                 myAmountEnvironmentalTax += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.Ensurance:
+                            case EnumAccountElementTypes.Ensurance:
                                 myAmountEnsurance += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.Transport:
+                            case EnumAccountElementTypes.Transport:
                                 myAmountTransport += myAccountElement.AmountInAccountCurrency;
                                 break;
-                            case EnumJournalElementTypes.BalanceCorrection:
+                            case EnumAccountElementTypes.ManualAdjustment:
                                 myAmountRegulations += myAccountElement.AmountInAccountCurrency;
                                 break;							
                         }

@@ -2495,7 +2495,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									QuaraZo.NetHirePro.WebReferenceStat.AccountElementStruct[] accountArray = serviceStat.GetListOfAccounts("", "", BusinessPartnerId, 57, false, CurrentLogonInfo.Logon, CurrentLogonInfo.Password, "");
 									for (int i = 0; i < accountArray.Length; i++)
 									{
-										if (accountArray[i].AccountType == (int)EnumAccountTypes.Cash)
+										if (accountArray[i].AccountType == (int)Enums.Server.EnumAccountTypes.CashRegisterAccount)
 											itemHolderId = accountArray[i].Id;
 									}
 

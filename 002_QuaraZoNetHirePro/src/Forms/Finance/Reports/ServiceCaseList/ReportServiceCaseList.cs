@@ -9,6 +9,10 @@ using QuaraZo.NetHirePro.WebReferenceLogon;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.Forms.Finance.Reports.Common;
+using LogonInfo = QuaraZo.NetHirePro.Helpers.LogonInfo;
+using Renter = QuaraZo.NetHirePro.WebReferenceNetHire.Renter;
+using ItemHolder = QuaraZo.NetHirePro.WebReferenceNetHire.ItemHolder;
+using EnumBusinessPartnerTypes = QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes;
 
 
 namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ServiceCaseList

@@ -1,0 +1,321 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Web.Services.Protocols;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
+using QuaraZo.NetHirePro.Enums.Client;
+
+namespace QuaraZo.NetHirePro.Forms.Admin.General.CountryDetail
+{
+	/// <summary>
+	/// Administration dialog for one country: loads it with GetCountry, shows it on a General and
+	/// a History tab and saves it with UpdateCountry. Only System users may open it.
+	/// </summary>
+	public class FormCountryDetail : FormBase
+	{
+		private System.ComponentModel.IContainer components;
+
+		private Country myCountry;
+		private CurrencyElement[] myCurrencies;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			((System.ComponentModel.ISupportInitialize)(this.PictureBoxIcon)).BeginInit();
+			this.SuspendLayout();
+			this.ButtonOk.Click += new System.EventHandler(this.buttonOk_Click);
+			this.ButtonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+			this.ButtonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(292, 266);
+			this.Name = "FormCountryDetail";
+			this.Load += new System.EventHandler(this.FormCountryDetail_Load);
+			((System.ComponentModel.ISupportInitialize)(this.PictureBoxIcon)).EndInit();
+			this.ResumeLayout(false);
+		}
+		#endregion
+
+		public FormCountryDetail()
+		{
+			InitializeComponent();
+		}
+
+		private void FormCountryDetail_Load(object sender, EventArgs e)
+		{
+			try
+			{
+				this.SetResources();
+
+				if (this.CurrentLogonInfo.BusinessPartnerType == QuaraZo.NetHirePro.WebReferenceLogon.EnumBusinessPartnerTypes.System)
+				{
+					this.Cursor = Cursors.WaitCursor;
+					this.SuspendLayout();
+					this.Visible = false;
+
+					this.BuildForm();
+					this.UpdateForm();
+
+					try
+					{
+						this.myCountry = this.CurrentLogonInfo.WsNh.GetCountry(this.ElementId, this.CurrentLogonInfo.UniqueHandle);
+						this.myCurrencies = this.CurrentLogonInfo.WsNh.GetListOfCurrencies(false, this.CurrentLogonInfo.UniqueHandle);
+
+						if (this.ElementId > 0)
+						{
+							this.ElementNumber = this.myCountry.ElementNumber;
+							this.ElementTitle = this.myCountry.Title;
+						}
+
+						this.AddedControls["textBoxTitle"].Text = this.myCountry.Title;
+						this.AddedControls["textBoxShortTitleTwoLetter"].Text = this.myCountry.ShortTitleTwoLetter;
+						this.AddedControls["textBoxShortTitleThreeLetter"].Text = this.myCountry.ShortTitleThreeLetter;
+						this.AddedControls["textBoxAreaCode"].Text = this.myCountry.AreaCode;
+
+						// The currency combo lists the currencies in the order the service returns
+						// them; index i stands for myCurrencies[i].
+						ComboBox cbCurrency = (ComboBox)this.AddedControls["comboBoxCurrency"];
+						cbCurrency.Items.Clear();
+						if (this.myCurrencies != null)
+						{
+							for (int i = 0; i < this.myCurrencies.Length; i++)
+							{
+								cbCurrency.Items.Add(this.myCurrencies[i].Title);
+								if (this.myCurrencies[i].Id == this.myCountry.CurrencyId)
+								{
+									cbCurrency.SelectedIndex = i;
+								}
+							}
+						}
+						((ComboBox)this.AddedControls["comboBoxHidden"]).SelectedIndex = this.myCountry.HiddenFlag ? 1 : 0;
+
+						this.HistoryControl.CreatedBy = this.myCountry.CreatedByString;
+						this.HistoryControl.CreatedTimeStamp = this.myCountry.CreatedString;
+						this.HistoryControl.LastModifiedBy = this.myCountry.LastModifiedByString;
+						this.HistoryControl.LastModifiedTimeStamp = this.myCountry.LastModifiedString;
+
+						this.LoadingFinished = true;
+						this.ResumeLayout(false);
+						this.Visible = true;
+						this.Cursor = Cursors.Default;
+						this.AddedControls["textBoxTitle"].Focus();
+					}
+					catch (SoapException se)
+					{
+						this.ResumeLayout(false);
+						this.Visible = true;
+						this.Cursor = Cursors.Default;
+						switch (se.Detail["Message"].InnerText)
+						{
+							case "SystemClosed":
+								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorSystemClosedText, this.CurrentLogonInfo.GeneralResources.MessageErrorSystemClosedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+								break;
+							case "NotLoggedOn":
+								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorNotLoggedOnText, this.CurrentLogonInfo.GeneralResources.MessageErrorNotLoggedOnTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+								break;
+							case "ObjectLocked":
+								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorObjectLockedText, this.CurrentLogonInfo.GeneralResources.MessageErrorObjectLockedTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+								break;
+							case "Error":
+								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.ObjectCountryTitle + " " + this.CurrentLogonInfo.GeneralResources.MessageErrorGetText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+								break;
+							default:
+								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+								break;
+						}
+						this.Close();
+					}
+				}
+				else
+				{
+					this.Cursor = Cursors.Default;
+					MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorNoRightsText, this.CurrentLogonInfo.GeneralResources.MessageErrorNoRightsTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					this.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				this.ResumeLayout(false);
+				this.Visible = true;
+				this.Cursor = Cursors.Default;
+				MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (101101): '" + ex.Message + "'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void BuildForm()
+		{
+			try
+			{
+				this.Size = new System.Drawing.Size(440, 400);
+				this.Text = this.LocalResourceManager.GetString("DialogTitle");
+
+				int tabCounter = 0;
+				int columnCounter = 0;
+
+				this.LabelHeader.Text = "";
+				this.ShowHelpButtonFlag = true;
+				this.HelpTopicTitle = "adm-country-detail.htm";
+				this.HelpProvider1.SetHelpNavigator(this, HelpNavigator.Topic);
+				this.HelpProvider1.SetHelpKeyword(this, this.HelpTopicTitle);
+
+				this.TabControlMain.TabPages.Clear();
+				this.TabControlMain.TabPages.Add(new TabPage(this.LocalResourceManager.GetString("TabPageGeneralTitle")));
+				this.TabControlMain.TabPages.Add(new TabPage(this.LocalResourceManager.GetString("TabPageHistoryTitle")));
+
+				this.curVerticalPos = 0;
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelTitleCaption", this.LocalResourceManager.GetString("LabelTitle"), "textBoxTitle", "", 256, 0, 50, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelShortTitleTwoLetterCaption", this.LocalResourceManager.GetString("LabelShortTitleTwoLetter"), "textBoxShortTitleTwoLetter", "", 256, 0, 2, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelShortTitleThreeLetterCaption", this.LocalResourceManager.GetString("LabelShortTitleThreeLetter"), "textBoxShortTitleThreeLetter", "", 256, 0, 3, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.TextBox, "labelAreaCodeCaption", this.LocalResourceManager.GetString("LabelAreaCode"), "textBoxAreaCode", "", 256, 0, 10, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelCurrencyCaption", this.LocalResourceManager.GetString("LabelCurrency"), "comboBoxCurrency", "", 256, 0, 0, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.SeparatorBlank, "", "", "", "", 0, 0, 0, false, true, tabCounter, columnCounter, true);
+				this.AddControlToForm(EnumFormControlTypes.ComboBox, "labelHidden", this.LocalResourceManager.GetString("LabelHidden"), "comboBoxHidden", "", 256, 0, 0, false, true, tabCounter, columnCounter, true);
+
+				tabCounter = 1;
+				this.curVerticalPos = 0;
+				this.HistoryControl.Name = "userControlHistory1";
+				this.HistoryControl.Location = new Point(6, 16);
+				this.HistoryControl.Size = new Size(384, 232);
+				this.HistoryControl.TabIndex = this.TabIndexCounter++;
+				this.HistoryControl.GeneralResources = this.CurrentLogonInfo.GeneralResources;
+				this.TabControlMain.TabPages[tabCounter].Controls.Add(this.HistoryControl);
+
+				// Index 0 is No and 1 is Yes.
+				ComboBox cb = (ComboBox)this.AddedControls["comboBoxHidden"];
+				cb.Items.Clear();
+				cb.Items.Add(this.LocalResourceManager.GetString("comboBoxHiddenNo"));
+				cb.Items.Add(this.LocalResourceManager.GetString("comboBoxHiddenYes"));
+				cb.SelectedIndex = 0;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (101102): '" + ex.Message + "'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		public override void TextBoxTextChanged(object sender, EventArgs e)
+		{
+			if (this.LoadingFinished)
+			{
+				this.ModifiedFlag = true;
+			}
+		}
+
+		public override void ComboBoxSelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.LoadingFinished)
+			{
+				this.ModifiedFlag = true;
+			}
+		}
+
+		#region Button events
+
+		private void buttonHelp_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Help.ShowHelp(this, this.HelpNamespace, this.HelpTopicTitle);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (101103): '" + ex.Message + "'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void buttonOk_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				string title = this.AddedControls["textBoxTitle"].Text.Trim();
+				if (title.Length == 0)
+				{
+					MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorValidationText + " " + this.LocalResourceManager.GetString("LabelTitle"), this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+
+				this.myCountry.Title = title;
+				this.myCountry.ShortTitleTwoLetter = this.AddedControls["textBoxShortTitleTwoLetter"].Text.Trim();
+				this.myCountry.ShortTitleThreeLetter = this.AddedControls["textBoxShortTitleThreeLetter"].Text.Trim();
+				this.myCountry.AreaCode = this.AddedControls["textBoxAreaCode"].Text.Trim();
+				int currencyIndex = ((ComboBox)this.AddedControls["comboBoxCurrency"]).SelectedIndex;
+				if (currencyIndex >= 0)
+				{
+					this.myCountry.CurrencyId = this.myCurrencies[currencyIndex].Id;
+				}
+				this.myCountry.HiddenFlag = ((ComboBox)this.AddedControls["comboBoxHidden"]).SelectedIndex == 1;
+
+				this.Cursor = Cursors.WaitCursor;
+				this.myCountry.ActiveAdmUserId = this.CurrentLogonInfo.LogonId;
+				try
+				{
+					this.CurrentLogonInfo.WsNh.UpdateCountry(this.myCountry, this.CurrentLogonInfo.UniqueHandle);
+				}
+				catch (SoapException se)
+				{
+					this.Cursor = Cursors.Default;
+					switch (se.Detail["Message"].InnerText)
+					{
+						case "SystemClosed":
+							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorSystemClosedText, this.CurrentLogonInfo.GeneralResources.MessageErrorSystemClosedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+						case "NotLoggedOn":
+							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorNotLoggedOnText, this.CurrentLogonInfo.GeneralResources.MessageErrorNotLoggedOnTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+						case "Error":
+						case "SavingToDatabaseException":
+							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.ObjectCountryTitle + " " + this.CurrentLogonInfo.GeneralResources.MessageErrorUpdateText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+						default:
+							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							break;
+					}
+				}
+				this.Cursor = Cursors.Default;
+				this.Close();
+			}
+			catch (Exception ex)
+			{
+				this.Cursor = Cursors.Default;
+				MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (101104): '" + ex.Message + "'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void buttonCancel_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (this.ModifiedFlag)
+				{
+					DialogResult result = MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageBoxCancelText, this.CurrentLogonInfo.GeneralResources.MessageBoxCancelTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+					if (result == DialogResult.Yes)
+					{
+						this.buttonOk_Click(sender, e);
+					}
+					else if (result == DialogResult.No)
+					{
+						this.Close();
+					}
+				}
+				else
+				{
+					this.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (101105): '" + ex.Message + "'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		#endregion
+	}
+}
