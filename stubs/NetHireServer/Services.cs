@@ -324,9 +324,9 @@ namespace NetHireServer
             Member license = Member.Find(info, "License");
             if (license != null)
                 license.Set(info, Activator.CreateInstance(license.Type));
-            // Arrays and structures the client reads are never missing.
-            foreach (Member m in Member.Of(infoType).Values.Where(m => m.Get(info) == null && m.Type != typeof(string)))
-                m.Set(info, Empty(m.Type));
+            // Texts, arrays and structures the client reads are never missing.
+            foreach (Member m in Member.Of(infoType).Values.Where(m => m.Get(info) == null))
+                m.Set(info, m.Type == typeof(string) ? "" : Empty(m.Type));
             return info;
         }
 
