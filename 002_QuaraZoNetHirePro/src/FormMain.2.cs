@@ -627,6 +627,7 @@ namespace QuaraZo.NetHirePro
                                 if (result != DialogResult.No)
                                 {
                                     PerformLogoff();
+                                    Closing -= OnClosing;
                                     Application.Exit();
                                 }
 

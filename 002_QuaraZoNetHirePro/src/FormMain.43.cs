@@ -704,6 +704,9 @@ namespace QuaraZo.NetHirePro
 				{
 					stream.Write(bytes, 0, bytes.Length);
 				}
+				// The answer is read and closed, so the request gives its connection back.
+				http.Timeout = 5000;
+				http.GetResponse().Close();
 			}
 			catch
 			{

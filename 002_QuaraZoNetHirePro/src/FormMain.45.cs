@@ -169,6 +169,8 @@ namespace QuaraZo.NetHirePro
                     return;
                 }
 
+                // Application.Exit raises Closing again for this window: the question is asked once.
+                Closing -= OnClosing;
                 // The window is hidden before the logoff, so the user does not look at a frozen
                 // window while PerformLogoff runs.
                 Visible = false;

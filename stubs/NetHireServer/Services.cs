@@ -72,6 +72,14 @@ namespace NetHireServer
                     return Total(call);
                 if (name.EndsWith("Count") && method.ReturnType.IsClass)
                     return Counts(method.ReturnType);
+                if (name.StartsWith("Get") && name.EndsWith("Status") && !_store.Knows(name.Substring(3)))
+                    return Status(call, name.Substring(3, name.Length - 9));
+                if (name.EndsWith("InLevel"))
+                    return Level(call);
+                if (name.StartsWith("Export") && method.ReturnType == typeof(byte[]))
+                    return Export(call, Stored(Singular(name.Substring(6))));
+                if (name.StartsWith("Move"))
+                    return Move(call, name.Substring(4));
                 if (verb.Success)
                 {
                     string kind = Kind(verb.Groups[2].Value);
@@ -94,7 +102,7 @@ namespace NetHireServer
 
         // ---- kinds from method names ----
 
-        private static readonly string[] _kindSuffixes = { "Final", "LocalRenterOrganisation", "LocalRenter", "LocalFranchiseGiver", "Short" };
+        private static readonly string[] _kindSuffixes = { "Final", "LocalRenterOrganisation", "LocalRenter", "LocalFranchiseGiver", "Short", "Reduced" };
 
         private static string Kind(string name)
         {
@@ -110,6 +118,7 @@ namespace NetHireServer
         {
             plural = Regex.Replace(plural, "^ListOf", "");
             plural = Regex.Replace(plural, "s(For|From|With|In)[A-Z].*$", "s");
+            plural = Regex.Replace(plural, "sPredefined$", "s");
             if (plural.EndsWith("ies"))
                 return plural.Substring(0, plural.Length - 3) + "y";
             if (Regex.IsMatch(plural, "(x|ss|ch|sh)es$"))
@@ -132,7 +141,24 @@ namespace NetHireServer
         {
             kind = Stored(kind);
             long id = IdArgument(call, kind, out bool byId);
-            object element = byId && id != 0 ? _store.Find(kind, id) : Matching(call, kind, _store.All(kind)).FirstOrDefault();
+            bool dialog = call.Method.Name.StartsWith("GetDialog");
+            // Id 0 asks for a new element, or, where the call names the stored element it belongs to
+            // (GetCustomerDiscount(0, CustomerId)), for the one of that owner, else a new one for it.
+            var owners = call.Parameters.Where(p => byId && id == 0 && !dialog && IsNumber(p.ParameterType) && p.Name.EndsWith("Id") && p.Name != kind + "Id"
+                && _store.Knows(p.Name.Substring(0, p.Name.Length - 2)) && Convert.ToInt64(call.Args[p.Position], CultureInfo.InvariantCulture) > 0).ToList();
+            object element = byId && id != 0 ? _store.Find(kind, id) : byId ? _store.All(kind).FirstOrDefault(e => owners.Count > 0 && owners.All(p => Passes(e, p.Name, call.Args[p.Position])))
+                : Matching(call, kind, _store.All(kind)).FirstOrDefault();
+            if (element == null && byId && id == 0)
+            {
+                if (dialog)
+                    return Dialog(call, kind, null);
+                object fresh = Empty(call.Method.ReturnType);
+                owners.ForEach(p => Member.Assign(fresh, p.Name, call.Args[p.Position]));
+                // A new element is made now: its time stamps (file times) say so.
+                foreach (Member m in fresh == null ? new List<Member>() : Member.Of(fresh.GetType()).Values.Where(x => x.Name.StartsWith("TimeStamp") && x.Type == typeof(long)).ToList())
+                    m.Set(fresh, DateTime.Now.ToFileTime());
+                return fresh == null ? null : Whole(fresh, 0);
+            }
             if (element == null)
             {
                 if (byId && id != 0 && _store.Knows(kind))
@@ -141,7 +167,58 @@ namespace NetHireServer
             }
             if (true.Equals(call.Arg(p => p.Name.Contains("Lock"))))
                 TakeLock(call, kind, Store.IdOf(element));
-            return Answer(call.Method.ReturnType, kind, element);
+            return dialog ? Dialog(call, kind, element) : Answer(call.Method.ReturnType, kind, element) is object answer ? Whole(Children(answer, kind, Store.IdOf(element)), 0) : null;
+        }
+
+        /// <summary>A list member of a kind stored on its own (a case's MessageTasks) holds the stored elements that name the element.</summary>
+        private object Children(object answer, string kind, long id)
+        {
+            foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type.IsArray && _store.Knows(x.Type.GetElementType().Name)))
+            {
+                // The child names it by <kind>Id or a shorter tail of it (a MessageTask's CaseId).
+                var children = _store.All(m.Type.GetElementType().Name).Where(e => id != 0 && Member.Of(e.GetType()).Values.Any(x => x.Name.Length > 2 && x.Name.EndsWith("Id")
+                    && (kind + "Id").EndsWith(x.Name) && id.Equals(x.Get(e)))).ToList();
+                if (children.Count > 0)
+                    m.Set(answer, Store.Copy(children, m.Type));
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// A dialog: the element (a new one where the call asks for id 0) and, in each member of a
+        /// stored kind, the element that the call's or the element's &lt;kind&gt;Id names, or for a
+        /// list every element of that kind. Other members are empty, never missing.
+        /// </summary>
+        private object Dialog(CallInfo call, string kind, object element)
+        {
+            Type type = call.Method.ReturnType;
+            object answer = element == null ? Activator.CreateInstance(type) : Answer(type, kind, element);
+            foreach (Member m in Member.Of(type).Values.Where(x => x.Type.IsClass && x.Type != typeof(string) && x.Get(answer) == null))
+            {
+                Type item = m.Type.IsArray ? m.Type.GetElementType() : m.Type;
+                string held = Stored(Regex.Replace(item.Name, "(Reduced)?(Short|Element|Struct)?$", ""));
+                object value = null;
+                if (m.Type.IsArray && held != kind)
+                    value = Store.Copy(_store.All(held), m.Type);
+                else if (held != kind)
+                    value = _store.Find(held, Convert.ToInt64(call.Arg(p => p.Name == held + "Id") ?? Member.Value(element, held + "Id") ?? 0L, CultureInfo.InvariantCulture));
+                m.Set(answer, value == null ? Empty(m.Type) : Store.Copy(value, m.Type));
+            }
+            return Whole(answer, 0);
+        }
+
+        /// <summary>The element with no text, list or structure missing, down to the structures it holds.</summary>
+        private static object Whole(object element, int depth)
+        {
+            foreach (Member m in Member.Of(element.GetType()).Values.Where(x => depth < 4 && (x.Type.IsClass || x.Type.IsArray)))
+            {
+                object value = m.Get(element) ?? Empty(m.Type);
+                m.Set(element, value);
+                if (value != null && !(value is string))
+                    foreach (object held in value is Array list ? list.Cast<object>() : new[] { value })
+                        if (held != null) Whole(held, depth + 1);
+            }
+            return element;
         }
 
         private object List(CallInfo call, string kind)
@@ -149,8 +226,10 @@ namespace NetHireServer
             kind = Stored(kind);
             Type type = call.Method.ReturnType;
             Type elementType = type.IsArray ? type.GetElementType() : type;
-            bool deleted = call.Parameters.Any(p => p.ParameterType == typeof(bool) && p.Name.IndexOf("Deleted", StringComparison.OrdinalIgnoreCase) >= 0 && true.Equals(call.Args[p.Position]));
-            var found = Matching(call, kind, _store.All(kind, deleted)).Select(e => Answer(elementType, kind, e)).ToList();
+            // A DeletedFlag parameter says which table; else any true ...Deleted... flag asks for the deleted ones.
+            ParameterInfo deletedFlag = call.Parameters.FirstOrDefault(p => p.ParameterType == typeof(bool) && p.Name == "DeletedFlag");
+            bool deleted = deletedFlag != null ? true.Equals(call.Args[deletedFlag.Position]) : call.Parameters.Any(p => p.ParameterType == typeof(bool) && p.Name.IndexOf("Deleted", StringComparison.OrdinalIgnoreCase) >= 0 && true.Equals(call.Args[p.Position]));
+            var found = Matching(call, kind, AllOf(kind, deleted)).Select(e => Answer(elementType, kind, e)).ToList();
             Array array = Array.CreateInstance(elementType, found.Count);
             for (int i = 0; i < found.Count; i++)
                 array.SetValue(found[i], i);
@@ -170,11 +249,19 @@ namespace NetHireServer
                 throw new FaultException("ObjectLocked");
             object stored = _store.Find(kind, id);
             object element = Store.Copy(sent, sent.GetType());
+            // A new element sent with no number gets the next number of its kind.
+            Member number = Member.Find(element, "ElementNumber") ?? Member.Find(element, "No");
+            if (id == 0 && number != null && number.Type == typeof(string) && string.IsNullOrEmpty((string)number.Get(element)))
+                number.Set(element, (1 + _store.All(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture));
             if (stored != null && stored.GetType() != element.GetType())
             {
                 Store.CopyInto(stored, element);
                 element = stored;
             }
+            // Whose a new element is the server knows from the logon: an empty <partner type>Id (a case's RenterId) is the user's partner.
+            if (id == 0 && call.Handle != null && _sessions.TryGetValue(call.Handle, out object user) && Member.Find(element, Member.Value(user, "BusinessPartnerType") + "Id") is Member owner
+                && owner.Type == typeof(long) && 0L.Equals(owner.Get(element)))
+                owner.Set(element, Convert.ToInt64(Member.Value(user, "BusinessPartnerId"), CultureInfo.InvariantCulture));
             id = _store.Put(kind, element);
             if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
                 _store.UnLock(kind, id);
@@ -183,7 +270,8 @@ namespace NetHireServer
                 return true;
             if (IsNumber(result) || result == typeof(string))
                 return Store.Copy(id, result);
-            return Answer(result, kind, element);
+            // A result structure (OrderReturnStruct) has no list or text missing at its top; void answers nothing.
+            return Answer(result, kind, element) is object answer ? Whole(answer, 3) : null;
         }
 
         private object Delete(CallInfo call, string kind, bool final)
@@ -234,7 +322,126 @@ namespace NetHireServer
             _store.Lock(kind, id, call.Handle);
         }
 
+        /// <summary>
+        /// Move&lt;Kind&gt;[s][From&lt;X&gt;To&lt;X&gt;]: the element &lt;Kind&gt;Id names, or else every element of the kind
+        /// whose &lt;X&gt; is the From&lt;X&gt;Id one, gets the To&lt;X&gt;Id element as its &lt;X&gt;. An &lt;Y&gt;Type argument
+        /// adds its enum name to both (ItemType 0: ItemObject + Rent, Item + Rent).
+        /// </summary>
+        private object Move(CallInfo call, string rest)
+        {
+            string kind = Singular(Regex.Replace(rest, "From[A-Z].*$", ""));
+            ParameterInfo one = call.Parameters.FirstOrDefault(p => p.Name.EndsWith("Id") && !Regex.IsMatch(p.Name, "^(From|To)[A-Z]") && kind.StartsWith(p.Name.Substring(0, p.Name.Length - 2)));
+            ParameterInfo to = call.Parameters.First(p => Regex.IsMatch(p.Name, "^To[A-Z].*Id$")), from = call.Parameters.FirstOrDefault(p => p.Name == "From" + to.Name.Substring(2));
+            string target = to.Name.Substring(2, to.Name.Length - 4);
+            ParameterInfo sort = call.Parameters.FirstOrDefault(p => p.Name.EndsWith("Type") && IsNumber(p.ParameterType));
+            Type names = sort == null ? null : call.Method.DeclaringType.Assembly.GetTypes().FirstOrDefault(t => t.IsEnum && t.Namespace == call.Method.DeclaringType.Namespace && t.Name == "Enum" + sort.Name + "s");
+            string suffix = names == null ? "" : Enum.GetName(names, Convert.ToInt32(call.Args[sort.Position], CultureInfo.InvariantCulture)) ?? "";
+            kind = Stored(kind + suffix);
+            target += suffix;
+            long id = one == null ? 0 : Convert.ToInt64(call.Args[one.Position], CultureInfo.InvariantCulture);
+            long fromId = from == null ? 0 : Convert.ToInt64(call.Args[from.Position], CultureInfo.InvariantCulture), toId = Convert.ToInt64(call.Args[to.Position], CultureInfo.InvariantCulture);
+            Func<object, long> held = e => Member.Value(e, target) is object h && !(h is string) ? Store.IdOf(h) : Convert.ToInt64(Member.Value(e, target + "Id") ?? 0L, CultureInfo.InvariantCulture);
+            var moved = (id > 0 ? new[] { _store.Find(kind, id) ?? throw new FaultException("Error", string.Format("{0} {1} not found", kind, id)) } : AllOf(kind))
+                .Where(e => fromId <= 0 || held(e) == fromId).ToList();
+            foreach (object element in moved)
+            {
+                string holder = _store.LockHolder(kind, Store.IdOf(element));
+                if (holder != null && holder != call.Handle)
+                    throw new FaultException("ObjectLocked");
+                Member m = Member.Find(element, target);
+                if (m == null || m.Type == typeof(string))
+                    Member.Assign(element, target + "Id", toId);
+                else
+                    m.Set(element, Store.Copy(_store.Find(Stored(m.Type.Name), toId) ?? throw new FaultException("Error", string.Format("{0} {1} not found", m.Type.Name, toId)), m.Type));
+            }
+            return Done(call.Method.ReturnType, moved.Count);
+        }
+
         // ---- computed answers ----
+
+        /// <summary>Export&lt;Kind&gt;s: the elements of the kind that pass the call's filters, a line each (number and title, tab-separated).</summary>
+        private object Export(CallInfo call, string kind)
+        {
+            var lines = Matching(call, kind, AllOf(kind)).Select(e => Member.Value(e, "ElementNumber") + "\t" + Member.Value(e, "Title"));
+            return System.Text.Encoding.Default.GetBytes(string.Join("\r\n", lines));
+        }
+
+        /// <summary>
+        /// ...InLevel(id, structure type): the elements one level under the element: under a tree node the
+        /// tree nodes whose ParentNodeId it is and the nearest kind of the structure type's order that points
+        /// at it (&lt;Kind&gt;Id, or a member of that kind), each with its type and number of children.
+        /// </summary>
+        private object Level(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Args[0], CultureInfo.InvariantCulture);
+            Type order = Nullable.GetUnderlyingType(call.Parameters[1].ParameterType) ?? call.Parameters[1].ParameterType;
+            Type type = call.Method.ReturnType.GetElementType();
+            var found = Under(order, (call.Args[1] ?? Enum.ToObject(order, 0)).ToString(), id).Select(c =>
+            {
+                object answer = Answer(type, c.Key, c.Value);
+                Member.Assign(answer, "TreeNodeType", Convert.ToInt32(Enum.Parse(order, c.Key), CultureInfo.InvariantCulture));
+                Member.Assign(answer, "NumberOfChildren", Under(order, c.Key, Store.IdOf(c.Value)).Count());
+                return answer;
+            }).ToList();
+            Array array = Array.CreateInstance(type, found.Count);
+            for (int i = 0; i < found.Count; i++)
+                array.SetValue(found[i], i);
+            return array;
+        }
+
+        private List<KeyValuePair<string, object>> Under(Type order, string kind, long id)
+        {
+            int level = Array.IndexOf(Enum.GetNames(order), kind);
+            Func<object, bool> holds = e => id.Equals(Member.Value(e, kind + "Id")) || Member.Value(e, kind) is object held && !(held is string) && Store.IdOf(held) == id;
+            var children = _store.Kinds.Where(k => kind == "TreeNode" && k == kind).SelectMany(k => _store.All(k).Where(e => id.Equals(Member.Value(e, "ParentNodeId"))).Select(e => new KeyValuePair<string, object>(k, e))).ToList();
+            foreach (string k in Enum.GetNames(order).Skip(level + 1))
+            {
+                var next = _store.All(k).Where(holds).Select(e => new KeyValuePair<string, object>(k, e)).ToList();
+                if (next.Count > 0)
+                    return children.Concat(next).ToList();
+            }
+            return children;
+        }
+
+        /// <summary>The stored elements of a kind, or, where none is stored under it, of the kinds whose type extends the type of that name (ItemObject: ItemObjectRent, ItemObjectSale).</summary>
+        private IEnumerable<object> AllOf(string kind, bool deleted = false)
+        {
+            if (_store.Knows(kind))
+                return _store.All(kind, deleted);
+            return _store.Kinds.Where(k => _store.TypeFor(k)?.BaseType?.Name == kind).SelectMany(k => _store.All(k, deleted));
+        }
+
+        /// <summary>
+        /// Get&lt;Kind&gt;Status: the one element of the kind whose members equal every text the call
+        /// sends (a parameter &lt;Kind&gt;Number is its ElementNumber); the answer's &lt;Kind&gt;&lt;X&gt; members
+        /// take its X (Renter.Title for &lt;Kind&gt;RenterTitle). The id is 0 where none is found, -1 where several are.
+        /// </summary>
+        private object Status(CallInfo call, string kind)
+        {
+            var texts = call.Parameters.Where(p => p.ParameterType == typeof(string) && !Regex.IsMatch(p.Name, "handle$", RegexOptions.IgnoreCase) && !string.IsNullOrEmpty((string)call.Args[p.Position])).ToList();
+            var found = AllOf(kind).Where(e => texts.All(p => string.Equals(Path(e, Regex.Replace(p.Name, "^" + kind, "")) as string, (string)call.Args[p.Position], StringComparison.OrdinalIgnoreCase))).ToList();
+            object status = Activator.CreateInstance(call.Method.ReturnType);
+            if (found.Count == 1)
+                foreach (Member m in Member.Of(status.GetType()).Values.Where(m => m.Name.StartsWith(kind) && !m.Type.IsArray))
+                    Member.Assign(status, m.Name, Path(found[0], m.Name.Substring(kind.Length)));
+            Member.Assign(status, kind + "Id", found.Count == 1 ? Store.IdOf(found[0]) : found.Count == 0 ? 0 : -1);
+            return status;
+        }
+
+        /// <summary>The member X or ElementX of an element, or for a name such as RenterTitle the Title of its Renter.</summary>
+        private static object Path(object element, string name)
+        {
+            if (element == null || name.Length == 0)
+                return null;
+            Member m = Member.Find(element, name) ?? Member.Find(element, "Element" + name);
+            if (m != null)
+                return m.Get(element);
+            for (int i = 1; i < name.Length; i++)
+                if (char.IsUpper(name[i]) && Member.Find(element, name.Substring(0, i)) is Member head && head.Type.IsClass && head.Type != typeof(string))
+                    return Path(head.Get(element), name.Substring(i));
+            return null;
+        }
+
 
         private object Exists(string memberName, object value)
         {
@@ -396,14 +603,30 @@ namespace NetHireServer
                 else
                     filters.Add(new KeyValuePair<string, object>(p.Name, value));
             }
+            // A true Search<X>Flag asks for the elements whose <X>Flag has the value sent (deleted ones have their own table).
+            var flags = filters.Where(f => true.Equals(f.Value) && f.Key.StartsWith("Search") && !f.Key.Contains("Deleted"))
+                .SelectMany(f => filters.Where(x => x.Value is bool && x.Key == f.Key.Substring(6))).ToList();
+            // Search kinds, sort orders, list sizes and the period a rental item is to be free in are how to search, not values to match.
             filters.RemoveAll(f => f.Value == null || f.Value is bool || "".Equals(f.Value) || f.Value is Array
-                || IsNumber(f.Value.GetType()) && Convert.ToDecimal(f.Value, CultureInfo.InvariantCulture) == 0 || f.Key.EndsWith("Specified"));
+                || IsNumber(f.Value.GetType()) && Convert.ToDecimal(f.Value, CultureInfo.InvariantCulture) <= 0 || f.Key.EndsWith("Specified")
+                || !(f.Value is string) && Regex.IsMatch(f.Key, "^(Search|PredefinedSearch|OrderBy|MaxElements|Period(Start|End)TimeStamp$)", RegexOptions.IgnoreCase));
+            filters.AddRange(flags);
             return elements.Where(e => filters.All(f => Passes(e, f.Key, f.Value)));
         }
 
         private static bool Passes(object element, string name, object value)
         {
+            // Start<X> and End<X> numbers bound the element's <X> (StartDate and EndDate: its Date).
+            Match range = Regex.Match(name, "^(Start|End)(.+)$", RegexOptions.IgnoreCase);
+            if (range.Success && IsNumber(value.GetType()) && Member.Find(element, range.Groups[2].Value) is Member bound && IsNumber(bound.Type))
+            {
+                decimal at = Convert.ToDecimal(bound.Get(element), CultureInfo.InvariantCulture), limit = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+                return range.Groups[1].Value.Equals("Start", StringComparison.OrdinalIgnoreCase) ? at >= limit : at <= limit;
+            }
             Member m = Member.Find(element, name);
+            // <Kind>Number is the element's own number.
+            if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
+                m = Member.Find(element, "ElementNumber");
             if (value is string text)
             {
                 if (m != null && m.Type == typeof(string))

@@ -222,16 +222,27 @@ namespace NetHireServer
             var sourceMembers = Member.Of(source.GetType());
             foreach (Member m in Member.Of(target.GetType()).Values)
             {
+                object held = null;
                 if (!sourceMembers.TryGetValue(m.Name, out Member from))
                 {
                     string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a));
                     if (alias == null)
-                        continue;
-                    from = sourceMembers[alias];
+                    {
+                        // <X>Id, <X>Title ...: that member of the element the source holds as <X>.
+                        Member head = sourceMembers.Values.FirstOrDefault(h => m.Name.Length > h.Name.Length && m.Name.StartsWith(h.Name, StringComparison.Ordinal)
+                            && char.IsUpper(m.Name[h.Name.Length]) && h.Type.IsClass && h.Type != typeof(string) && !h.Type.IsArray);
+                        held = head?.Get(source);
+                        string tail = head == null ? null : m.Name.Substring(head.Name.Length);
+                        from = held == null ? null : Member.Find(held, tail) ?? Member.Find(held, "Element" + tail);
+                        if (from == null || from.Type.IsClass && from.Type != typeof(string))
+                            continue;
+                    }
+                    else
+                        from = sourceMembers[alias];
                 }
                 try
                 {
-                    object value = from.Get(source);
+                    object value = from.Get(held ?? source);
                     if (value != null)
                         m.Set(target, Copy(value, m.Type, depth + 1));
                 }

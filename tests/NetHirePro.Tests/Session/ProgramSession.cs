@@ -1,6 +1,6 @@
 // The tests' way in: starts the stand-in server on a free loopback port, logs on through FormMain's
-// own logon code, lets the test's own call set the licence flags, then builds the main window
-// behind the licence check the way FormMainLoad does.
+// own logon code, lets the test's own call set the licence flags, then shows the main window,
+// which FormMainLoad builds behind the licence check.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -77,10 +77,11 @@ namespace NetHirePro.Tests.Session
             session.Call("LoadApplicationSettings");
             session.Set("_myResourceManager", new ResourceManager("QuaraZo.NetHirePro.NetHireStrings", typeof(FormMain).Assembly));
             logonOk = (bool)session.Call("PerformLogon", user, password, "");
+            session.Set("_logonSucces", logonOk);
             return session;
         }
 
-        /// <summary>Logs on, lets the test set the licence flags, and builds the main window as FormMainLoad does behind the check.</summary>
+        /// <summary>Logs on, lets the test set the licence flags, and shows the main window: its FormMainLoad builds it behind the check.</summary>
         public static ProgramSession LogOnAndBuild(string user, Action<WebReferenceLicense> licence)
         {
             bool logonOk;
@@ -93,8 +94,9 @@ namespace NetHirePro.Tests.Session
             session.Logon.WsNh.Url = session.Logon.WebServiceNames[0];
             session.Logon.WsItem.Url = session.Logon.WebServiceNames[1];
             Assert.True(session.Logon.License.UIModuleNetHireProFlag);
-            session.Call("BuildMainForm");
-            session.Call("UpdateRecentList");
+            typeof(FormMain).GetField("_splashDialog", AnyMember).SetValue(null, new QuaraZo.NetHirePro.Forms.Main.Splash.FormSplash());
+            // Showing the window runs FormMainLoad, which builds it behind the licence check.
+            session.Main.Show();
             Application.DoEvents();
             Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
             return session;

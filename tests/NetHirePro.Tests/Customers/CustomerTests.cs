@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro;
+using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms.Common.BulkData;
+using QuaraZo.NetHirePro.Forms.Common.List;
+using QuaraZo.NetHirePro.Forms.Customers.CustomerActivityDetail;
+using QuaraZo.NetHirePro.Forms.Customers.CustomerDetail;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace NetHirePro.Tests.Customers
+{
+    // J12 customers, J13 customer activities, J14 customer discounts.
+    public class CustomerTests
+    {
+        /// <summary>Clicks a folder of a navigation pane's tree (its MouseUp handler), as the user does.</summary>
+        internal static void ClickFolder(ProgramSession session, string tree, int tag)
+        {
+            var view = session.Main.Controls.Find(tree, true).OfType<TreeView>().Single();
+            view.CreateControl();
+            TreeNode node = view.Nodes.Cast<TreeNode>().Single(n => (int)n.Tag == tag);
+            session.Call(tree.Substring(0, 1).ToUpper() + tree.Substring(1) + "MouseUp", view, new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+        }
+
+        /// <summary>Selects a leaf of the Administration pane's tree, as the user does.</summary>
+        internal static void SelectAdministration(ProgramSession session, string leaf)
+        {
+            object tag = (int)Enum.Parse(typeof(FormMain).GetNestedType("EnumTreeViewFoldersAdministration", BindingFlags.NonPublic), leaf);
+            var tree = session.Main.Controls.Find("treeViewAdministrationFolders", true).OfType<TreeView>().Single();
+            tree.CreateControl();
+            Func<TreeNodeCollection, TreeNode> find = null;
+            find = nodes => nodes.Cast<TreeNode>().Select(n => tag.Equals(n.Tag) ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+            tree.SelectedNode = find(tree.Nodes);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void CustomersAreListedCreatedDeletedAndRestored()
+        {
+            System.AppDomain.CurrentDomain.FirstChanceException += (o, e) => System.IO.File.AppendAllText("/tmp/art_customers/fce.log", e.Exception + "\n----\n");
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                ClickFolder(session, "treeViewCustomersFolders", 1);
+                var list = session.Get<ListView>("_listViewContent");
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "6001");
+
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 0; });
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Modal.Find(form, "textBoxNumber").Text = "6002";
+                Modal.Find(form, "textBoxTitle").Text = "Carpenter Clark";
+                using (new Modal().Then<FormList>(list => Modal.Pick(list, "Euro")))
+                    form.ButtonClick(Modal.Find(form, "buttonCurrency"), System.EventArgs.Empty);
+                Modal.Handler(form, "buttonOk_Click");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var saved = session.Logon.WsNh.GetListOfCustomers(1, 1, "6002", "", "", "", "", "", "", 0, false, false, false, false, 1, false, 800, session.Logon.UniqueHandle).Single();
+                Assert.Equal("Carpenter Clark", session.Logon.WsNh.GetCustomer(saved.Id, false, session.Logon.UniqueHandle).Title);
+                Assert.Equal("Builder Brown", session.Logon.WsNh.GetCustomer(1, false, session.Logon.UniqueHandle).Title);
+
+                session.Call("DataDeleteCustomer", saved.Id);
+                Assert.DoesNotContain(session.Logon.WsNh.GetListOfCustomers(1, 1, "6002", "", "", "", "", "", "", 0, false, false, false, false, 1, false, 800, session.Logon.UniqueHandle), c => c.Id == saved.Id);
+                session.Call("DataRestoreCustomer", saved.Id);
+                Assert.Equal("Carpenter Clark", session.Logon.WsNh.GetCustomer(saved.Id, false, session.Logon.UniqueHandle).Title);
+                Assert.Empty(session.Messages);
+            }
+        }
+    
+        [Fact]
+        public void AnActivityAddedToACustomerIsSavedWithIt()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 1; });
+                using (var modal = new Modal()
+                    .Then<FormList>(list => Modal.Handler(list, "ButtonNewClick"))
+                    .Then<FormCustomerActivityDetail>(detail =>
+                    {
+                        Modal.Find(detail, "textBoxNumber").Text = "A1";
+                        Modal.Find(detail, "textBoxTitle").Text = "Bridge site";
+                        Modal.Handler(detail, "buttonOk_Click");
+                    })
+                    .Then<FormList>(list => Modal.Handler(list, "ButtonOkClick")))
+                {
+                    form.ButtonClick(Modal.Find(form, "buttonCustomerActivities"), System.EventArgs.Empty);
+                    Assert.True(modal.Finished);
+                }
+                Modal.Handler(form, "buttonOk_Click");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var activity = session.Logon.WsNh.GetCustomer(1, false, session.Logon.UniqueHandle).CustomerActivities.Single();
+                Assert.Equal("Bridge site", activity.Title);
+            }
+        }
+    
+        [Fact]
+        public void ADiscountTypedIntoTheItemGroupGridIsSavedForTheCustomer()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                SelectAdministration(session, "CustomerDiscounts");
+                var list = session.Get<ListView>("_listViewContent");
+                list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "6001").Selected = true;
+                session.Call("ListViewContentDoubleClick", list, System.EventArgs.Empty);
+                var form = Application.OpenForms.OfType<FormBulkData>().Single();
+                var grid = Modal.Field<GridControl>(form, "_gridControlData");
+                Assert.Equal("Mixers", grid[1, 2].CellValue);
+                Grid.Type(grid, 1, 3, "10");
+                Modal.Handler(form, "ButtonOkClick");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var discount = session.Logon.WsNh.GetCustomerDiscount(0, 1, session.Logon.UniqueHandle).CustomerDiscountElements.Single();
+                Assert.Equal(1, discount.ItemGroupId);
+                Assert.Equal(10m, discount.DiscountPercentage);
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NetHirePro.Tests.Session;
+using Xunit;
+
+namespace NetHirePro.Tests.Finance
+{
+    // J29: the reports catalogue and the report viewer.
+    public class ReportTests
+    {
+        [Fact]
+        public void TheCatalogueOpensTheInvoiceListWhichShowsThePeriodsInvoicesAndExportsThemToPdf()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.StatisticsFlag = true; }))
+            {
+                Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
+                var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "520");
+
+                var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false);
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Assert.Contains("700001", Printing.PageText(viewer));
+
+                var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
+                renter.ExportFilePath = session.Folder;
+                session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
+                // The export's file name holds the short date, which the program expects in the Danish form (dd-MM-yyyy).
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("da-DK");
+                try
+                {
+                    Printing.RunReport(session, Convert.ToInt64(entry.Tag), true);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                var pdf = Directory.GetFiles(session.Folder, "Rapport520Export*.pdf", SearchOption.AllDirectories).Single();
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+            }
+        }
+    }
+}

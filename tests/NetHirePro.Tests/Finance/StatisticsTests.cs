@@ -1,0 +1,30 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer;
+using Xunit;
+
+namespace NetHirePro.Tests.Finance
+{
+    // J31: renter turnover statistics, and the week the report covers.
+    public class StatisticsTests
+    {
+        [Fact]
+        public void TheWeeklyTurnoverMenuShowsTheReportForMondayToSundayOfThisWeek()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                session.Call("DotNetBarManager1ItemClick", new DevComponents.DotNetBar.ButtonItem("mbReportRenterStatistics2"), EventArgs.Empty);
+                Application.DoEvents();
+                var viewer = Application.OpenForms.OfType<FormReportViewer>().Single();
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+
+                DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                Assert.Equal(monday, DateTime.FromFileTime(viewer.PeriodStart));
+                Assert.Equal(monday.AddDays(7), DateTime.FromFileTime(viewer.PeriodEnd).AddSeconds(1).Date);
+                Assert.Contains("Uge-statistik", Printing.PageText(viewer));
+            }
+        }
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms;
+using QuaraZo.NetHirePro.Forms.Orders.OrderAddItem;
+using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
+using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Xunit;
+
+namespace NetHirePro.Tests.Orders
+{
+    // J06, J07, J08 (return), J10: the Renter's orders and quotations, through FormMain and FormOrderDetail as the program joins them.
+    public class OrderJobTests
+    {
+        private const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
+        {
+            licence.UIModuleNetHireProFlag = true;
+            licence.QuotationFlag = true;
+            licence.TransportFlag = true;
+        });
+
+        /// <summary>Clicks a toolbar or menu item of a window the way DotNetBar does: through its manager's ItemClick.</summary>
+        private static void Click(Form form, string itemName)
+        {
+            var manager = (DotNetBarManager)typeof(FormBase).GetField("DotNetBarManager1", AnyMember).GetValue(form);
+            typeof(BaseItem).GetMethod("RaiseClick", AnyMember).Invoke(manager.GetItem(itemName), null);
+            Application.DoEvents();
+        }
+
+        /// <summary>Acts on a modal dialog of type T as soon as it shows.</summary>
+        private static Timer WhenShown<T>(Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
+
+        private static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+
+        /// <summary>Adds the item object of that number with the add-item dialog, then saves and closes without printing.</summary>
+        private static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber)
+        {
+            using (WhenShown<FormOrderAddItem>(dialog =>
+            {
+                Find<TextBox>(dialog, "textBoxNumber").Text = itemNumber;
+                Find<Button>(dialog, "buttonSearch").PerformClick();
+                Find<ListView>(dialog, "listViewItems").Items[0].Selected = true;
+                ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
+            }))
+                Click(form, "tbAddItemObject");
+            NoMessages(session);
+            using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
+                Click(form, "tbSaveClose");
+            NoMessages(session);
+        }
+
+        [Fact]
+        public void J06TheRunningOrdersFolderListsTheRentersOrders()
+        {
+            using (var session = LogOn())
+            {
+                session.Logon.WsNh.UpdateOrderShort(new OrderShort { No = "100001", CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Req = "REQ-7" }, false, true, session.Logon.UniqueHandle);
+                var folders = (TreeView)session.Main.Controls.Find("treeViewOrdersFolders", true).Single();
+                var running = folders.Nodes.Cast<TreeNode>().First(n => (int)n.Tag == 1);
+                session.Call("TreeViewOrdersFoldersMouseUp", folders, new MouseEventArgs(MouseButtons.Left, 1, running.Bounds.X + 2, running.Bounds.Y + 2, 0));
+                NoMessages(session);
+                var row = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "100001", "REQ-7", "6001", "Builder Brown" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(4).Select(s => s.Text));
+            }
+        }
+
+        [Fact]
+        public void J07ANewOrderForACustomerWithAnItemIsSavedWithItsTotalsAndReopensWithItsLine()
+        {
+            using (var session = LogOn())
+            {
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = 0; p.MiscId1 = 1; p.MiscType = (int)EnumObjectTypes.Customer; });
+                NoMessages(session);
+                AddItemAndSave(session, form, "20001");
+                var saved = session.Logon.WsNh.GetListOfOrdersPredefined(1, 1, 0, 0, 0, 0, true, 100, session.Logon.UniqueHandle).Single();
+                var order = session.Logon.WsNh.GetDialogOrderShort(saved.Id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
+                Assert.Equal("Builder Brown", order.CusTit);
+                var line = order.ol.Single();
+                Assert.Equal(3, line.IOId);
+                // One day at 40, and the customer's 25 % tax.
+                Assert.Equal(new[] { 40m, 50m, 40m, 50m }, new[] { line.PrcTo, line.TotAT, order.TotA, order.TotAT });
+
+                var reopened = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = saved.Id; });
+                NoMessages(session);
+                Assert.Single((System.Collections.IList)typeof(FormOrderDetail).GetField("workOrderLines", AnyMember).GetValue(reopened));
+            }
+        }
+
+        [Fact]
+        public void J08AHandedOutLineIsReturnedThroughTheReturnDialogAndSaved()
+        {
+            using (var session = LogOn())
+            {
+                long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
+                var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Typ = 0, Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, bDis = true, DisT = yesterday };
+                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = id; });
+                NoMessages(session);
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FormOrderDetail).GetField("_gridControlOrderLines", AnyMember).GetValue(form);
+                // The user clicks the line's title cell.
+                var cell = Enumerable.Range(0, grid.Height).Select(y => new System.Drawing.Point(150, y)).First(pt => grid.PointToRowCol(pt, out int row, out int col) && row == 1);
+                typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) });
+                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderReturn.FormOrderReturn>(dialog => Find<Button>(dialog, "buttonNext").PerformClick()))
+                    Click(form, "tbReturnOrderLine");
+                NoMessages(session);
+                using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
+                    Click(form, "tbSaveClose");
+                // Saving an existing order asks whether to print it; the session answers no.
+                Assert.Equal(new[] { "Print existing order: Print existing order." }, session.Messages);
+                var returned = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol.Single();
+                Assert.True(returned.bRet);
+                Assert.NotEqual(0, returned.RetT);
+            }
+        }
+
+        [Fact]
+        public void J10ANewQuotationIsSavedAsAQuotationAndReopensAsOne()
+        {
+            using (var session = LogOn())
+            {
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = 0; });
+                NoMessages(session);
+                form.GetType().GetMethod("AddCustomerToOrder", AnyMember).Invoke(form, new object[] { 1L });
+                AddItemAndSave(session, form, "20001");
+                var saved = session.Logon.WsNh.GetListOfOrdersPredefined(1, 1, 0, 0, 2, 0, true, 100, session.Logon.UniqueHandle).Single();
+                var order = session.Logon.WsNh.GetDialogOrderShort(saved.Id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
+                Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes.Quotation, order.Type);
+                Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumQuotationOrderStatusTypes.Quotation, order.ST);
+                Assert.NotEqual(0, order.ExpTS);
+
+                var reopened = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = saved.Id; });
+                NoMessages(session);
+                Assert.NotEmpty(saved.No);
+                Assert.StartsWith(saved.No + " ", reopened.Text);
+            }
+        }
+    }
+}
