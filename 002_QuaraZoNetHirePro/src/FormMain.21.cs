@@ -170,9 +170,9 @@ namespace QuaraZo.NetHirePro
                                                                { Tag = (int)EnumMainMenuContentTypes.DataBankVacationNames };
 
             // The checks are separate ifs, each testing a single type, and a partner has one type.
-            // So an Administrator gets 2_1, 2_2 and 2_4, a System partner gets only 2_3, and a
+            // So a RenterOrganisation gets 2_1, 2_2 and 2_4, a System partner gets only 2_3, and a
             // Renter gets only 2_4.
-            if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Administrator)
+            if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.RenterOrganisation)
             {
                 treeNodeAdministration2.Nodes.Add(treeNodeAdministration2_1);
                 treeNodeAdministration2.Nodes.Add(treeNodeAdministration2_2);
@@ -181,7 +181,7 @@ namespace QuaraZo.NetHirePro
             {
                 treeNodeAdministration2.Nodes.Add(treeNodeAdministration2_3);
             }
-            if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Administrator ||
+            if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.RenterOrganisation ||
                 _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Renter)
             {
                 treeNodeAdministration2.Nodes.Add(treeNodeAdministration2_4);
@@ -280,13 +280,13 @@ namespace QuaraZo.NetHirePro
             // System sees every partner address leaf. Each other type sees only the leaves whose
             // condition names it.
             if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.System ||
-                _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Administrator ||
+                _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.RenterOrganisation ||
                 _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Renter)
             {
                 treeNodeAdministration4.Nodes.Add(treeNodeAdministration4_1);
             }
             if (_currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.System ||
-                _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.Administrator)
+                _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.RenterOrganisation)
             {
                 treeNodeAdministration4.Nodes.Add(treeNodeAdministration4_2);
             }
@@ -445,7 +445,7 @@ namespace QuaraZo.NetHirePro
 
             // All six folders are added whatever the partner type. A folder whose conditions
             // matched no leaf is still shown, with no children. Folders 3 and 5 end up empty for
-            // an Administrator, for example.
+            // a RenterOrganisation, for example.
             treeViewAdministrationFolders.Nodes.AddRange(new System.Windows.Forms.TreeNode[]
                                                              {
                                                                  treeNodeAdministration1

@@ -78,8 +78,19 @@ namespace NetHireServer
                     return Level(call);
                 if (name.StartsWith("Export") && method.ReturnType == typeof(byte[]))
                     return Export(call, Stored(Singular(name.Substring(6))));
+                // The users online are the users of the open sessions.
+                if (name.StartsWith("GetListOfOnline") && method.ReturnType.IsArray)
+                    return Store.Copy(_sessions.Values.Distinct().Select(u => Answer(method.ReturnType.GetElementType(), Stored(Singular(name.Substring(15))), u)).ToList(), method.ReturnType);
                 if (name.StartsWith("Move"))
                     return Move(call, name.Substring(4));
+                if (name == "CalculateTransport")
+                    return CalculateTransport(call);
+                if (name == "GetMessageFolder")
+                    return MessageFolder(call);
+                if (name == "GetListOfMessageAddresses")
+                    return MessageAddresses(call);
+                if (Regex.Match(name, "^(Get|Update)(.+)$") is Match part && part.Success && MemberCall(call, part.Groups[2].Value, part.Groups[1].Value == "Update", out object partAnswer))
+                    return partAnswer;
                 if (verb.Success)
                 {
                     string kind = Kind(verb.Groups[2].Value);
@@ -163,7 +174,7 @@ namespace NetHireServer
             {
                 if (byId && id != 0 && _store.Knows(kind))
                     throw new FaultException("Error", string.Format("{0} {1} not found", kind, id));
-                return Empty(call.Method.ReturnType);
+                return Empty(call.Method.ReturnType) is object none ? Whole(none, 0) : null;
             }
             if (true.Equals(call.Arg(p => p.Name.Contains("Lock"))))
                 TakeLock(call, kind, Store.IdOf(element));
@@ -199,12 +210,26 @@ namespace NetHireServer
                 string held = Stored(Regex.Replace(item.Name, "(Reduced)?(Short|Element|Struct)?$", ""));
                 object value = null;
                 if (m.Type.IsArray && held != kind)
-                    value = Store.Copy(_store.All(held), m.Type);
+                    // (those that name their owner by ObjectType and ObjectId, attachments, only for that owner)
+                    value = Store.Copy(_store.All(held).Where(e => !(Member.Value(e, "ObjectType") is Enum owner) || element != null
+                        && owner.ToString() == kind && Store.IdOf(element).Equals(Member.Value(e, "ObjectId"))), m.Type);
                 else if (held != kind)
-                    value = _store.Find(held, Convert.ToInt64(call.Arg(p => p.Name == held + "Id") ?? Member.Value(element, held + "Id") ?? 0L, CultureInfo.InvariantCulture));
-                m.Set(answer, value == null ? Empty(m.Type) : Store.Copy(value, m.Type));
+                    value = _store.Find(held, Convert.ToInt64(call.Arg(p => p.Name == held + "Id") ?? Member.Value(element, held + "Id") ?? 0L, CultureInfo.InvariantCulture))
+                        // else the one the element names (a short element by CusId, RenId), where the call passes 0
+                        ?? _store.Find(held, Convert.ToInt64(Member.Value(element, held + "Id") ?? Member.Value(element, held.Substring(0, Math.Min(3, held.Length)) + "Id") ?? 0L, CultureInfo.InvariantCulture));
+                m.Set(answer, value == null ? held == kind ? Fresh(kind, m.Type) : Empty(m.Type) : Store.Copy(value, m.Type));
             }
             return Whole(answer, 0);
+        }
+
+        /// <summary>A new element: its fixed lists of texts (a renter's info lines) are as long as a stored one's, and empty.</summary>
+        private object Fresh(string kind, Type type)
+        {
+            object fresh = Empty(type), stored = _store.All(kind).FirstOrDefault();
+            foreach (Member m in fresh == null || stored == null ? new List<Member>() : Member.Of(type).Values.Where(x => x.Type == typeof(string[])).ToList())
+                if (Member.Value(stored, m.Name) is string[] texts)
+                    m.Set(fresh, texts.Select(t => "").ToArray());
+            return fresh;
         }
 
         /// <summary>The element with no text, list or structure missing, down to the structures it holds.</summary>
@@ -262,6 +287,13 @@ namespace NetHireServer
             if (id == 0 && call.Handle != null && _sessions.TryGetValue(call.Handle, out object user) && Member.Find(element, Member.Value(user, "BusinessPartnerType") + "Id") is Member owner
                 && owner.Type == typeof(long) && 0L.Equals(owner.Get(element)))
                 owner.Set(element, Convert.ToInt64(Member.Value(user, "BusinessPartnerId"), CultureInfo.InvariantCulture));
+            // and a new element (a reply too, sent as a copy of the mail answered) is made by the user logged on, now.
+            if (id == 0 && call.Handle != null && _sessions.TryGetValue(call.Handle, out object maker))
+            {
+                Member.Assign(element, "CreatedBy", Store.IdOf(maker));
+                Member.Assign(element, "CreatedByString", Member.Value(maker, "Title"));
+                Member.Assign(element, "Created", DateTime.Now.ToFileTime());
+            }
             id = _store.Put(kind, element);
             if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
                 _store.UnLock(kind, id);
@@ -323,6 +355,46 @@ namespace NetHireServer
         }
 
         /// <summary>
+        /// CalculateTransport: the renter's matrix of that supplier, priced in the zone named (or the
+        /// renter's zone that holds the zip code): one matrix element per transport code, prices summed,
+        /// the longest period set after the time stamp (AddToTimeStampFlag) or before it. A code without
+        /// an element in the zone makes the price not specified.
+        /// </summary>
+        private object CalculateTransport(CallInfo call)
+        {
+            long Long(string name) => Convert.ToInt64(call.Arg(p => p.Name == name), CultureInfo.InvariantCulture);
+            long renter = Long("RenterId"), zip = Long("ZipCodeId"), zoneId = Long("TransportZoneId"), time = Long("TimeStamp");
+            object zone = _store.All("TransportZone").FirstOrDefault(z => zoneId > 0 ? Store.IdOf(z) == zoneId
+                : renter.Equals(Member.Value(z, "RenterId")) && Member.Value(z, "ZipCodes") is Array zips && zips.Cast<object>().Any(c => Store.IdOf(c) == zip));
+            object matrix = _store.All("TransportMatrix").FirstOrDefault(m => renter.Equals(Member.Value(m, "RenterId")) && Long("TransportSupplierId").Equals(Member.Value(m, "TransportSupplierId")));
+            object answer = matrix == null ? Empty(call.Method.ReturnType) : Store.Copy(matrix, call.Method.ReturnType);
+            var elements = ((Member.Value(matrix, "MatrixElementStructs") as Array)?.Cast<object>() ?? new object[0]).ToList();
+            var priced = ((long[])call.Arg(p => p.Name == "TransportCodeIds") ?? new long[0]).Select(code => elements.FirstOrDefault(e => zone != null
+                && code.Equals(Member.Value(e, "TransportCodeId")) && Store.IdOf(zone).Equals(Member.Value(e, "TransportZoneId")) && false.Equals(Member.Value(e, "NotSpecifiedFlag")))).ToList();
+            if (priced.Count == 0 || priced.Contains(null))
+            {
+                Member.Assign(answer, "CalculatedNotSpecifiedFlag", true);
+                return answer;
+            }
+            Member.Assign(answer, "CalculatedEstimatedPrice", priced.Sum(e => (decimal)Member.Value(e, "EstimatedPrice")));
+            object longest = priced.OrderByDescending(e => Period((int)Member.Value(e, "EstimatedPeriodType"), (decimal)Member.Value(e, "EstimatedPeriodValue"))).First();
+            Member.Assign(answer, "CalculatedEstimatedPeriodType", Member.Value(longest, "EstimatedPeriodType"));
+            Member.Assign(answer, "CalculatedEstimatedPeriodValue", Member.Value(longest, "EstimatedPeriodValue"));
+            TimeSpan period = Period((int)Member.Value(longest, "EstimatedPeriodType"), (decimal)Member.Value(longest, "EstimatedPeriodValue"));
+            bool after = true.Equals(call.Arg(p => p.Name == "AddToTimeStampFlag"));
+            Member.Assign(answer, "CalculatedStart", after ? time : time - period.Ticks);
+            Member.Assign(answer, "CalculatedEnd", after ? time + period.Ticks : time);
+            return answer;
+        }
+
+        /// <summary>A period of EnumPeriodTypes (Minutes 0, Hours, Days, Weeks; a month counted as 30 days, a year as 365).</summary>
+        private static TimeSpan Period(int type, decimal value)
+        {
+            double[] minutes = { 1, 60, 1440, 10080, 43200, 525600 };
+            return TimeSpan.FromMinutes(type >= 0 && type < minutes.Length ? minutes[type] * (double)value : 0);
+        }
+
+        /// <summary>
         /// Move&lt;Kind&gt;[s][From&lt;X&gt;To&lt;X&gt;]: the element &lt;Kind&gt;Id names, or else every element of the kind
         /// whose &lt;X&gt; is the From&lt;X&gt;Id one, gets the To&lt;X&gt;Id element as its &lt;X&gt;. An &lt;Y&gt;Type argument
         /// adds its enum name to both (ItemType 0: ItemObject + Rent, Item + Rent).
@@ -358,6 +430,82 @@ namespace NetHireServer
         }
 
         // ---- computed answers ----
+
+        /// <summary>
+        /// GetMessageFolder: a user's folder of EnumMessageFolderTypes (0 mails received, 1 tasks, 2 mails sent,
+        /// 3 tasks finished): a line for each stored mail the user is a recipient (or cc) of, or sent; each task the user is a recipient of or made.
+        /// </summary>
+        private object MessageFolder(CallInfo call)
+        {
+            int type = Convert.ToInt32(call.Arg(p => p.Name == "MessageFolderType"), CultureInfo.InvariantCulture);
+            long user = Convert.ToInt64(call.Arg(p => p.Name == "AdmUserId"), CultureInfo.InvariantCulture);
+            Func<object, bool> receives = m => new[] { "Recipients", "CcRecipients" }.Any(r => Member.Value(m, r) is Array a
+                && a.Cast<object>().Any(x => user == Store.IdOf(Member.Value(x, "RecipientAdmUser"))));
+            var messages = type == 0 ? _store.All("MessageMail").Where(receives)
+                : type == 2 ? _store.All("MessageMail").Where(m => user.Equals(Member.Value(m, "CreatedBy")))
+                : type == 1 || type == 3 ? _store.All("MessageTask").Where(t => (receives(t) || user.Equals(Member.Value(t, "CreatedBy"))) && 4.Equals(Member.Value(t, "Status")) == (type == 3))
+                : Enumerable.Empty<object>();
+            object folder = Empty(call.Method.ReturnType);
+            Member.Assign(folder, "Type", type);
+            Member.Assign(folder, "AdmUserId", user);
+            Member content = Member.Find(folder, "FolderContent");
+            var lines = messages.Select(m =>
+            {
+                object line = Store.Copy(m, content.Type.GetElementType());
+                Member.Assign(line, "MessageType", type == 0 || type == 2 ? 0 : 1);
+                Member.Assign(line, "MessageId", Store.IdOf(m));
+                Member.Assign(line, "MessageNumber", Member.Value(m, "ElementNumber"));
+                Member.Assign(line, "Sender", _store.Find("AdmUser", Convert.ToInt64(Member.Value(m, "CreatedBy"), CultureInfo.InvariantCulture)));
+                Member.Assign(line, "Responsible", (Member.Value(m, "Recipients") as Array)?.Cast<object>().Select(x => Member.Value(x, "RecipientAdmUser")).FirstOrDefault());
+                Member.Assign(line, "SendReceivedDate", Member.Value(m, "Created"));
+                return line;
+            }).ToList();
+            content.Set(folder, Store.Copy(lines, content.Type));
+            return Whole(folder, 0);
+        }
+
+        /// <summary>
+        /// Get/Update&lt;Kind&gt;&lt;Member&gt;(&lt;Kind&gt;Id[, value]) (UpdateAttachmentFileData): one member, of the type the call
+        /// hands over or back, of the stored element the id names, read or written.
+        /// </summary>
+        private bool MemberCall(CallInfo call, string rest, bool write, out object answer)
+        {
+            answer = null;
+            foreach (string kind in _store.Kinds.Where(k => rest.StartsWith(k, StringComparison.Ordinal) && rest.Length > k.Length))
+            {
+                ParameterInfo id = call.Parameters.FirstOrDefault(p => p.Name == kind + "Id");
+                ParameterInfo value = call.Parameters.FirstOrDefault(p => write && p != id && p.Name != "UniqueHandle");
+                Member m = Member.Of(_store.TypeFor(kind) ?? typeof(object)).TryGetValue(rest.Substring(kind.Length), out Member found) ? found : null;
+                if (id == null || m == null || (write ? value?.ParameterType : call.Method.ReturnType) != m.Type)
+                    continue;
+                object element = _store.Find(kind, Convert.ToInt64(call.Args[id.Position], CultureInfo.InvariantCulture))
+                    ?? throw new FaultException("Error", string.Format("{0} {1} not found", kind, call.Args[id.Position]));
+                Member held = Member.Find(element, m.Name);
+                if (write)
+                    held.Set(element, call.Args[value.Position]);
+                answer = write ? Done(call.Method.ReturnType, Store.IdOf(element)) : held.Get(element) ?? Empty(m.Type);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>GetListOfMessageAddresses: the users one can write to by SearchType (1 those of the user's own partner, 2 of the other partners, else all).</summary>
+        private object MessageAddresses(CallInfo call)
+        {
+            object me = _store.Find("AdmUser", Convert.ToInt64(call.Arg(p => p.Name == "AdmUserId"), CultureInfo.InvariantCulture));
+            int type = Convert.ToInt32(call.Arg(p => p.Name == "SearchType"), CultureInfo.InvariantCulture);
+            Func<object, bool> own = u => me != null && Equals(Member.Value(u, "BusinessPartnerType"), Member.Value(me, "BusinessPartnerType"))
+                && Equals(Member.Value(u, "BusinessPartnerId"), Member.Value(me, "BusinessPartnerId"));
+            Type item = call.Method.ReturnType.GetElementType();
+            var addresses = _store.All("AdmUser").Where(u => (type != 1 && type != 2 || own(u) == (type == 1)) && Passes(u, "SearchString", call.Arg(p => p.Name == "SearchString") ?? "")).Select(u =>
+            {
+                object address = Activator.CreateInstance(item);
+                Member.Assign(address, "Id", Store.IdOf(u));
+                Member.Assign(address, "ContactAdmUser", u);
+                return Whole(address, 0);
+            }).ToList();
+            return Store.Copy(addresses, call.Method.ReturnType);
+        }
 
         /// <summary>Export&lt;Kind&gt;s: the elements of the kind that pass the call's filters, a line each (number and title, tab-separated).</summary>
         private object Export(CallInfo call, string kind)
@@ -480,7 +628,7 @@ namespace NetHireServer
             object counts = Activator.CreateInstance(type);
             foreach (Member m in Member.Of(type).Values.Where(m => IsNumber(m.Type)))
             {
-                string kind = Stored(Singular(Regex.Replace(m.Name, "^(NumberOf|Count)|Count$", "")));
+                string kind = Stored(Singular(Regex.Replace(m.Name, "^(NumberOf|Count)(?=[A-Z])|Count$", "")));
                 Member.Assign(counts, m.Name, _store.All(kind).Count());
             }
             return counts;

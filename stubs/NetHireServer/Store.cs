@@ -286,6 +286,8 @@ namespace NetHireServer
         /// </summary>
         private object Read(XElement xml, Type type)
         {
+            if (type == typeof(string))
+                return xml.Value;
             var attributes = xml.Attributes().ToList();
             if (attributes.Count == 1 && attributes[0].Name == "ElementId" && !xml.HasElements)
             {

@@ -164,9 +164,11 @@ namespace NetHirePro.Tests.Admin
         [Theory]
         [InlineData("system", "AdministrationUserProfiles")]        // J34
         [InlineData("system", "MiscellaneousSecurityLevels")]       // J36
+        [InlineData("organisation", "CustomerGroups")]              // J37
         [InlineData("system", "CustomerEnsurances")]                // J39
         [InlineData("system", "TransportationCodes")]               // J46
         [InlineData("renter", "TransportationMatrices")]            // J47
+        [InlineData("system", "PartnerRenters")]                    // J48
         [InlineData("system", "PartnerRenterOrganisations")]        // J49
         [InlineData("system", "PartnerFranchiseGivers")]            // J50
         [InlineData("franchise", "MiscellaneousNonPaymentDays")]    // J50

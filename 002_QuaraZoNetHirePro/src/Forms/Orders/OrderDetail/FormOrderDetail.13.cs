@@ -164,7 +164,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                     }
                                     OrderLine newOrderLine = new OrderLine();
                                     newOrderLine = SetNewOrderLineDefaults(newOrderLine);
-                                    newOrderLine.OrderLineType = (int)EnumOrderLineTypes.Credit;
+                                    newOrderLine.OrderLineType = (int)EnumOrderLineTypes.Credited;
                                     newOrderLine.ItemObjectId = workOrderLines[row].ItemObjectId;
                                     newOrderLine.ItemObjectNumber = workOrderLines[row].ItemObjectNumber;
                                     // The title is the localized credit prefix followed by the

@@ -1,0 +1,172 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms;
+using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
+using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
+using QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Xunit;
+
+namespace NetHirePro.Tests.Orders
+{
+    // J09 (transport lines), J11 (order documents), J08 (credit): lines of a Renter's order, through FormOrderDetail as the program joins it.
+    public class OrderLineTests
+    {
+        private const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
+        {
+            licence.UIModuleNetHireProFlag = true;
+            licence.TransportFlag = true;
+        });
+
+        private static void Click(Form form, string itemName)
+        {
+            var manager = (DotNetBarManager)typeof(FormBase).GetField("DotNetBarManager1", AnyMember).GetValue(form);
+            typeof(BaseItem).GetMethod("RaiseClick", AnyMember).Invoke(manager.GetItem(itemName), null);
+            Application.DoEvents();
+        }
+
+        /// <summary>Acts on a modal dialog of type T as soon as it shows.</summary>
+        private static Timer WhenShown<T>(Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
+
+        private static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, AnyMember).Invoke(target, args);
+
+        private static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+
+        /// <summary>Stores an order of the customer with one line of item object 20001 (transport code 1) and opens it.</summary>
+        private static FormOrderDetail OpenOrder(ProgramSession session, out long id, bool handedOut = false, bool invoiced = false)
+        {
+            long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
+            var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Typ = 0, Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, ITCId = 1, bDis = handedOut, DisT = handedOut ? yesterday : 0, bInv = invoiced };
+            long orderId = id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+            var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = orderId; });
+            NoMessages(session);
+            return form;
+        }
+
+        /// <summary>Saves and closes; saving an existing order asks whether to print it, and the session answers no (a line not handed out is warned of first).</summary>
+        private static void SaveAndClose(ProgramSession session, FormOrderDetail form)
+        {
+            using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
+                Click(form, "tbSaveClose");
+            Assert.Equal("Print existing order: Print existing order.", session.Messages.Last());
+        }
+
+        [Fact]
+        public void J09ATransportLinePricedFromTheZipCodesIsSavedOnTheOrder()
+        {
+            using (var session = LogOn())
+            {
+                var form = OpenOrder(session, out long id);
+                string price = null;
+                using (WhenShown<FormOrderTransportLine>(dialog =>
+                {
+                    Find<ComboBox>(dialog, "comboBoxTransportSuppliers").SelectedIndex = 1;
+                    ((ListView)typeof(FormOrderTransportLine).GetField("checkedListViewOrderLines", AnyMember).GetValue(dialog)).Items[0].Checked = true;
+                    // The user picks the country and types the zip code of each address, and leaves the box: the lookup prices the transport.
+                    foreach (string address in new[] { "userControlAddress1", "userControlAddress2" })
+                    {
+                        var control = (Control)typeof(FormOrderTransportLine).GetField(address, AnyMember).GetValue(dialog);
+                        var country = Find<ComboBox>(control, "comboBoxCountry");
+                        country.SelectedIndex = country.Items.Cast<object>().Select(c => c.ToString()).ToList().FindIndex(c => c.Contains("United Kingdom"));
+                        Find<TextBox>(control, "textBoxZipcode").Text = "LS1";
+                        Call(control, "textBoxZipcode_Leave", control, EventArgs.Empty);
+                    }
+                    price = Find<TextBox>(dialog, "textBoxPrice").Text;
+                    ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
+                }))
+                    Click(form, "tbAddItemTransport");
+                NoMessages(session);
+                Assert.StartsWith("150", price);
+                SaveAndClose(session, form);
+                var lines = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol;
+                var transport = lines.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Transport);
+                Assert.Equal(150m, transport.Prc);
+                Assert.Equal(2L, transport.TrnsId);
+            }
+        }
+
+        [Fact]
+        public void J11ThePrintPreviewOfAnOrderDrawsTheOrderLetterOnOnePage()
+        {
+            using (var session = LogOn())
+            {
+                var form = OpenOrder(session, out _);
+                System.Drawing.Bitmap page = null;
+                int pages = 0;
+                // The preview lays out its pages after it shows: wait for them, then close it.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    var preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
+                    var control = preview?.Controls.OfType<PrintPreviewControl>().First();
+                    var infos = (System.Drawing.Printing.PreviewPageInfo[])control?.GetType().GetFields(AnyMember).First(f => f.FieldType == typeof(System.Drawing.Printing.PreviewPageInfo[])).GetValue(control);
+                    if (infos == null) return;
+                    timer.Stop();
+                    pages = infos.Length;
+                    page = new System.Drawing.Bitmap(infos[0].Image);
+                    preview.Close();
+                };
+                timer.Start();
+                using (timer)
+                    Click(form, "mbPrintPreview");
+                NoMessages(session);
+                Assert.Equal(1, pages);
+                // The letter is drawn: its header, the customer and the line leave ink on the page.
+                int ink = 0;
+                for (int x = 0; x < page.Width; x += 2)
+                    for (int y = 0; y < page.Height; y += 2)
+                        if (page.GetPixel(x, y).GetBrightness() < 0.5f) ink++;
+                Assert.True(ink > 500, "ink " + ink);
+            }
+        }
+
+        [Fact]
+        public void J08AnInvoicedLineIsCreditedForPartOfItsPeriodAndTheCreditLineIsSaved()
+        {
+            using (var session = LogOn())
+            {
+                var form = OpenOrder(session, out long id, handedOut: true, invoiced: true);
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FormOrderDetail).GetField("_gridControlOrderLines", AnyMember).GetValue(form);
+                // The user clicks the line's title cell, then Credit in the line's context menu.
+                var cell = Enumerable.Range(0, grid.Height).Select(y => new System.Drawing.Point(150, y)).First(pt => grid.PointToRowCol(pt, out int row, out int col) && row == 1);
+                typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) });
+                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCreditQuestion.FormOrderCreditQuestion>(question => Find<Button>(question, "buttonPeriod").PerformClick()))
+                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCredit.FormOrderCredit>(dialog =>
+                {
+                    // The days from today to tomorrow are credited.
+                    Find<DateTimePicker>(dialog, "dateTimePickerStartDate").Value = DateTime.Today;
+                    Find<DateTimePicker>(dialog, "dateTimePickerEndDate").Value = DateTime.Today.AddDays(1);
+                    Find<Button>(dialog, "buttonOk").PerformClick();
+                }))
+                    Call(form, "MnuOrderLineCredit", form, EventArgs.Empty);
+                NoMessages(session);
+                SaveAndClose(session, form);
+                var order = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
+                // A credit line, as the order's totals and its grid know it, of the two days at 40, taken off the three days hired.
+                var credit = order.ol.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Credited);
+                Assert.Equal(new[] { -80m, 40m }, new[] { credit.PrcTo, order.TotA });
+            }
+        }
+    }
+}
