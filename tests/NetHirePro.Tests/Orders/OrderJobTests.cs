@@ -17,7 +17,7 @@ namespace NetHirePro.Tests.Orders
     // J06, J07, J08 (return), J10: the Renter's orders and quotations, through FormMain and FormOrderDetail as the program joins them.
     public class OrderJobTests
     {
-        private const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        internal const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
         {
@@ -27,7 +27,7 @@ namespace NetHirePro.Tests.Orders
         });
 
         /// <summary>Clicks a toolbar or menu item of a window the way DotNetBar does: through its manager's ItemClick.</summary>
-        private static void Click(Form form, string itemName)
+        internal static void Click(Form form, string itemName)
         {
             var manager = (DotNetBarManager)typeof(FormBase).GetField("DotNetBarManager1", AnyMember).GetValue(form);
             typeof(BaseItem).GetMethod("RaiseClick", AnyMember).Invoke(manager.GetItem(itemName), null);
@@ -35,7 +35,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         /// <summary>Acts on a modal dialog of type T as soon as it shows.</summary>
-        private static Timer WhenShown<T>(Action<T> action) where T : Form
+        internal static Timer WhenShown<T>(Action<T> action) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -49,9 +49,9 @@ namespace NetHirePro.Tests.Orders
             return timer;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
+        internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
 
-        private static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+        internal static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
 
         /// <summary>Adds the item object of that number with the add-item dialog, then saves and closes without printing.</summary>
         private static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber)

@@ -11,47 +11,20 @@ using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
 using QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Xunit;
+using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Orders
 {
     // J09 (transport lines), J11 (order documents), J08 (credit): lines of a Renter's order, through FormOrderDetail as the program joins it.
     public class OrderLineTests
     {
-        private const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
         private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
         {
             licence.UIModuleNetHireProFlag = true;
             licence.TransportFlag = true;
         });
 
-        private static void Click(Form form, string itemName)
-        {
-            var manager = (DotNetBarManager)typeof(FormBase).GetField("DotNetBarManager1", AnyMember).GetValue(form);
-            typeof(BaseItem).GetMethod("RaiseClick", AnyMember).Invoke(manager.GetItem(itemName), null);
-            Application.DoEvents();
-        }
-
-        /// <summary>Acts on a modal dialog of type T as soon as it shows.</summary>
-        private static Timer WhenShown<T>(Action<T> action) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
-
         private static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, AnyMember).Invoke(target, args);
-
-        private static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
 
         /// <summary>Stores an order of the customer with one line of item object 20001 (transport code 1) and opens it.</summary>
         private static FormOrderDetail OpenOrder(ProgramSession session, out long id, bool handedOut = false, bool invoiced = false)
