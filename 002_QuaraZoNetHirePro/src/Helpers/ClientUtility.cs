@@ -14,6 +14,19 @@ namespace QuaraZo.NetHirePro.Helpers
     public class ClientUtility
     {
         /// <summary>
+        /// Reads an attribute of a setting element of app.xml in the working directory
+        /// (<servers><element attribute="..." />...); null when it is not there.
+        /// </summary>
+        public static string AppSetting(string element, string attribute)
+        {
+            var document = new System.Xml.XmlDocument();
+            document.XmlResolver = null;
+            document.Load("app.xml");
+            var setting = document.SelectSingleNode("/servers/" + element) as System.Xml.XmlElement;
+            return setting != null && setting.HasAttribute(attribute) ? setting.GetAttribute(attribute) : null;
+        }
+
+        /// <summary>
         /// This is a public static field that is not read-only, so any caller can change the prefix
         /// for every later call to GenerateUniqueFileName.
         /// </summary>

@@ -419,19 +419,10 @@ namespace QuaraZo.NetHirePro.Helpers
     public class CryptLogon
     {
         // Nøgle og IV der anvendes ved login
-        private static string Key { get { return LogonKeySetting("key"); } }
-        private static string IV { get { return LogonKeySetting("iv"); } }
-
         // The key and IV are made for each installation and read from the logonkey element of
         // app.xml in the working directory: <servers><logonkey key="Base64" iv="Base64" />...
-        private static string LogonKeySetting(string name)
-        {
-            var document = new System.Xml.XmlDocument();
-            document.XmlResolver = null;
-            document.Load("app.xml");
-            var element = document.SelectSingleNode("/servers/logonkey") as System.Xml.XmlElement;
-            return element != null && element.HasAttribute(name) ? element.GetAttribute(name) : null;
-        }
+        private static string Key { get { return ClientUtility.AppSetting("logonkey", "key"); } }
+        private static string IV { get { return ClientUtility.AppSetting("logonkey", "iv"); } }
 
         private const EnumCryptSymmetricAlgorithm Algorithm = EnumCryptSymmetricAlgorithm.Rijndael;
         private const EnumCryptEncoding Encoding = EnumCryptEncoding.Base64;

@@ -50,17 +50,6 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
         private static string                       myComport;
         private static bool                         commandAnswered;
 
-        // The recorder's address is read from the recorder element of app.xml in the working
-        // directory: <servers><recorder address="..." port="..." />...
-        private static string RecorderSetting(string name)
-        {
-            var document = new System.Xml.XmlDocument();
-            document.XmlResolver = null;
-            document.Load("app.xml");
-            var element = document.SelectSingleNode("/servers/recorder") as System.Xml.XmlElement;
-            return element != null && element.HasAttribute(name) ? element.GetAttribute(name) : null;
-        }
-
         private System.ComponentModel.IContainer    components;
 
         private ItemObjectStatus                    myIOStatus = new ItemObjectStatus();
@@ -1304,7 +1293,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                         // be tried; the socket uses the recorder address and port from app.xml.
                         if (myASCProt.OpenRSCom(19200, myComport))
                         {
-                            if (myASCProt.OpenSocket(RecorderSetting("address"), int.Parse(RecorderSetting("port"))))
+                            if (myASCProt.OpenSocket(Helpers.ClientUtility.AppSetting("recorder", "address"), int.Parse(Helpers.ClientUtility.AppSetting("recorder", "port"))))
                             {
                                 // Reset before the heartbeat so that only a reply to this attempt
                                 // counts.
