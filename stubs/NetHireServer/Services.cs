@@ -251,8 +251,8 @@ namespace NetHireServer
             kind = Stored(kind);
             Type type = call.Method.ReturnType;
             Type elementType = type.IsArray ? type.GetElementType() : type;
-            // A DeletedFlag parameter says which table; else any true ...Deleted... flag asks for the deleted ones.
-            ParameterInfo deletedFlag = call.Parameters.FirstOrDefault(p => p.ParameterType == typeof(bool) && p.Name == "DeletedFlag");
+            // A DeletedFlag (or deleted) parameter says which table; else any true ...Deleted... flag asks for the deleted ones.
+            ParameterInfo deletedFlag = call.Parameters.FirstOrDefault(p => p.ParameterType == typeof(bool) && (p.Name == "DeletedFlag" || p.Name == "deleted"));
             bool deleted = deletedFlag != null ? true.Equals(call.Args[deletedFlag.Position]) : call.Parameters.Any(p => p.ParameterType == typeof(bool) && p.Name.IndexOf("Deleted", StringComparison.OrdinalIgnoreCase) >= 0 && true.Equals(call.Args[p.Position]));
             var found = Matching(call, kind, AllOf(kind, deleted)).Select(e => Answer(elementType, kind, e)).ToList();
             Array array = Array.CreateInstance(elementType, found.Count);
@@ -294,6 +294,10 @@ namespace NetHireServer
                 Member.Assign(element, "CreatedByString", Member.Value(maker, "Title"));
                 Member.Assign(element, "Created", DateTime.Now.ToFileTime());
             }
+            // A stored element that is sent by its id alone (a rule's AdmUser) is kept as the stored one, as a join would read it.
+            foreach (Member m in Member.Of(element.GetType()).Values.Where(x => !x.Type.IsArray && _store.Knows(x.Type.Name)).ToList())
+                if (m.Get(element) is object named && string.IsNullOrEmpty(Member.Value(named, "Title") as string) && _store.Find(m.Type.Name, Store.IdOf(named)) is object known)
+                    m.Set(element, Store.Copy(known, m.Type));
             id = _store.Put(kind, element);
             if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
                 _store.UnLock(kind, id);

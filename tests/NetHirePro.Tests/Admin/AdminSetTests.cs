@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static NetHirePro.Tests.Admin.AdminJobTests;
+
+namespace NetHirePro.Tests.Admin
+{
+    // J40, J44, J52: the detail windows that save only with a part added in a second window (or a partner picked).
+    public class AdminSetTests
+    {
+        /// <summary>A second window's every empty text and choice filled, then OK.</summary>
+        private static void FillAndOk(Form form)
+        {
+            foreach (Control c in All(form))
+                if (c is TextBox box && box.Enabled && !box.ReadOnly && box.Text.Length == 0)
+                    box.Text = "1";
+                else if (c is ComboBox cb && cb.SelectedIndex < 0 && cb.Items.Count > 0)
+                    cb.SelectedIndex = 0;
+            Ok(form);
+        }
+
+        // A new set (J40: a value definition; J44: a service type and an instruction; J52: the renter picked
+        // as part 2) is saved through the server and listed.
+        [Theory]
+        [InlineData("system", "ItemSpecificationTypes", "buttonSpecificationTypeElementsNew", "FormSpecificationValueDefinitionDetail")]
+        [InlineData("system", "ItemsClassification", "buttonSpecificationTypeElementsNew", "FormSpecificationValueDefinitionDetail")]
+        [InlineData("franchise", "ServicesControl", "buttonInstructionNew", "FormServiceInstructionDetail")]
+        [InlineData("renter", "ContractPartners", null, null)]
+        public void ANewSetWithItsPartsIsSavedAndListed(string user, string folder, string partButton, string partForm)
+        {
+            using (var session = LogOn(user))
+            using (var dialogs = new Dialogs().Then(partForm ?? "-", FillAndOk))
+            {
+                ListView list = OpenFolder(session, folder);
+                var before = list.Items.Cast<ListViewItem>().Select(i => i.Tag).ToList();
+                Form form = Menu(session, "tbNew");
+                Fill(form, "New " + folder);
+                if (partButton != null)
+                    Press(form, (Button)Input(form, partButton));
+                Ok(form);
+                string shown = string.Join("; ", session.Messages.Concat(dialogs.Unexpected));
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, shown);
+                Assert.True(form.IsDisposed || !form.Visible, "the window stays open");
+                Assert.Single(list.Items.Cast<ListViewItem>().Select(i => i.Tag).Except(before));
+            }
+        }
+    }
+}
