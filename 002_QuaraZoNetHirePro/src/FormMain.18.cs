@@ -281,6 +281,7 @@ namespace QuaraZo.NetHirePro
 
                 case WebReferenceLogon.EnumBusinessPartnerTypes.System:
                     panelItemsShortCut.Controls.Add(linkLabelItemsShortCut1);
+                    panelItemsShortCut.Controls.Add(linkLabelItemsShortCut2);
                     break;
             }
             navigationPanePanelItems.Controls.Add(panelItemsShortCut);

@@ -78,6 +78,8 @@ namespace NetHireServer
                     return Level(call);
                 if (name.StartsWith("Export") && method.ReturnType == typeof(byte[]))
                     return Export(call, Stored(Singular(name.Substring(6))));
+                if (name.StartsWith("Import") && call.Arg(p => p.ParameterType == typeof(byte[])) is byte[] file)
+                    return Import(call, Stored(Singular(name.Substring(6))), file);
                 // The users online are the users of the open sessions.
                 if (name.StartsWith("GetListOfOnline") && method.ReturnType.IsArray)
                     return Store.Copy(_sessions.Values.Distinct().Select(u => Answer(method.ReturnType.GetElementType(), Stored(Singular(name.Substring(15))), u)).ToList(), method.ReturnType);
@@ -85,10 +87,22 @@ namespace NetHireServer
                     return Move(call, name.Substring(4));
                 if (name == "CalculateTransport")
                     return CalculateTransport(call);
+                if (name == "GetTestResponse")
+                    return TestResponse(call);
                 if (name == "GetMessageFolder")
                     return MessageFolder(call);
                 if (name == "GetListOfMessageAddresses")
                     return MessageAddresses(call);
+                if (name == "GetListOfRentersFromItemId")
+                    return RentersOfItem(call);
+                if (name == "PriceRegulation")
+                    return PriceRegulation(call);
+                if (name.StartsWith("GetListUpForService") && method.ReturnType.IsArray)
+                    return UpForService(call);
+                if (name == "PostponeService")
+                    return PostponeService(call);
+                if (name == "CloseMessageCase")
+                    return CloseMessageCase(call);
                 if (Regex.Match(name, "^(Get|Update)(.+)$") is Match part && part.Success && MemberCall(call, part.Groups[2].Value, part.Groups[1].Value == "Update", out object partAnswer))
                     return partAnswer;
                 if (verb.Success)
@@ -137,11 +151,11 @@ namespace NetHireServer
             return plural.EndsWith("s") ? plural.Substring(0, plural.Length - 1) : plural;
         }
 
-        /// <summary>The stored kind a name means: itself, or without a leading word ("CurrentSecurityLevel").</summary>
+        /// <summary>The stored kind a name means: itself, or without a leading word ("CurrentSecurityLevel"), unless a proxy type has that name (a ContractPortal is no Portal).</summary>
         private string Stored(string kind)
         {
             for (string k = kind; k.Length > 0; k = Regex.Replace(k, "^[A-Z][a-z0-9]*", ""))
-                if (_store.Knows(k))
+                if (_store.Knows(k) || k == kind && _store.TypeFor(k)?.Name == k)
                     return k;
             return kind;
         }
@@ -254,7 +268,17 @@ namespace NetHireServer
             // A DeletedFlag (or deleted) parameter says which table; else any true ...Deleted... flag asks for the deleted ones.
             ParameterInfo deletedFlag = call.Parameters.FirstOrDefault(p => p.ParameterType == typeof(bool) && (p.Name == "DeletedFlag" || p.Name == "deleted"));
             bool deleted = deletedFlag != null ? true.Equals(call.Args[deletedFlag.Position]) : call.Parameters.Any(p => p.ParameterType == typeof(bool) && p.Name.IndexOf("Deleted", StringComparison.OrdinalIgnoreCase) >= 0 && true.Equals(call.Args[p.Position]));
-            var found = Matching(call, kind, AllOf(kind, deleted)).Select(e => Answer(elementType, kind, e)).ToList();
+            // Listed from the kinds that extend the kind (ItemObject: ItemObjectRent, ItemObjectSale), an element says in its
+            // ObjectType which one it is, as the program's EnumSearchItemTypes counts them (Rent 1, Sale 2).
+            Type searchTypes = _program.GetTypes().FirstOrDefault(t => t.IsEnum && t.Name == "EnumSearchItemTypes");
+            var found = Matching(call, kind, AllOf(kind, deleted)).Select(e =>
+            {
+                object answer = Answer(elementType, kind, e);
+                string sub = e.GetType().Name.StartsWith(kind) ? e.GetType().Name.Substring(kind.Length) : "";
+                if (sub.Length > 0 && searchTypes != null && Enum.IsDefined(searchTypes, sub))
+                    Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
+                return answer;
+            }).ToList();
             Array array = Array.CreateInstance(elementType, found.Count);
             for (int i = 0; i < found.Count; i++)
                 array.SetValue(found[i], i);
@@ -435,6 +459,55 @@ namespace NetHireServer
 
         // ---- computed answers ----
 
+        /// <summary>GetTestResponse: in each &lt;Kind&gt;List member up to MaxElements stored elements of that kind, and the ticks it took (TimeSpanTicks).</summary>
+        private object TestResponse(CallInfo call)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            object answer = Empty(call.Method.ReturnType);
+            int max = Convert.ToInt32(call.Arg(p => p.Name == "MaxElements"), CultureInfo.InvariantCulture);
+            foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type.IsArray && x.Name.EndsWith("List")))
+            {
+                string kind = Stored(m.Name.Substring(0, m.Name.Length - 4));
+                m.Set(answer, Store.Copy(_store.All(kind).Take(max).Select(e => Answer(m.Type.GetElementType(), kind, e)).ToList(), m.Type));
+            }
+            Member.Assign(answer, "TimeSpanTicks", watch.Elapsed.Ticks);
+            return Whole(answer, 0);
+        }
+
+        /// <summary>GetListOfRentersFromItemId: the renters that hold an item object of the item master (ItemType: Rent or Sale).</summary>
+        private object RentersOfItem(CallInfo call)
+        {
+            string type = call.Arg(p => p.Name == "ItemType").ToString();
+            long item = Convert.ToInt64(call.Arg(p => p.Name == "ItemId"), CultureInfo.InvariantCulture);
+            var renters = AllOf("ItemObject" + type).Where(o => Store.IdOf(Member.Value(o, "Item" + type)) == item)
+                .Select(o => _store.Find("Renter", Store.IdOf(Member.Value(o, "Renter")))).Where(r => r != null).Distinct();
+            return Store.Copy(renters.Select(r => Answer(call.Method.ReturnType.GetElementType(), "Renter", r)).ToList(), call.Method.ReturnType);
+        }
+
+        /// <summary>
+        /// PriceRegulation: the price (Price&lt;Rent|Sale&gt;) of each item object of the renter (RenterId; 0 all) that belongs
+        /// to the object (ObjectType of EnumObjectTypes: its item master, its item group, or the renter; ObjectTypeSub of
+        /// EnumSearchItemTypes: both, rent or sale) goes up by Value percent (IsValuePercent) or by Value, rounded
+        /// (RoundingType 1) to whole or (2) to tens.
+        /// </summary>
+        private object PriceRegulation(CallInfo call)
+        {
+            Type names = call.Method.DeclaringType.Assembly.GetTypes().First(t => t.IsEnum && t.Namespace == call.Method.DeclaringType.Namespace && t.Name == "EnumObjectTypes");
+            string type = Enum.GetName(names, call.Arg(p => p.Name == "ObjectType")) ?? "";
+            long id = Convert.ToInt64(call.Arg(p => p.Name == "ObjectId"), CultureInfo.InvariantCulture), renter = Convert.ToInt64(call.Arg(p => p.Name == "RenterId"), CultureInfo.InvariantCulture);
+            int sub = (int)call.Arg(p => p.Name == "ObjectTypeSub"), rounding = (int)call.Arg(p => p.Name == "RoundingType");
+            decimal value = (decimal)call.Arg(p => p.Name == "Value"), unit = rounding == 2 ? 10 : 1;
+            foreach (string kind in new[] { "Rent", "Sale" }.Where((k, i) => sub == 0 || sub == i + 1))
+                foreach (object o in AllOf("ItemObject" + kind).Where(o => (renter <= 0 || Store.IdOf(Member.Value(o, "Renter")) == renter) && (type == "Item" + kind
+                    ? Store.IdOf(Member.Value(o, "Item" + kind)) == id : type == "ItemGroup" ? id.Equals(Member.Value(o, "ItemGroupId")) : type == "Renter")).ToList())
+                {
+                    decimal price = (decimal)Member.Value(o, "Price" + kind);
+                    price = true.Equals(call.Arg(p => p.Name == "IsValuePercent")) ? price * (1 + value / 100) : price + value;
+                    Member.Assign(o, "Price" + kind, rounding > 0 ? Math.Round(price / unit, MidpointRounding.AwayFromZero) * unit : price);
+                }
+            return null;
+        }
+
         /// <summary>
         /// GetMessageFolder: a user's folder of EnumMessageFolderTypes (0 mails received, 1 tasks, 2 mails sent,
         /// 3 tasks finished): a line for each stored mail the user is a recipient (or cc) of, or sent; each task the user is a recipient of or made.
@@ -493,6 +566,116 @@ namespace NetHireServer
             return false;
         }
 
+        /// <summary>
+        /// GetListUpForService...: a line for each service control status the item objects hold (ServiceControlPeriodStatuses,
+        /// ServiceControlUseStatuses) of the call's owners (RenterId: the item's Renter) and ServiceGroupIds (none or 0: all), of the
+        /// ServiceControlType asked for (Period 0, Use 1, another: both): a period one whose NextDate lies in the period asked for
+        /// (none: any), with the date one period between services later as the estimated next date; a use one whose item's
+        /// UsageCounter has gone at least LimitReachedPercentage of the way from the last service (NextValue less LimitValue) to NextValue.
+        /// </summary>
+        private object UpForService(CallInfo call)
+        {
+            long Long(string name) => Convert.ToInt64(call.Arg(p => p.Name == name) ?? 0L, CultureInfo.InvariantCulture);
+            int type = Convert.ToInt32(call.Arg(p => p.Name == "ServiceControlType") ?? -1, CultureInfo.InvariantCulture);
+            decimal reached = Convert.ToDecimal(call.Arg(p => p.Name == "LimitReachedPercentage") ?? 0m, CultureInfo.InvariantCulture);
+            var groups = ((long[])call.Arg(p => p.Name == "ServiceGroupIds") ?? new long[0]).Where(g => g > 0).ToList();
+            var owners = call.Parameters.Where(p => p.Name.EndsWith("Id") && p.ParameterType == typeof(long) && Long(p.Name) > 0).ToList();
+            Func<object, string, long?> held = (e, x) => Member.Find(e, x + "Id") is Member id ? Convert.ToInt64(id.Get(e), CultureInfo.InvariantCulture) : Member.Value(e, x) is object h ? Store.IdOf(h) : (long?)null;
+            var lines = new List<object>();
+            foreach (object item in _store.All("ItemObjectRent"))
+                foreach (string control in new[] { "ServiceControlPeriod", "ServiceControlUse" })
+                    foreach (object status in (Member.Value(item, control + "Statuses") as Array)?.Cast<object>() ?? new object[0])
+                    {
+                        bool period = control.EndsWith("Period");
+                        long group = Convert.ToInt64(Member.Value(status, "ServiceGroupId"), CultureInfo.InvariantCulture);
+                        object rule = _store.Find(control, Convert.ToInt64(Member.Value(status, "ServiceControlId"), CultureInfo.InvariantCulture));
+                        if ((type == 0 || type == 1) && type != (period ? 0 : 1) || groups.Count > 0 && !groups.Contains(group) || rule == null
+                            || owners.Any(p => (held(item, p.Name.Substring(0, p.Name.Length - 2)) ?? held(status, p.Name.Substring(0, p.Name.Length - 2)) ?? Long(p.Name)) != Long(p.Name)))
+                            continue;
+                        object line = Activator.CreateInstance(call.Method.ReturnType.GetElementType());
+                        if (period)
+                        {
+                            long next = Convert.ToInt64(Member.Value(status, "NextDate"), CultureInfo.InvariantCulture);
+                            if (next <= 0 || Long("PeriodEndTimeStamp") > 0 && (next < Long("PeriodStartTimeStamp") || next > Long("PeriodEndTimeStamp")))
+                                continue;
+                            Member.Assign(line, "ServiceControlPeriodNextDate", next);
+                            Member.Assign(line, "ServiceControlPeriodEstimatedNextDate", next + Period((int)Member.Value(rule, "PeriodBetweenServicesValueTimeType"), (decimal)Member.Value(rule, "PeriodBetweenServicesValue")).Ticks);
+                        }
+                        else
+                        {
+                            decimal limit = (decimal)Member.Value(rule, "LimitValue"), next = (decimal)Member.Value(status, "NextValue");
+                            decimal used = limit > 0 ? 100 * ((decimal)Member.Value(item, "UsageCounter") - next + limit) / limit : 0;
+                            if (reached > 0 && used < reached)
+                                continue;
+                            Member.Assign(line, "ServiceControlUseNextValue", next);
+                            Member.Assign(line, "ServiceControlUseLimitValue", limit);
+                            Member.Assign(line, "ServiceControlUsePercentageCalculated", used);
+                        }
+                        Member.Assign(line, "ServiceControlType", period ? 0 : 1);
+                        Member.Assign(line, "LastRunTimeStamp", Member.Value(status, "LastRunTimeStamp"));
+                        Member.Assign(line, "InternalFlag", Member.Value(status, "InternalFlag"));
+                        var parts = new Dictionary<string, object> { { "ServiceControlStatus", status }, { "ServiceControl", rule }, { "ItemObjectRent", item }, { "ItemRent", Member.Value(item, "ItemRent") },
+                            { "ServiceGroup", _store.Find("ServiceGroup", group) }, { "ServiceType", _store.Find("ServiceType", Convert.ToInt64(Member.Value(rule, "ServiceTypeId"), CultureInfo.InvariantCulture)) } };
+                        foreach (var part in parts.Where(x => x.Value != null))
+                        {
+                            Member.Assign(line, part.Key + "Id", Store.IdOf(part.Value));
+                            Member.Assign(line, part.Key + "Number", Member.Value(part.Value, "ElementNumber"));
+                            Member.Assign(line, part.Key + "Title", Member.Value(part.Value, "Title"));
+                        }
+                        lines.Add(line);
+                    }
+            return Store.Copy(lines, call.Method.ReturnType);
+        }
+
+        /// <summary>
+        /// PostponeService: the item object's service control status of that id and ServiceControlType gets the new next date
+        /// (a period one) or next value (a use one); a next value of 0 is one limit past the item's usage counter now (the service done).
+        /// </summary>
+        private object PostponeService(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Arg(p => p.Name == "ServiceControlStatusId"), CultureInfo.InvariantCulture);
+            string control = Convert.ToInt32(call.Arg(p => p.Name == "ServiceControlType"), CultureInfo.InvariantCulture) == 0 ? "ServiceControlPeriod" : "ServiceControlUse";
+            foreach (object item in _store.All("ItemObjectRent"))
+                foreach (object status in (Member.Value(item, control + "Statuses") as Array)?.Cast<object>().Where(s => Store.IdOf(s) == id) ?? new object[0])
+                {
+                    decimal value = (decimal)call.Arg(p => p.Name == "NewNextValue");
+                    if (control.EndsWith("Period"))
+                        Member.Assign(status, "NextDate", call.Arg(p => p.Name == "NewNextDate"));
+                    else
+                        Member.Assign(status, "NextValue", value > 0 ? value : (decimal)Member.Value(item, "UsageCounter")
+                            + (decimal)(Member.Value(_store.Find(control, Convert.ToInt64(Member.Value(status, "ServiceControlId"), CultureInfo.InvariantCulture)), "LimitValue") ?? 0m));
+                    return Empty(call.Method.ReturnType);
+                }
+            throw new FaultException("Error", string.Format("{0}Status {1} not found", control, id));
+        }
+
+        /// <summary>
+        /// CloseMessageCase: the case is finished and closed, with a finished task of its own that holds the time used, the cost and its
+        /// text (as the bulk update reads them back from a closed case's first task); the case's totals grow by them.
+        /// </summary>
+        private object CloseMessageCase(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Arg(p => p.Name == "MessageCaseId"), CultureInfo.InvariantCulture);
+            object closed = _store.Find("MessageCase", id) ?? throw new FaultException("Error", string.Format("MessageCase {0} not found", id));
+            string holder = _store.LockHolder("MessageCase", id);
+            if (holder != null && holder != call.Handle)
+                throw new FaultException("ObjectLocked");
+            decimal time = (decimal)call.Arg(p => p.Name == "UsedTime"), cost = (decimal)call.Arg(p => p.Name == "PriceCost");
+            Member.Assign(closed, "Status", 1); // Finished of EnumMessageCaseStatus
+            Member.Assign(closed, "ClosedFlag", true);
+            Member.Assign(closed, "UsedTime", (decimal)Member.Value(closed, "UsedTime") + time);
+            Member.Assign(closed, "UsedAmount", (decimal)Member.Value(closed, "UsedAmount") + cost);
+            object task = Whole(Activator.CreateInstance(_store.TypeFor("MessageTask")), 0);
+            Member.Assign(task, "CaseId", id);
+            Member.Assign(task, "Title", call.Arg(p => p.Name == "PriceCostText"));
+            Member.Assign(task, "UsedTime", time);
+            Member.Assign(task, "UsedAmount", cost);
+            Member.Assign(task, "Status", 4); // Finished of EnumMessageTaskStatus
+            Member.Assign(task, "TimeStampCompleted", DateTime.Now.ToFileTime());
+            _store.Put("MessageTask", task);
+            return Empty(call.Method.ReturnType);
+        }
+
         /// <summary>GetListOfMessageAddresses: the users one can write to by SearchType (1 those of the user's own partner, 2 of the other partners, else all).</summary>
         private object MessageAddresses(CallInfo call)
         {
@@ -516,6 +699,25 @@ namespace NetHireServer
         {
             var lines = Matching(call, kind, AllOf(kind)).Select(e => Member.Value(e, "ElementNumber") + "\t" + Member.Value(e, "Title"));
             return System.Text.Encoding.Default.GetBytes(string.Join("\r\n", lines));
+        }
+
+        /// <summary>
+        /// Import&lt;Kind&gt;s: each line of the file sent (number and title, tab-separated, as Export writes
+        /// them) is stored: the stored element of that number, or a new one, with the call's &lt;X&gt;Id owners.
+        /// </summary>
+        private object Import(CallInfo call, string kind, byte[] file)
+        {
+            foreach (string[] fields in System.Text.Encoding.Default.GetString(file).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('\t')))
+            {
+                object element = _store.All(kind).FirstOrDefault(e => fields[0].Equals(Member.Value(e, "ElementNumber"))) ?? Activator.CreateInstance(_store.TypeFor(kind));
+                Member.Assign(element, "ElementNumber", fields[0]);
+                if (fields.Length > 1)
+                    Member.Assign(element, "Title", fields[1]);
+                foreach (ParameterInfo p in call.Parameters.Where(x => x.Name.EndsWith("Id") && IsNumber(x.ParameterType)))
+                    Member.Assign(element, p.Name, call.Args[p.Position]);
+                _store.Put(kind, element);
+            }
+            return Empty(call.Method.ReturnType);
         }
 
         /// <summary>

@@ -171,11 +171,12 @@ namespace NetHireServer
 
         // ---- copying between the proxy types by member names ----
 
-        // The same members under the short names some list elements give them.
+        // The same members under the short names some list elements give them (X.Y: the member Y of the structure held as X).
         private static readonly string[][] _aliases =
         {
             new[] { "ElementId", "Id" }, new[] { "ElementNumber", "Number", "No" }, new[] { "Title", "Tit" }, new[] { "ExternalNumber", "ExNo" },
-            new[] { "ClosedFlag", "bCl" }, new[] { "BlockedFlag", "bBl" }, new[] { "HiddenFlag", "bHd" }, new[] { "DeletedFlag", "bDl" }
+            new[] { "ClosedFlag", "bCl" }, new[] { "BlockedFlag", "bBl" }, new[] { "HiddenFlag", "bHd" }, new[] { "DeletedFlag", "bDl" },
+            new[] { "FormularSetting.PrintDocumentsSortOrder", "PDSOrder" }, new[] { "DocumentType", "DocType" }, new[] { "Quantity", "Qnt" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>
@@ -225,7 +226,7 @@ namespace NetHireServer
                 object held = null;
                 if (!sourceMembers.TryGetValue(m.Name, out Member from))
                 {
-                    string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a));
+                    string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a.Split('.')[0]));
                     if (alias == null)
                     {
                         // <X>Id, <X>Title ...: that member of the element the source holds as <X>.
@@ -238,7 +239,11 @@ namespace NetHireServer
                             continue;
                     }
                     else
-                        from = sourceMembers[alias];
+                    {
+                        from = sourceMembers[alias.Split('.')[0]];
+                        if (alias.Contains(".") && ((held = from.Get(source)) == null || (from = Member.Find(held, alias.Split('.')[1])) == null))
+                            continue;
+                    }
                 }
                 try
                 {

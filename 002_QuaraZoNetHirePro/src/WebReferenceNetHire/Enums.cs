@@ -32,8 +32,9 @@ namespace QuaraZo.NetHirePro.WebReferenceNetHire {
     public enum EnumHistoryTypes { Logon = 0, Logoff, Customer }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
     public enum EnumItemTypes { Rent = 0, Sale, Amount, NotDefined, Default, ItemObjects, NotSet, Undefined, _rentalItem }
+    // A line's PeriodQuantityType is read as an EnumPeriodTypes (CalculateOrderLineTotal): the members agree, and a price per line is a period NotDefined, priced whole.
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
-    public enum EnumPeriodQuantityTypes { PeriodQuantityDefault = 0, PerLine, Day, Week, Month, NotDefined }
+    public enum EnumPeriodQuantityTypes { PeriodQuantityDefault = 0, Day = (int)EnumPeriodTypes.Days, Week, Month, NotDefined, PerLine = (int)EnumPeriodTypes.NotDefined }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
     public enum EnumMinimumRentPeriodTypes { None = 0 }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]

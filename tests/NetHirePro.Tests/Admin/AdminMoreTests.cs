@@ -7,7 +7,8 @@ using static NetHirePro.Tests.Admin.AdminJobTests;
 
 namespace NetHirePro.Tests.Admin
 {
-    // J33, J35, J38, J55: the Administration jobs that are not a list with a detail window to save.
+    // J33, J35, J38, J52, J54, J55: the Administration jobs that are not a list with a detail window to save,
+    // and the rules they rest on (password rules, partner-type checks, transport matrix lookups).
     public class AdminMoreTests
     {
         // J33: a renter's new user (title, logon, password; the renters' one profile) is saved
@@ -107,6 +108,138 @@ namespace NetHirePro.Tests.Admin
                 }
                 Assert.True(renters > 0);
                 Assert.Equal(renters.ToString(), shown["labelNumberOfRenters"]);
+            }
+        }
+
+        // J55: the response test times its calls to the server and shows the result.
+        [Fact]
+        public void TheResponseTestShowsItsMeasurements()
+        {
+            using (var session = LogOn("renter"))
+            {
+                string result = null;
+                Action<Form> run = test =>
+                {
+                    Press(test, (Button)Input(test, "buttonPerformTest"));
+                    result = result ?? Input(test, "textBoxResult").Text;
+                    test.Close();
+                };
+                using (var dialogs = new Dialogs().Then("FormTestResponse", run).Then("FormTestResponse", run))
+                {
+                    OpenFolder(session, "MiscellaneousTestResponse");
+                    Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                }
+                Assert.Contains("Number of repetitions: 10", result);
+                Assert.Contains("Number of elements returned in each repetition: 1\r\n", result); // the one customer stored
+                Assert.Equal(10, result.Split('\n').Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\d+\. [\d.,E+-]+ milliseconds")));
+            }
+        }
+
+        // J52: the franchise giver's contract is listed, opened and a change saved. (New does not get this far: the window takes
+        // only a NoResult fault of its look-up for the renter's contract as "none"; the stand-in answers an empty list.)
+        [Fact]
+        public void AFranchiseContractIsOpenedFromTheListAndSaved()
+        {
+            using (var session = LogOn("franchise"))
+            {
+                string handle = session.Logon.UniqueHandle;
+                long id = session.Logon.WsNh.UpdateContractFranchise(new QuaraZo.NetHirePro.WebReferenceNetHire.ContractFranchise
+                    { Title = "Leeds franchise", Part1Id = 1, Part1Title = "Hire Franchise Ltd", Part2Id = 1, Part2Title = "Tool Hire Leeds" }, handle);
+                Form form = OpenRow(session, OpenFolder(session, "ContractFranchiseGivers"), id);
+                Input(form, "textBoxFooterText").Text = "Royalties are paid monthly.";
+                Ok(form);
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Assert.Equal("Royalties are paid monthly.", session.Logon.WsNh.GetContractFranchise(id, handle).FooterText);
+            }
+        }
+
+        // J52: a portal's new contract (with the renter picked as part 2) is saved and listed.
+        [Fact]
+        public void APortalContractIsSavedWithThePickedRenterAndListed()
+        {
+            using (var session = LogOn("portal"))
+            using (var dialogs = new Dialogs())
+            {
+                ListView list = OpenFolder(session, "ContractPortals");
+                Click(Menu(session, "tbNew"), "buttonOk");
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                var stored = session.Logon.WsNh.GetContractPortal((long)list.Items.Cast<ListViewItem>().Single().Tag, session.Logon.UniqueHandle);
+                Assert.Equal(new object[] { session.Logon.BusinessPartnerId, 1L, "Tool Hire Leeds" }, new object[] { stored.Part1Id, stored.Part2Id, stored.Part2Title });
+            }
+        }
+
+        // Partner-type checks: every leaf of the Administration tree a partner is offered fills its list (or opens its
+        // window) without a refusal: the tree's and the lists' own partner-type rules agree.
+        [Theory]
+        [InlineData("system")]
+        [InlineData("renter")]
+        [InlineData("organisation")]
+        [InlineData("franchise")]
+        [InlineData("itemholder")]
+        [InlineData("service")]
+        [InlineData("portal")]
+        public void EveryLeafAPartnerIsOfferedOpensWithoutARefusal(string user)
+        {
+            using (var session = LogOn(user))
+            using (new Dialogs())
+            {
+                var tree = (TreeView)All(session.Main).First(c => c.Name == "treeViewAdministrationFolders");
+                foreach (TreeNode leaf in Nodes(tree.Nodes).Where(n => n.Parent != null && n.Nodes.Count == 0).ToList())
+                {
+                    tree.SelectedNode = leaf;
+                    session.Call("TreeViewAdministrationFoldersAfterSelect", tree, new TreeViewEventArgs(leaf));
+                    Application.DoEvents();
+                    Assert.True(session.Messages.Count == 0, leaf.Text + ": " + string.Join("; ", session.Messages));
+                }
+            }
+        }
+
+        // Transport matrix lookups (J47): the stored price of code T1 in zone Z1 shows in that zone's row under that code
+        // (a second code beside it gets the defaults); a unit picked is saved as its period type, "no transport" as not specified.
+        [Fact]
+        public void TheMatrixShowsEachPriceUnderItsCodeAndSavesThePickedUnits()
+        {
+            using (var session = LogOn("renter"))
+            {
+                string handle = session.Logon.UniqueHandle;
+                long lorry = session.Logon.WsNh.UpdateTransportCode(new QuaraZo.NetHirePro.WebReferenceNetHire.TransportCode { ElementNumber = "T2", Title = "Lorry" }, 0, handle);
+                Form form = OpenRow(session, OpenFolder(session, "TransportationMatrices"), 1L);
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)form.GetType().GetField("gridControl1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var units = grid[3, 4].ChoiceList; // "no transport", minutes, hours, days, weeks ...
+                Assert.Equal(new[] { "150", "2", units[2], 0.0m.ToString(), 0.0m.ToString(), units[3] }, Enumerable.Range(2, 6).Select(col => grid[3, col].Text));
+                grid[3, 4].Text = units[0];
+                grid[3, 5].Text = "80";
+                grid[3, 6].Text = "1";
+                grid[3, 7].Text = units[4];
+                Ok(form);
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var saved = session.Logon.WsNh.GetTransportMatrix(1, session.Logon.BusinessPartnerId, 0, handle).MatrixElementStructs;
+                Assert.Equal(new object[] { true, 150m, false, 80m, 3 },
+                    new object[] { saved.Single(e => e.TransportCodeId == 1).NotSpecifiedFlag, saved.Single(e => e.TransportCodeId == 1).EstimatedPrice,
+                        saved.Single(e => e.TransportCodeId == lorry).NotSpecifiedFlag, saved.Single(e => e.TransportCodeId == lorry).EstimatedPrice, saved.Single(e => e.TransportCodeId == lorry).EstimatedPeriodType });
+            }
+        }
+
+        // J54: a new data-integration element is saved with its adapter, listed, and deleted from the list.
+        [Fact]
+        public void ADataIntegrationElementIsSavedListedAndDeleted()
+        {
+            using (var session = LogOn("renter"))
+            using (var dialogs = new Dialogs())
+            {
+                long adapter = session.Logon.WsNh.UpdateDataIntegrationAdaptor(new QuaraZo.NetHirePro.WebReferenceNetHire.DataIntegrationAdaptor { Title = "Finance export", FileName = "finance.dll" }, session.Logon.UniqueHandle);
+                ListView list = OpenFolder(session, "MiscellaneousDataIntegrationElements");
+                Form form = Menu(session, "tbNew");
+                Fill(form, "Nightly invoices");
+                Ok(form);
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                var row = list.Items.Cast<ListViewItem>().Single();
+                Assert.Equal("Nightly invoices", row.SubItems[1].Text);
+                Assert.Equal(adapter, session.Logon.WsNh.GetDataIntegrationElement((long)row.Tag, session.Logon.UniqueHandle).DataIntegrationAdaptorId);
+                row.Selected = true;
+                Finance.Printing.AnswerYes(session, () => Menu(session, "tbDelete"));
+                Assert.Empty(list.Items);
+                Assert.Empty(session.Logon.WsNh.GetListOfDataIntegrationElements(0, session.Logon.BusinessPartnerId, 1, false, session.Logon.UniqueHandle));
             }
         }
     }

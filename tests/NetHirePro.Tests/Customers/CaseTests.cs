@@ -1,17 +1,23 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Cases.DialogMessageCase;
+using QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingCosts;
+using QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingPostpone;
 using QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail;
 using QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectServiceSupplier;
 using QuaraZo.NetHirePro.Forms.Items.SelectServiceControl;
+using QuaraZo.NetHirePro.WebReferenceItem;
 using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J20: service cases (new through the type dialog, task, invoice, save, listed in the Cases pane).
+    // J20: service cases (new through the type dialog, task, invoice, save, listed in the Cases pane);
+    // J21: upcoming service (Cases folder 10: listed by the fast searches; a case made, made and closed, or the service postponed).
     public class CaseTests
     {
         [Fact]
@@ -51,6 +57,152 @@ namespace NetHirePro.Tests.Customers
                 var saved = session.Logon.WsNh.GetMessageCase((long)row.Tag, session.Logon.UniqueHandle);
                 Assert.Equal(91, saved.ObjectId);
                 Assert.Equal("Check the drum", saved.MessageTasks.Single().Title);
+            }
+        }
+
+        // A case's booking choice sets its status, but a finished case stays finished.
+        [Fact]
+        public void NoBookingPutsACaseInProgressButLeavesAFinishedOneFinished()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.ServiceFlag = true; }))
+            {
+                var status = new[] { EnumMessageCaseStatus.Started, EnumMessageCaseStatus.Finished }.Select(old =>
+                {
+                    var made = session.Logon.WsNh.GetMessageCase(0, session.Logon.UniqueHandle);
+                    made.Title = "Shop heating";
+                    made.Type = (int)EnumMessageCaseTypes.General;
+                    made.Status = (int)old;
+                    long id = session.Logon.WsNh.UpdateMessageCase(made, session.Logon.UniqueHandle);
+                    session.Logon.WsNh.UpdateMessageTask(new QuaraZo.NetHirePro.WebReferenceNetHire.MessageTask { CaseId = id, Title = "Call the plumber" }, session.Logon.UniqueHandle);
+                    var form = session.Launch<FormMessageCaseDetail>(p => { p.WindowType = EnumWindowTypes.MessageCase; p.ElementId = id; });
+                    Modal.Field<ComboBox>(form, "comboBoxInProgress").SelectedIndex = 1; // do not allow booking
+                    Modal.Handler(form, "SaveAndClose");
+                    return (EnumMessageCaseStatus)session.Logon.WsNh.GetMessageCase(id, session.Logon.UniqueHandle).Status;
+                }).ToArray();
+                Assert.Equal(new[] { EnumMessageCaseStatus.InProgress, EnumMessageCaseStatus.Finished }, status);
+                Assert.True(session.Messages.Count == 2, string.Join("; ", session.Messages)); // "print the case?"
+            }
+        }
+
+        /// <summary>
+        /// Logs on as the renter and makes item object 90001's yearly inspection (every year) due on the date given,
+        /// and, with a usage given, its oil change (every 100 hours) due at 100 hours of use, with that many used.
+        /// </summary>
+        private static ProgramSession Due(DateTime date, decimal usage = 0)
+        {
+            var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.ServiceFlag = true; });
+            string handle = session.Logon.UniqueHandle;
+            ServiceControlPeriod yearly = session.Logon.WsItem.GetServiceControlPeriod(91, handle);
+            yearly.PeriodBetweenServicesValue = 1;
+            yearly.PeriodBetweenServicesValueTimeType = 5; // years
+            session.Logon.WsItem.UpdateServiceControlPeriod(yearly, handle);
+            long oilChange = session.Logon.WsItem.UpdateServiceControlUse(new ServiceControlUse { Title = "Oil change", LimitValue = 100 }, handle);
+            ItemObjectRent item = session.Logon.WsItem.GetItemObjectRent(91, 0, 0, false, 0, handle);
+            item.ServiceControlPeriodStatuses = new[] { new ServiceControlPeriodStatus { ElementId = 1, ServiceControlId = 91, ServiceGroupId = 91, NextDate = date.ToFileTime() } };
+            if (usage > 0)
+                item.ServiceControlUseStatuses = new[] { new ServiceControlUseStatus { ElementId = 1, ServiceControlId = oilChange, ServiceGroupId = 91, NextValue = 100 } };
+            item.UsageCounter = usage;
+            session.Logon.WsItem.UpdateItemObjectRent(false, item, false, 0, handle);
+            CustomerTests.ClickFolder(session, "treeViewCasesFolders", 10);
+            return session;
+        }
+
+        /// <summary>Runs a fast search of the upcoming services' folder; answers the texts of the rows listed.</summary>
+        private static string[] FastSearch(ProgramSession session, int choice)
+        {
+            session.Get<ComboBox>("_comboBoxFastSearch").SelectedIndex = choice;
+            session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+            return session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToArray();
+        }
+
+        private static QuaraZo.NetHirePro.WebReferenceNetHire.MessageCaseElement[] Cases(ProgramSession session) =>
+            session.Logon.WsNh.GetListOfMessageCases(session.Logon.BusinessPartnerId, "", "", "", "", -1, false, false, false, 0, 0, false, false, null, session.Logon.UniqueHandle);
+
+        private static DateTime NextDate(ProgramSession session) =>
+            DateTime.FromFileTime(session.Logon.WsItem.GetItemObjectRent(91, 0, 0, false, 0, session.Logon.UniqueHandle).ServiceControlPeriodStatuses.Single().NextDate);
+
+        [Fact]
+        public void AServiceDueNextMonthIsListedAndACaseMadeForItMovesItAYearOn()
+        {
+            DateTime due = DateTime.Today.AddDays(10);
+            using (var session = Due(due))
+            {
+                Assert.StartsWith("|90001|Site mixer 300 l||Mixer service|Yearly inspection|" + due.ToShortDateString() + "|", FastSearch(session, 0).Single());
+                session.Get<ListView>("_listViewContent").Items[0].Selected = true;
+                using (var modal = new Modal().Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
+                {
+                    Finance.Printing.AnswerYes(session, () => session.Call("ContextMenuCaseUpcommingCreateClick", null, EventArgs.Empty));
+                    Assert.True(modal.Finished);
+                }
+                Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "open the case?"
+                var saved = session.Logon.WsNh.GetMessageCase(Cases(session).Single().Id, session.Logon.UniqueHandle);
+                Assert.Equal(new object[] { 91L, 91L, (int)EnumMessageCaseStatus.Started }, new object[] { saved.ObjectId, saved.ServiceControlId, saved.Status });
+                Assert.Equal(due.AddDays(365), NextDate(session));
+            }
+        }
+
+        [Fact]
+        public void AServiceDoneAtOnceIsAFinishedCaseWithItsTimeAndCost()
+        {
+            using (var session = Due(DateTime.Today.AddDays(10)))
+            {
+                FastSearch(session, 0);
+                session.Get<ListView>("_listViewContent").Items[0].Selected = true;
+                using (var modal = new Modal()
+                    .Then<FormDialogMessageCaseUpcommingCosts>(costs =>
+                    {
+                        Modal.Find(costs, "textBoxUsedTime").Text = "2";
+                        Modal.Find(costs, "textBoxPriceCost").Text = "150";
+                        Modal.Find(costs, "textBoxPriceCostText").Text = "Inspection fee";
+                        Modal.Handler(costs, "buttonOk_Click");
+                    })
+                    .Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
+                {
+                    session.Call("ContextMenuCaseUpcommingCreateCloseClick", null, EventArgs.Empty);
+                    Assert.True(modal.Finished);
+                }
+                Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "made and closed"
+                var saved = Cases(session).Single();
+                var task = session.Logon.WsNh.GetMessageCase(saved.Id, session.Logon.UniqueHandle).MessageTasks.Single();
+                Assert.Equal(new object[] { (int)EnumMessageCaseStatus.Finished, 2m, 150m, "Inspection fee" }, new object[] { saved.Status, task.UsedTime, task.UsedAmount, task.Title });
+            }
+        }
+
+        [Fact]
+        public void APostponedServiceGetsTheDateChosen()
+        {
+            DateTime later = DateTime.Today.AddDays(40);
+            using (var session = Due(DateTime.Today.AddDays(10)))
+            {
+                FastSearch(session, 0);
+                session.Get<ListView>("_listViewContent").Items[0].Selected = true;
+                using (var modal = new Modal().Then<FormDialogMessageCaseUpcommingPostpone>(postpone =>
+                {
+                    ((DateTimePicker)Modal.Find(postpone, "dateTimePickerDate")).Value = later;
+                    Modal.Handler(postpone, "buttonOk_Click");
+                }))
+                {
+                    session.Call("ContextMenuCaseUpcommingPostponeClick", null, EventArgs.Empty);
+                    Assert.True(modal.Finished);
+                }
+                Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "postponed"
+                Assert.Equal(later, NextDate(session));
+                Assert.Empty(FastSearch(session, 0));
+            }
+        }
+
+        // The fast searches' periods and usage shares: a service due in two months is in the next three months, not
+        // the next month; one 80 % of the way to its limit is at 75 %, not at 90 %.
+        [Fact]
+        public void TheFastSearchesTakeTheirPeriodAndUsageShare()
+        {
+            using (var session = Due(DateTime.Today.AddMonths(2), usage: 80))
+            {
+                Assert.Empty(FastSearch(session, 0));
+                Assert.Contains("|Yearly inspection|", FastSearch(session, 1).Single());
+                Assert.Empty(FastSearch(session, 3));
+                Assert.Contains("|Oil change||100|100|80|", FastSearch(session, 4).Single());
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro;
 using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail;
 using QuaraZo.NetHirePro.Forms.Common.BulkData;
 using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Customers.CustomerActivityDetail;
@@ -95,6 +96,33 @@ namespace NetHirePro.Tests.Customers
         }
     
         [Fact]
+        public void AWebLogonAddedToACustomerIsSavedWithIt()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 1; });
+                using (var modal = new Modal()
+                    .Then<FormList>(list => Modal.Handler(list, "ButtonNewClick"))
+                    .Then<FormAdmUserDetail>(detail =>
+                    {
+                        Modal.Find(detail, "textBoxTitle").Text = "Bob Brown";
+                        Modal.Find(detail, "textBoxLogon").Text = "bobweb";
+                        Modal.Find(detail, "textBoxPassword").Text = "Web2024";
+                        Modal.Handler(detail, "ButtonOkClick");
+                    })
+                    .Then<FormList>(list => Modal.Handler(list, "ButtonOkClick")))
+                {
+                    form.ButtonClick(Modal.Find(form, "buttonAdmUsers"), System.EventArgs.Empty);
+                    Assert.True(modal.Finished);
+                }
+                Modal.Handler(form, "buttonOk_Click");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var logon = session.Logon.WsNh.GetCustomer(1, false, session.Logon.UniqueHandle).AdmUsers.Single();
+                Assert.Equal(new object[] { "Bob Brown", "bobweb", "Web2024" }, new object[] { logon.Title, logon.Logon, logon.Password });
+            }
+        }
+
+        [Fact]
         public void ADiscountTypedIntoTheItemGroupGridIsSavedForTheCustomer()
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
@@ -112,6 +140,25 @@ namespace NetHirePro.Tests.Customers
                 var discount = session.Logon.WsNh.GetCustomerDiscount(0, 1, session.Logon.UniqueHandle).CustomerDiscountElements.Single();
                 Assert.Equal(1, discount.ItemGroupId);
                 Assert.Equal(10m, discount.DiscountPercentage);
+            }
+        }
+
+        // The discount kinds of an item group exclude one another, and a percentage above 100 is taken as 100.
+        [Fact]
+        public void ADiscountTakesOneKindAndAPercentageOfAtMostAHundred()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var form = session.Launch<FormBulkData>(p => { p.WindowType = EnumWindowTypes.CustomerDiscountDetail; p.ElementId = 1; });
+                var grid = Modal.Field<GridControl>(form, "_gridControlData");
+                Grid.Type(grid, 1, 4, "25");
+                Grid.Type(grid, 1, 3, "120");
+                Assert.Equal(new object[] { 100m, 0m }, new[] { grid[1, 3].CellValue, grid[1, 4].CellValue });
+                Grid.Type(grid, 1, 5, "7");
+                Modal.Handler(form, "ButtonOkClick");
+                Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "a percentage is 0 to 100"
+                var discount = session.Logon.WsNh.GetCustomerDiscount(0, 1, session.Logon.UniqueHandle).CustomerDiscountElements.Single();
+                Assert.Equal(new[] { 0m, 0m, 7m }, new[] { discount.DiscountPercentage, discount.DiscountAmount, discount.DiscountFixedAmount });
             }
         }
     }

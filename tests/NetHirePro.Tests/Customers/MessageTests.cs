@@ -13,6 +13,7 @@ using QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail;
 using QuaraZo.NetHirePro.Forms.Customers.CustomerDetail;
 using QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail;
 using QuaraZo.NetHirePro.UserControls.Attachment;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Xunit;
 
 namespace NetHirePro.Tests.Customers
@@ -61,6 +62,38 @@ namespace NetHirePro.Tests.Customers
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 var answer = session.Logon.WsNh.GetMessageFolder(0, (int)EnumMessageFolderTypes.MessageFolder, 2, 0, session.Logon.UniqueHandle).FolderContent.Single();
                 Assert.Equal(new[] { "SV: Drum worn", "Sam Service" }, new[] { answer.Title, answer.Sender.Title });
+            }
+        }
+
+        // Reply all answers the sender and the mail's recipients and copies its cc; a forward starts with no recipient
+        // and is not sent without one.
+        [Fact]
+        public void ReplyAllKeepsTheRecipientsAndTheCcAndAForwardNeedsARecipient()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.MessageFlag = true; }))
+            {
+                Func<long, MessageRecipient[]> to = user => new[] { new MessageRecipient { RecipientAdmUser = session.Logon.WsNh.GetAdmUser(user, -1, 0, session.Logon.UniqueHandle) } };
+                var mail = session.Logon.WsNh.GetMessageMail(0, session.Logon.UniqueHandle);
+                mail.Title = "Drum worn";
+                mail.Recipients = to(6); // Sam Service
+                mail.CcRecipients = to(3); // Olga Organisation
+                long id = session.Logon.WsNh.UpdateMessageMail(mail, session.Logon.UniqueHandle);
+
+                Assert.True((bool)session.Call("PerformLogon", "service", "service", ""));
+                var form = session.Launch<FormMessageMailDetail>(p => { p.WindowType = EnumWindowTypes.MessageMail; p.ElementId = id; });
+                form.GetType().GetMethod("ReplyMail", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true });
+                Modal.Handler(form, "SaveAndClose");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                long replyId = session.Logon.WsNh.GetMessageFolder(0, (int)EnumMessageFolderTypes.MessageFolder, 2, 0, session.Logon.UniqueHandle).FolderContent.Single().MessageId;
+                var reply = session.Logon.WsNh.GetMessageMail(replyId, session.Logon.UniqueHandle);
+                Assert.Equal(new long[] { 2, 6 }, reply.Recipients.Select(r => r.RecipientAdmUser.ElementId));
+                Assert.Equal(new long[] { 3 }, reply.CcRecipients.Select(r => r.RecipientAdmUser.ElementId));
+
+                form = session.Launch<FormMessageMailDetail>(p => { p.WindowType = EnumWindowTypes.MessageMail; p.ElementId = id; });
+                Modal.Handler(form, "ForwardMail");
+                Modal.Handler(form, "SaveAndClose");
+                Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "no recipient chosen"
+                Assert.Single(session.Logon.WsNh.GetMessageFolder(0, (int)EnumMessageFolderTypes.MessageFolder, 2, 0, session.Logon.UniqueHandle).FolderContent);
             }
         }
 

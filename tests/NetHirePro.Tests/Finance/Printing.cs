@@ -31,13 +31,16 @@ namespace NetHirePro.Tests.Finance
 
         public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
 
-        /// <summary>Opens the catalogue entry through LaunchWindow, chooses a January 2026 period, the output and the id asked for, and presses OK.</summary>
-        public static FormReportViewer RunReport(ProgramSession session, long reportId, bool exportPdf, long id = 0)
+        /// <summary>Opens the catalogue entry through LaunchWindow, chooses the period (a free one: January 2026), the output and the id asked for, and presses OK.</summary>
+        public static FormReportViewer RunReport(ProgramSession session, long reportId, bool exportPdf, long id = 0, EnumReportPeriodTypes period = EnumReportPeriodTypes.UserPeriod)
         {
             var selection = session.Launch<FormReportSelection>(p => { p.WindowType = EnumWindowTypes.ReportDetail; p.ElementId = reportId; });
-            Field<ComboBox>(selection, "comboBoxPeriod").SelectedIndex = (int)EnumReportPeriodTypes.UserPeriod;
-            Field<DateTimePicker>(selection, "dateTimePickerStart").Value = new DateTime(2026, 1, 1);
-            Field<DateTimePicker>(selection, "dateTimePickerEnd").Value = new DateTime(2026, 1, 31);
+            Field<ComboBox>(selection, "comboBoxPeriod").SelectedIndex = (int)period;
+            if (period == EnumReportPeriodTypes.UserPeriod)
+            {
+                Field<DateTimePicker>(selection, "dateTimePickerStart").Value = new DateTime(2026, 1, 1);
+                Field<DateTimePicker>(selection, "dateTimePickerEnd").Value = new DateTime(2026, 1, 31);
+            }
             Field<RadioButton>(selection, exportPdf ? "radioButtonExport" : "radioButtonPreview").Checked = true;
             Field<CheckBox>(selection, "checkBoxExportPdf").Checked = exportPdf;
             Field<NumericUpDown>(selection, "numericUpDownId").Value = id;

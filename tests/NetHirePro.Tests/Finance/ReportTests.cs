@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Enums.Client;
 using Xunit;
 
 namespace NetHirePro.Tests.Finance
@@ -40,6 +41,23 @@ namespace NetHirePro.Tests.Finance
                 }
                 var pdf = Directory.GetFiles(session.Folder, "Rapport520Export*.pdf", SearchOption.AllDirectories).Single();
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+            }
+        }
+
+        [Fact]
+        public void TheSimulatedTurnoverOfThisMonthIsAskedForTheWholeMonth()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.StatisticsFlag = true; }))
+            {
+                Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
+                var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "550");
+
+                // The viewer sends this report's period as the selection gives it.
+                var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false, 0, EnumReportPeriodTypes.Month);
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                Assert.Equal(first, DateTime.FromFileTime(viewer.PeriodStart));
+                Assert.Equal(first.AddMonths(1), DateTime.FromFileTime(viewer.PeriodEnd).AddSeconds(1).Date);
             }
         }
     }

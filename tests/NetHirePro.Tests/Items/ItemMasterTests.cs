@@ -1,17 +1,34 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using NetHirePro.Tests.Finance;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail;
+using QuaraZo.NetHirePro.Forms.Items.ItemPriceRegulation;
+using QuaraZo.NetHirePro.Forms.Items.Wizard;
+using QuaraZo.NetHirePro.WebReferenceItem;
 using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J16: item masters: the System edits a master for everyone; a renter's save changes only its local settings.
+    // J16: item masters: the System edits, copies, deletes and restores a master for everyone; a renter's or franchise giver's
+    // save changes only its local settings; the renters holding a master; a renter's price regulation; the wizard.
     public class ItemMasterTests
     {
         private static FormItemMasterDetail Open(ProgramSession session) =>
             session.Launch<FormItemMasterDetail>(p => { p.WindowType = EnumWindowTypes.ItemMasterDetail; p.ElementId = 1; p.MiscType = 0; });
+
+        /// <summary>Lists the item masters (folder 7, fast search "all") and selects the row with this title.</summary>
+        internal static void ListAndSelect(ProgramSession session, string title)
+        {
+            ItemsPane.ClickFolder(session, 7);
+            session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+            var list = session.Get<ListView>("_listViewContent");
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == title).Selected = true;
+        }
 
         private static TextBox Box(Form form, string name) => (TextBox)form.Controls.Find(name, true).Single();
 
@@ -42,6 +59,133 @@ namespace NetHirePro.Tests.Items
                 var master = session.Logon.WsItem.GetItemRent(1, 0, 0, false, 0, session.Logon.UniqueHandle);
                 Assert.Equal("Concrete mixer 120 l", master.Title);
                 Assert.Equal("L-7", master.ItemNumberSystemNumber);
+            }
+        }
+
+        // A franchise giver's local setting is the environmental tax: its save stores the tax picked and leaves the global title.
+        [Fact]
+        public void AFranchiseGiversSaveStoresTheEnvironmentalTaxItPicks()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("franchise", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                long[] taxes = new[] { "Tax A", "Tax B" }.Select(t => session.Logon.WsNh.UpdateEnvironmentalTax(new QuaraZo.NetHirePro.WebReferenceNetHire.EnvironmentalTax { Title = t }, 0, session.Logon.UniqueHandle)).ToArray();
+                var form = Open(session);
+                var combo = (ComboBox)form.Controls.Find("comboBoxEnvironmentalTaxes", true).Single();
+                combo.SelectedIndex = combo.Items.IndexOf("Tax B");
+                Box(form, "textBoxTitle").Text = "Renamed by the franchise giver";
+                ItemsPane.Invoke(form, "ButtonOkClick");
+                Assert.Empty(session.Messages);
+                var master = session.Logon.WsItem.GetItemRent(1, 0, 0, false, 0, session.Logon.UniqueHandle);
+                Assert.Equal(taxes[1], master.EnvironmentalTax.ElementId);
+                Assert.Equal("Concrete mixer 120 l", master.Title);
+            }
+        }
+
+        [Fact]
+        public void TheSystemCopiesAMasterAsANewMaster()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("system", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                ListAndSelect(session, "Concrete mixer 120 l");
+                session.Call("ContextMenuMakeCopyClick", null, EventArgs.Empty);
+                Application.DoEvents();
+                var copy = Application.OpenForms.OfType<FormItemMasterDetail>().Single();
+                Box(copy, "textBoxTitle").Text = "Concrete mixer 120 l, copy";
+                ItemsPane.Invoke(copy, "ButtonOkClick");
+                Assert.Empty(session.Messages);
+                // The copy is a new master with a number of its own; the source is unchanged.
+                ListAndSelect(session, "Concrete mixer 120 l, copy");
+                Assert.NotEqual("M100", session.Get<ListView>("_listViewContent").SelectedItems[0].SubItems[1].Text);
+                Assert.Equal("Concrete mixer 120 l", session.Logon.WsItem.GetItemRent(1, 0, 0, false, 0, session.Logon.UniqueHandle).Title);
+            }
+        }
+
+        [Fact]
+        public void TheSystemDeletesAndRestoresAMaster()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("system", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                session.Logon.WsItem.UpdateItemRent(new ItemRent { Title = "Concrete mixer 180 l" }, true, 0, session.Logon.UniqueHandle);
+                ListAndSelect(session, "Concrete mixer 180 l");
+                Printing.AnswerYes(session, () => session.Call("ContextMenuDeleteClick", null, EventArgs.Empty));
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                Assert.DoesNotContain("Concrete mixer 180 l", ItemsPane.Column(session, 2));
+                session.Call("DataGetListOfMasterItems", new QuaraZo.NetHirePro.FormMain.SearchFor_ListOfMasterItems { itemNumber = "", itemTitle = "", itemSubTitle = "", description = "", itemGroupTitle = "", itemPartTitle = "", itemAccessoryTitle = "", searchDeletedFlag = true });
+                session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "Concrete mixer 180 l").Selected = true;
+                Printing.AnswerYes(session, () => session.Call("ContextMenuRestoreClick", null, EventArgs.Empty));
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                Assert.Contains("Concrete mixer 180 l", ItemsPane.Column(session, 2));
+                Assert.Empty(session.Messages);
+            }
+        }
+
+        // The franchise giver sees the renters that hold item objects of the master; a master no renter holds lists none.
+        [Fact]
+        public void TheRentersOfAMasterAreThoseHoldingItsObjects()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("franchise", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                session.Logon.WsItem.UpdateItemRent(new ItemRent { Title = "Concrete mixer 180 l" }, true, 0, session.Logon.UniqueHandle);
+                Func<string, string[]> renters = title =>
+                {
+                    string[] shown = null;
+                    ListAndSelect(session, title);
+                    using (ItemsPane.OnDialog<FormList>(list => shown = ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()))
+                        session.Call("ContextMenuItemMasterRentersClick", null, EventArgs.Empty);
+                    return shown;
+                };
+                Assert.Equal(new[] { "Tool Hire Leeds" }, renters("Concrete mixer 120 l"));
+                Assert.Empty(renters("Concrete mixer 180 l"));
+                Assert.Empty(session.Messages);
+            }
+        }
+
+        // A renter raises the prices of its objects of a master by 10 percent.
+        [Fact]
+        public void ARenterRegulatesThePricesOfAMastersObjects()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                ListAndSelect(session, "Concrete mixer 120 l");
+                using (ItemsPane.OnDialog<FormItemPriceRegulation>(form =>
+                {
+                    form.Controls.Find("textBoxValue", true).Single().Text = "10";
+                    ItemsPane.Invoke(form, "ButtonOkClick");
+                }))
+                    session.Call("ContextMenuPriceRegulateClick", null, EventArgs.Empty);
+                Assert.Empty(session.Messages);
+                Func<long, decimal> price = id => session.Logon.WsItem.GetItemObjectRent(id, 0, 0, false, 0, session.Logon.UniqueHandle).PriceRent;
+                Assert.Equal(new[] { 55m, 55m, 44m, 80m }, new[] { price(1), price(2), price(3), price(91) });
+            }
+        }
+
+        // The System's second Items shortcut opens the item master wizard; Finish saves a new master in the item group picked.
+        [Fact]
+        public void TheSystemsWizardShortcutMakesAMasterInThePickedGroup()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("system", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var link = (LinkLabel)session.Main.Controls.Find("linkLabelItemsShortCut2", true).Single();
+                FormWizard wizard = null;
+                using (ItemsPane.OnDialog<FormWizard>(form =>
+                {
+                    wizard = form;
+                    Func<string, Control> field = name => form.Controls.Find(form.AddedControls.Keys.Single(k => System.Text.RegularExpressions.Regex.IsMatch(k, "^wizard[0-9]+" + name + "$")), true).Single();
+                    using (ItemsPane.OnDialog<FormList>(list =>
+                    {
+                        ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == "Mixers").Selected = true;
+                        ItemsPane.Invoke(list, "ButtonOkClick");
+                    }))
+                        form.ButtonClick(form.Controls.Find("button" + field("ItemGroup").Name, true).Single(), EventArgs.Empty);
+                    field("Title").Text = "Wizard mixer 90 l";
+                    for (int step = 0; step < 20 && form.Visible; step++)
+                        ItemsPane.Invoke(form, "ButtonOkClick");
+                }))
+                    session.Call("LinkLabelItemsShortCut2LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                Assert.Empty(session.Messages);
+                var master = session.Logon.WsItem.GetItemRent(wizard.ObjectId, 0, 0, false, 0, session.Logon.UniqueHandle);
+                Assert.Equal("Wizard mixer 90 l", master.Title);
+                Assert.Equal(1, master.ItemGroup.ElementId);
             }
         }
     }

@@ -10,7 +10,8 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J18: a renter copies an item object from the list (the copy is saved as a new object) and moves it to another item master.
+    // J18: a renter copies an item object from the list (the copy is saved as a new object) and moves it to another item master;
+    // the System moves all objects of a master; a franchise giver moves an object to another shop.
     public class ItemMoveTests
     {
         [Fact]
@@ -68,6 +69,25 @@ namespace NetHirePro.Tests.Items
                 Assert.Single(session.Messages);
                 Printing.AnswerYes(session, move);
                 Assert.Equal(new[] { master, master }, masters());
+            }
+        }
+
+        [Fact]
+        public void AFranchiseGiverMovesAnItemObjectToAnotherShop()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("franchise", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                long york = session.Logon.WsNh.UpdateRenter(new QuaraZo.NetHirePro.WebReferenceNetHire.Renter { Title = "Tool Hire York" }, session.Logon.UniqueHandle);
+                ItemsPane.ClickFolder(session, 1);
+                session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "10002").Selected = true;
+                using (ItemsPane.OnDialog<FormList>(list =>
+                {
+                    ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(t => t.Text == "Tool Hire York")).Selected = true;
+                    ItemsPane.Invoke(list, "ButtonOkClick");
+                }))
+                    Printing.AnswerYes(session, () => session.Call("ContextMenuItemMoveToStoreClick", null, EventArgs.Empty));
+                Assert.Equal(york, session.Logon.WsItem.GetItemObjectRent(2, 0, 0, false, 0, session.Logon.UniqueHandle).Renter.ElementId);
+                Assert.Single(session.Messages); // the move's own report that it is done
             }
         }
     }

@@ -1,11 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Forms.Items.DeletedStatus;
+using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
 using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J15: item objects in the Items pane's folders: list, delete (with its reason), restore.
+    // J15: item objects in the Items pane's folders: list, delete (with its reason), restore; a new one made under a master.
     public class ItemObjectTests
     {
         [Fact]
@@ -30,6 +34,25 @@ namespace NetHirePro.Tests.Items
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains("10002", ItemsPane.Column(session, 1));
                 Assert.Empty(session.Messages);
+            }
+        }
+
+        [Fact]
+        public void ARenterCreatesAnItemObjectUnderAMaster()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                ItemMasterTests.ListAndSelect(session, "Concrete mixer 120 l");
+                session.Call("ContextMenuNewItemObjectClick", null, EventArgs.Empty);
+                Application.DoEvents();
+                var form = Application.OpenForms.OfType<FormItemObjectDetail>().Single();
+                form.Controls.Find("textBoxTitle", true).Single().Text = "Concrete mixer 120 l, new";
+                ItemsPane.Invoke(form, "ButtonOkClick");
+                Assert.Empty(session.Messages);
+                var made = session.Logon.WsItem.GetItemObjectRent(form.ElementId, 0, 0, false, 0, session.Logon.UniqueHandle);
+                Assert.Equal(new[] { 1L, session.Logon.BusinessPartnerId }, new[] { made.ItemRent.ElementId, made.Renter.ElementId });
+                ItemsPane.ClickFolder(session, 1);
+                Assert.Contains(made.ElementNumber, ItemsPane.Column(session, 1));
             }
         }
     }

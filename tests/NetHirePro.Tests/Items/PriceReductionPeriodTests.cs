@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using NetHirePro.Tests.Finance;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms.Items.ItemGroupDetail;
@@ -9,7 +10,7 @@ using Xunit;
 namespace NetHirePro.Tests.Items
 {
     // The item group's price-reduction periods (J17): a renter adds one through the period window, and the group's save keeps it;
-    // a percentage above 100 gets the window's own message.
+    // a period deleted (after a Yes) is left out of the save; a percentage above 100 gets the window's own message.
     public class PriceReductionPeriodTests
     {
         private static void AddPeriod(ProgramSession session, FormItemGroupDetail group, string days, string percentage)
@@ -51,6 +52,26 @@ namespace NetHirePro.Tests.Items
                 string text = session.Logon.GeneralResources.MessageErrorValidationPercentageText;
                 Assert.NotEmpty(text);
                 Assert.Contains(session.Messages, m => m.Contains(text));
+            }
+        }
+
+        [Fact]
+        public void ADeletedPeriodIsLeftOutOfTheSave()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var group = Open(session);
+                AddPeriod(session, group, "14", "15");
+                // The user is on the periods' tab page: the list has its window, and so its selection.
+                var list = (ListView)group.Controls.Find("listViewPriceReductionPeriod", true).Single();
+                ((TabControl)list.Parent.Parent).SelectedTab = (TabPage)list.Parent;
+                Application.DoEvents();
+                list.Items[0].Selected = true;
+                Printing.AnswerYes(session, () => group.ButtonClick(group.Controls.Find("buttonPriceReductionPeriodDelete", true).Single(), System.EventArgs.Empty));
+                ItemsPane.Invoke(group, "ButtonOkClick");
+                Assert.Empty(session.Messages);
+                var periods = session.Logon.WsItem.GetItemGroup(1, session.Logon.BusinessPartnerId, 0, session.Logon.UniqueHandle).PriceReductionPeriodList;
+                Assert.Equal(new[] { "14 15" }, periods.Select(p => p.Days + " " + p.Percentage.ToString("0")));
             }
         }
     }

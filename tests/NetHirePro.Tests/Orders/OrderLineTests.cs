@@ -18,31 +18,59 @@ namespace NetHirePro.Tests.Orders
     // J09 (transport lines), J11 (order documents), J08 (credit): lines of a Renter's order, through FormOrderDetail as the program joins it.
     public class OrderLineTests
     {
-        private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
+        internal static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
         {
             licence.UIModuleNetHireProFlag = true;
             licence.TransportFlag = true;
         });
 
-        private static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, AnyMember).Invoke(target, args);
+        internal static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, AnyMember).Invoke(target, args);
 
-        /// <summary>Stores an order of the customer with one line of item object 20001 (transport code 1) and opens it.</summary>
-        private static FormOrderDetail OpenOrder(ProgramSession session, out long id, bool handedOut = false, bool invoiced = false)
+        /// <summary>Stores an order of the customer with one line of item object 20001 (transport code 1), which the test may change, and opens it.</summary>
+        internal static FormOrderDetail OpenOrder(ProgramSession session, out long id, bool handedOut = false, bool invoiced = false, Action<OrderShort> change = null)
         {
             long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
             var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Typ = 0, Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, ITCId = 1, bDis = handedOut, DisT = handedOut ? yesterday : 0, bInv = invoiced };
-            long orderId = id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+            var order = new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } };
+            change?.Invoke(order);
+            long orderId = id = session.Logon.WsNh.UpdateOrderShort(order, false, true, session.Logon.UniqueHandle).OrderId;
             var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = orderId; });
             NoMessages(session);
             return form;
         }
 
         /// <summary>Saves and closes; saving an existing order asks whether to print it, and the session answers no (a line not handed out is warned of first).</summary>
-        private static void SaveAndClose(ProgramSession session, FormOrderDetail form)
+        internal static void SaveAndClose(ProgramSession session, FormOrderDetail form)
         {
             using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
                 Click(form, "tbSaveClose");
             Assert.Equal("Print existing order: Print existing order.", session.Messages.Last());
+        }
+
+        /// <summary>Clicks a cell (the title's by default) of the order's first line, as the user does before a line action.</summary>
+        internal static void ClickLine(FormOrderDetail form, int column = 3)
+        {
+            var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FormOrderDetail).GetField("_gridControlOrderLines", AnyMember).GetValue(form);
+            var cell = Enumerable.Range(0, grid.Width).SelectMany(x => Enumerable.Range(0, grid.Height).Select(y => new System.Drawing.Point(x, y))).First(pt => grid.PointToRowCol(pt, out int row, out int col) && row == 1 && col == column);
+            typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) });
+        }
+
+        /// <summary>Credits the period from today to tomorrow of the order's invoiced line, saves and closes, and reads the saved order.</summary>
+        internal static OrderShort CreditTodayToTomorrow(ProgramSession session, FormOrderDetail form, long id)
+        {
+            // The user clicks the line's title cell, then Credit in the line's context menu.
+            ClickLine(form);
+            using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCreditQuestion.FormOrderCreditQuestion>(question => Find<Button>(question, "buttonPeriod").PerformClick()))
+            using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCredit.FormOrderCredit>(dialog =>
+            {
+                Find<DateTimePicker>(dialog, "dateTimePickerStartDate").Value = DateTime.Today;
+                Find<DateTimePicker>(dialog, "dateTimePickerEndDate").Value = DateTime.Today.AddDays(1);
+                Find<Button>(dialog, "buttonOk").PerformClick();
+            }))
+                Call(form, "MnuOrderLineCredit", form, EventArgs.Empty);
+            NoMessages(session);
+            SaveAndClose(session, form);
+            return session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
         }
 
         [Fact]
@@ -119,23 +147,7 @@ namespace NetHirePro.Tests.Orders
         {
             using (var session = LogOn())
             {
-                var form = OpenOrder(session, out long id, handedOut: true, invoiced: true);
-                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FormOrderDetail).GetField("_gridControlOrderLines", AnyMember).GetValue(form);
-                // The user clicks the line's title cell, then Credit in the line's context menu.
-                var cell = Enumerable.Range(0, grid.Height).Select(y => new System.Drawing.Point(150, y)).First(pt => grid.PointToRowCol(pt, out int row, out int col) && row == 1);
-                typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) });
-                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCreditQuestion.FormOrderCreditQuestion>(question => Find<Button>(question, "buttonPeriod").PerformClick()))
-                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderCredit.FormOrderCredit>(dialog =>
-                {
-                    // The days from today to tomorrow are credited.
-                    Find<DateTimePicker>(dialog, "dateTimePickerStartDate").Value = DateTime.Today;
-                    Find<DateTimePicker>(dialog, "dateTimePickerEndDate").Value = DateTime.Today.AddDays(1);
-                    Find<Button>(dialog, "buttonOk").PerformClick();
-                }))
-                    Call(form, "MnuOrderLineCredit", form, EventArgs.Empty);
-                NoMessages(session);
-                SaveAndClose(session, form);
-                var order = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
+                var order = CreditTodayToTomorrow(session, OpenOrder(session, out long id, handedOut: true, invoiced: true), id);
                 // A credit line, as the order's totals and its grid know it, of the two days at 40, taken off the three days hired.
                 var credit = order.ol.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Credited);
                 Assert.Equal(new[] { -80m, 40m }, new[] { credit.PrcTo, order.TotA });

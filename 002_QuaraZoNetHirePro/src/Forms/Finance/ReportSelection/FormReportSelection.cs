@@ -489,11 +489,34 @@ namespace QuaraZo.NetHirePro.Forms.Finance.ReportSelection
 
 		private void ComboBoxPeriodSelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Only a free period uses the dates; the fixed periods are worked out by the viewer
-			// from today's date.
+			// Only a free period is chosen in the dates; a fixed one is shown in them as the viewer
+			// works it out from today's date (a week runs Monday to Sunday), and the reports the
+			// viewer sends the dates for as given (the simulated turnover) get that period.
 			var userPeriodFlag = comboBoxPeriod.SelectedIndex == (int)EnumReportPeriodTypes.UserPeriod;
 			dateTimePickerStart.Enabled = userPeriodFlag;
 			dateTimePickerEnd.Enabled = userPeriodFlag;
+			var today = DateTime.Today;
+			var start = today;
+			var end = today;
+			switch ((EnumReportPeriodTypes)comboBoxPeriod.SelectedIndex)
+			{
+				case EnumReportPeriodTypes.Week:
+					start = today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
+					end = start.AddDays(6);
+					break;
+				case EnumReportPeriodTypes.Month:
+					start = new DateTime(today.Year, today.Month, 1);
+					end = start.AddMonths(1).AddDays(-1);
+					break;
+				case EnumReportPeriodTypes.Year:
+					start = new DateTime(today.Year, 1, 1);
+					end = new DateTime(today.Year, 12, 31);
+					break;
+				case EnumReportPeriodTypes.UserPeriod:
+					return;
+			}
+			dateTimePickerStart.Value = start;
+			dateTimePickerEnd.Value = end;
 		}
 
 		private void RadioButtonExportCheckedChanged(object sender, EventArgs e)

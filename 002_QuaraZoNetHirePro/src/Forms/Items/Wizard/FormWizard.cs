@@ -122,7 +122,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.Wizard
                     break;
                 case "ButtonsNewModifyDelete":
                     AddControlToForm(EnumFormControlTypes.ButtonsNewModifyDelete, "", "", name, "", 0, 0, 0, false, enabled, page, 0, true);
-                    break;
+                    return;
                 default:
                     // Text, TextMultiline and Currency are text boxes; a field with an Open
                     // attribute gets a button below it that picks the value.

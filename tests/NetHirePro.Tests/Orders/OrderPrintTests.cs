@@ -1,0 +1,103 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using NetHirePro.Tests.Finance;
+using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Enums.Client;
+using EnumOrderTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes;
+using EnumOrderLineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
+using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
+using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
+using Xunit;
+using static NetHirePro.Tests.Orders.OrderJobTests;
+
+namespace NetHirePro.Tests.Orders
+{
+    // J09 (the transport-order list), J11 (printing on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
+    public class OrderPrintTests
+    {
+        private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
+        {
+            licence.UIModuleNetHireProFlag = true;
+            licence.TransportFlag = true;
+        });
+
+        /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
+        private static int[] PrintJobs()
+        {
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            var lpstat = Process.Start(new ProcessStartInfo("lpstat", "-W all -o " + printer) { RedirectStandardOutput = true, UseShellExecute = false });
+            string output = lpstat.StandardOutput.ReadToEnd();
+            lpstat.WaitForExit();
+            return output.Split('\n').Where(l => l.StartsWith(printer + "-")).Select(l => int.Parse(l.Substring(printer.Length + 1).Split(' ')[0])).ToArray();
+        }
+
+        [Fact]
+        public void J09TheTransportFolderListsTheTransportOrdersAndOpensOneAsItsPrintPreview()
+        {
+            using (var session = LogOn())
+            {
+                // The server makes a transport order (an order of its own) when an order with a transport line is saved:
+                // the goods' end positions, the transport line of the supplier and the item carried. Here it is stored as one.
+                var site = new Address { Address1 = "6 Church Street", ZipCode = new ZipCode { ElementNumber = "LS1", Title = "Leeds" } };
+                var lines = new[]
+                {
+                    new OrderLine { OrderLineType = (int)EnumOrderLineTypes.GoodsEndPosition, TransportAddressCollection = site, TransportAddressDelivery = site },
+                    new OrderLine { OrderLineType = (int)EnumOrderLineTypes.Transport, TransportSupplierId = 2, ItemObjectNumber = "20001", Title = "Plate compactor", NumberOfItems = 1, ItemTransportCodeId = 1 }
+                };
+                session.Logon.WsNh.UpdateOrder(new Order { OrderType = (int)EnumOrderTypes.Transport, ExternalNumber = "100001", CustomerId = 1, RenterId = 1, BusinessPartnerType = 1, BusinessPartnerId = 1, OrderLines = lines }, false, true, session.Logon.UniqueHandle);
+                Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 4);
+                // The folder shows the transport search; its first fast search lists the active ones.
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                NoMessages(session);
+                var list = session.Get<ListView>("_listViewContent");
+                var row = list.Items.Cast<ListViewItem>().Single();
+                Assert.Equal("100001", row.SubItems[3].Text);
+                row.Selected = true;
+                int pages = Printing.PreviewPages(() => session.Call("ListViewContentDoubleClick", list, EventArgs.Empty));
+                NoMessages(session);
+                Assert.Equal(1, pages);
+            }
+        }
+
+        [Fact]
+        public void J11AnOrderSavedAndClosedWithPrintingChosenPrintsItsOrderLetter()
+        {
+            using (var session = LogOn())
+            {
+                long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
+                var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, bDis = true, DisT = yesterday };
+                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = id; });
+                int before = PrintJobs().DefaultIfEmpty(0).Max();
+                // Saving an existing order asks whether to print it: yes, and Print in the print dialog.
+                Printing.AnswerYes(session, () =>
+                {
+                    using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonPrint").PerformClick()))
+                        Click(form, "tbSaveClose");
+                });
+                NoMessages(session);
+                // The renter prints the order letter once (its documents' sort order); it goes to the default printer.
+                Assert.Equal(1, PrintJobs().Count(job => job > before));
+            }
+        }
+
+        [Fact]
+        public void ATransportLineKeepsItsPriceWhenTheOrderIsRecalculated()
+        {
+            using (var session = LogOn())
+            {
+                long today = DateTime.Today.ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
+                var line = new OrderLineShort { Tit = "Van Freight Ltd", Typ = (int)EnumOrderLineTypes.Transport, Qnt = 1, Prc = 150, PrcAc = 150, PrcTo = 150, OLIndx = 1, TrnsId = 2, DQntT = (int)EnumPeriodQuantityTypes.PerLine, Start = today, End = today };
+                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = today, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = id; });
+                NoMessages(session);
+                // Opening the order recalculates its lines: the transport line is priced per line, at its price.
+                var lines = (System.Collections.IList)typeof(FormOrderDetail).GetField("workOrderLines", AnyMember).GetValue(form);
+                Assert.Equal(150m, ((OrderLine)lines[0]).PriceTotal);
+            }
+        }
+    }
+}
