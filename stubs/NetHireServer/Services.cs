@@ -279,6 +279,9 @@ namespace NetHireServer
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
                 return answer;
             }).ToList();
+            // No franchise contract is a NoResult fault: the program's callers (the list, the logon, the new contract's check) take only that as "none".
+            if (found.Count == 0 && kind == "ContractFranchise")
+                throw new FaultException("NoResult");
             Array array = Array.CreateInstance(elementType, found.Count);
             for (int i = 0; i < found.Count; i++)
                 array.SetValue(found[i], i);

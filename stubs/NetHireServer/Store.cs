@@ -176,7 +176,13 @@ namespace NetHireServer
         {
             new[] { "ElementId", "Id" }, new[] { "ElementNumber", "Number", "No" }, new[] { "Title", "Tit" }, new[] { "ExternalNumber", "ExNo" },
             new[] { "ClosedFlag", "bCl" }, new[] { "BlockedFlag", "bBl" }, new[] { "HiddenFlag", "bHd" }, new[] { "DeletedFlag", "bDl" },
-            new[] { "FormularSetting.PrintDocumentsSortOrder", "PDSOrder" }, new[] { "DocumentType", "DocType" }, new[] { "Quantity", "Qnt" }
+            new[] { "FormularSetting.PrintDocumentsSortOrder", "PDSOrder" }, new[] { "DocumentType", "DocType" }, new[] { "Quantity", "Qnt" }, new[] { "PartnerPart1List", "Part1List" }, new[] { "PartnerPart2List", "Part2List" },
+            new[] { "ContractPartnerStartDate", "StDat" }, new[] { "ContractPartnerEndDate", "EnDat" }, new[] { "ContractPartnerAllowPart2ViewItemsFlag", "AP2VIFlag" },
+            new[] { "ContractPartnerAllowPart2Messages", "AP2M" }, new[] { "ContractPartnerCurrencyId", "CurId" }, new[] { "ContractPartnerRoyaltyId", "RoyId" },
+            new[] { "ContractPartnerAllowPart2RentToCashCustomersFlag", "AP2RToCCFlag" }, new[] { "ContractPartnerAllowPart2RentToAccountCustomersFlag", "AP2RToACFlag" },
+            new[] { "ContractPartnerAllowPart2ToAlterWorkingDaysFlag", "AP2ToAWDFlag" }, new[] { "ContractPartnerAllowPart2ToReplaceItemsFlag", "AP2ToRIFlag" },
+            new[] { "ContractPartnerAllowPart2ToAddItemsFlag", "AP2ToAIFlag" }, new[] { "ContractPartnerAllowPart2ToViewPriceFlag", "AP2ToVPFlag" },
+            new[] { "ContractPartnerAllowPart2ToOverWritePriceFlag", "AP2ToOWPFlag" }, new[] { "ContractPartnerPart2RequisitionNumber", "P2ReqNo" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>

@@ -135,21 +135,27 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J52: the franchise giver's contract is listed, opened and a change saved. (New does not get this far: the window takes
-        // only a NoResult fault of its look-up for the renter's contract as "none"; the stand-in answers an empty list.)
+        // J52: the franchise giver's new contract for a renter with none (the renter picked, the giver's royalties copied)
+        // is saved and listed; a second one for the same renter is refused.
         [Fact]
-        public void AFranchiseContractIsOpenedFromTheListAndSaved()
+        public void AFranchiseContractIsMadeOnceForARenterAndListed()
         {
             using (var session = LogOn("franchise"))
+            using (var dialogs = new Dialogs())
             {
                 string handle = session.Logon.UniqueHandle;
-                long id = session.Logon.WsNh.UpdateContractFranchise(new QuaraZo.NetHirePro.WebReferenceNetHire.ContractFranchise
-                    { Title = "Leeds franchise", Part1Id = 1, Part1Title = "Hire Franchise Ltd", Part2Id = 1, Part2Title = "Tool Hire Leeds" }, handle);
-                Form form = OpenRow(session, OpenFolder(session, "ContractFranchiseGivers"), id);
-                Input(form, "textBoxFooterText").Text = "Royalties are paid monthly.";
-                Ok(form);
-                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
-                Assert.Equal("Royalties are paid monthly.", session.Logon.WsNh.GetContractFranchise(id, handle).FooterText);
+                var giver = session.Logon.WsNh.GetFranchiseGiver(session.Logon.BusinessPartnerId, handle);
+                giver.Royalty.RoyaltyValueObjectSale = 5;
+                session.Logon.WsNh.UpdateFranchiseGiver(giver, handle);
+                ListView list = OpenFolder(session, "ContractFranchiseGivers");
+                Ok(Menu(session, "tbNew"));
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                var stored = session.Logon.WsNh.GetContractFranchise((long)list.Items.Cast<ListViewItem>().Single().Tag, handle);
+                Assert.Equal(new object[] { giver.ElementId, 1L, "Hire Franchise Ltd - Tool Hire Leeds", 5m },
+                    new object[] { stored.Part1Id, stored.Part2Id, stored.Title, stored.Royalty.RoyaltyValueObjectSale });
+                Menu(session, "tbNew");
+                Assert.Contains("Contract already exist", Assert.Single(session.Messages));
+                Assert.Single(list.Items);
             }
         }
 

@@ -17,12 +17,17 @@ namespace NetHirePro.Tests.Orders
     // J08: the order-line actions of the grid's context menu, on a Renter's order, checked in the saved order; then the order rules they rest on.
     public class OrderLineActionTests
     {
-        /// <summary>Clicks the first line, runs the context-menu handler while the dialog of type T is driven, then saves and closes.</summary>
-        private static OrderLineShort[] RunOnLine<T>(ProgramSession session, FormOrderDetail form, long id, string handler, Action<T> drive) where T : Form
+        /// <summary>Clicks the first line and right-clicks it; the entry of that caption, enabled in the context menu as it pops up, is clicked while the dialog of type T is driven; then saves and closes.</summary>
+        private static OrderLineShort[] RunOnLine<T>(ProgramSession session, FormOrderDetail form, long id, string entry, Action<T> drive) where T : Form
         {
             ClickLine(form);
+            ClickLine(form, button: MouseButtons.Right);
+            var menu = (ContextMenu)typeof(FormOrderDetail).GetField("_mnuContextMenu", AnyMember).GetValue(form);
+            Call(menu, "OnPopup", EventArgs.Empty);
+            var item = menu.MenuItems.Cast<MenuItem>().Single(i => i.Text == entry);
+            Assert.True(item.Enabled, entry);
             using (WhenShown(drive))
-                Call(form, handler, form, EventArgs.Empty);
+                item.PerformClick();
             NoMessages(session);
             SaveAndClose(session, form);
             return session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol;
@@ -40,7 +45,7 @@ namespace NetHirePro.Tests.Orders
                 item.ItemRent.ItemParts = new[] { new ItemPart { ItemRentOrSaleId = 7, ElementNumber = "P7", Title = "Drive belt", NumberOfItemParts = 2, ItemRentOrSaleType = EnumItemTypes.Sale } };
                 session.Logon.WsItem.UpdateItemObjectRent(false, item, true, 0, session.Logon.UniqueHandle);
                 var form = OpenOrder(session, out long id);
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderItemParts.FormOrderItemParts>(session, form, id, "MnuShowItemParts", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderItemParts.FormOrderItemParts>(session, form, id, "Item part", dialog =>
                 {
                     Find<CheckedListBox>(dialog, "checkedListBoxPart").SetItemChecked(0, true);
                     Find<Button>(dialog, "buttonOk").PerformClick();
@@ -59,7 +64,7 @@ namespace NetHirePro.Tests.Orders
                 item.ItemAccessoryObjects = new[] { new ItemAccessoryObject { ItemObjectRentOrSaleId = 1, ItemObjectElementNumber = "10001", ItemObjectTitle = "Concrete mixer 120 l", OptionalFlag = true, IsAvailableFlag = true, NumberOfItems = 1, ItemObjectRentOrSaleType = EnumItemTypes.Rent } };
                 session.Logon.WsItem.UpdateItemObjectRent(false, item, true, 0, session.Logon.UniqueHandle);
                 var form = OpenOrder(session, out long id);
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderItemAccessories.FormOrderItemAccessories>(session, form, id, "MnuShowAccessory", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderItemAccessories.FormOrderItemAccessories>(session, form, id, "Accessory", dialog =>
                 {
                     Find<CheckedListBox>(dialog, "checkedListBoxAccessory").SetItemChecked(0, true);
                     Find<Button>(dialog, "buttonOk").PerformClick();
@@ -75,7 +80,7 @@ namespace NetHirePro.Tests.Orders
             using (var session = LogOn())
             {
                 var form = OpenOrder(session, out long id);
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod.FormOrderNonPaymentPeriod>(session, form, id, "MnuNonPaymentPeriod", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod.FormOrderNonPaymentPeriod>(session, form, id, "Free period", dialog =>
                 {
                     Find<DateTimePicker>(dialog, "dateTimePickerStartDate").Value = DateTime.Today;
                     Find<Button>(dialog, "buttonOk").PerformClick();
@@ -91,7 +96,7 @@ namespace NetHirePro.Tests.Orders
             using (var session = LogOn())
             {
                 var form = OpenOrder(session, out long id);
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem.FormDialogOrderReplaceItem>(session, form, id, "MnuReplaceWithOtherItem", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderReplaceItem.FormDialogOrderReplaceItem>(session, form, id, "Replace with other item", dialog =>
                 {
                     Find<TextBox>(dialog, "textBoxNumber").Text = "10001";
                     Find<Button>(dialog, "buttonNumber").PerformClick();
@@ -107,7 +112,7 @@ namespace NetHirePro.Tests.Orders
             using (var session = LogOn())
             {
                 var form = OpenOrder(session, out long id, change: o => { o.ol[0].Typ = (int)LineTypes.GeneralItemRent; o.ol[0].IOId = 0; });
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderPriceCost.FormDialogOrderPriceCost>(session, form, id, "MnuPriceCost", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderPriceCost.FormDialogOrderPriceCost>(session, form, id, "Price cost", dialog =>
                 {
                     Find<TextBox>(dialog, "textBoxPriceCost").Text = "25";
                     ClickOk(dialog);
@@ -122,7 +127,7 @@ namespace NetHirePro.Tests.Orders
             using (var session = LogOn())
             {
                 var form = OpenOrder(session, out long id);
-                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderInvoiceStop.FormDialogOrderInvoiceStop>(session, form, id, "MnuInvoiceStop", dialog =>
+                var lines = RunOnLine<QuaraZo.NetHirePro.Forms.Orders.DialogOrderInvoiceStop.FormDialogOrderInvoiceStop>(session, form, id, "Invoice stop", dialog =>
                 {
                     Find<DateTimePicker>(dialog, "dateTimePickerDate").Value = DateTime.Today;
                     ClickOk(dialog);
@@ -175,16 +180,42 @@ namespace NetHirePro.Tests.Orders
             }
         }
 
+        /// <summary>Stores an order of renter 2 on which the logged-on renter 1 is the partner, and opens it.</summary>
+        private static FormOrderDetail OpenPartnersOrder(ProgramSession session)
+        {
+            long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 2, RenPartId = 1, ol = new OrderLineShort[0] }, false, true, session.Logon.UniqueHandle).OrderId;
+            var form = session.Launch<FormOrderDetail>(p => { p.WindowType = QuaraZo.NetHirePro.Enums.Client.EnumWindowTypes.OrderDetail; p.ElementId = id; });
+            Application.DoEvents();
+            return form;
+        }
+
         [Fact]
         public void ARenterOpeningAnotherRentersOrderAsItsPartnerWithNoPartnerContractIsToldAndItDoesNotOpen()
         {
             using (var session = LogOn())
             {
-                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 2, RenPartId = 1, ol = new OrderLineShort[0] }, false, true, session.Logon.UniqueHandle).OrderId;
-                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = QuaraZo.NetHirePro.Enums.Client.EnumWindowTypes.OrderDetail; p.ElementId = id; });
-                Application.DoEvents();
+                var form = OpenPartnersOrder(session);
                 Assert.Equal(new[] { session.Logon.GeneralResources.MessageErrorGeneralTitle + ": Contract partner missing" }, session.Messages);
                 Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void ARenterWhosePartnerContractAllowsNoAddingIsRefusedAddingAnItemToThePartnersOrder()
+        {
+            using (var session = LogOn())
+            {
+                // The renter's contract with renter 2 as its partner lets it open renter 2's orders, not add items to them.
+                var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
+                renter.PartnerPart2List = new[] { new QuaraZo.NetHirePro.WebReferenceNetHire.PartnerStruct { Id = 2, Number = "3002", Title = "Tool Hire York" } };
+                session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
+                var form = OpenPartnersOrder(session);
+                NoMessages(session);
+                bool offered = false;
+                using (WhenShown<QuaraZo.NetHirePro.Forms.Orders.OrderAddItem.FormOrderAddItem>(dialog => { offered = true; dialog.Close(); }))
+                    Click(form, "tbAddItemObject");
+                Assert.False(offered);
+                Assert.Equal(new[] { session.Logon.GeneralResources.MessageErrorGeneralTitle + ": Partner add not allowed" }, session.Messages);
             }
         }
     }

@@ -47,12 +47,13 @@ namespace NetHirePro.Tests.Orders
             Assert.Equal("Print existing order: Print existing order.", session.Messages.Last());
         }
 
-        /// <summary>Clicks a cell (the title's by default) of the order's first line, as the user does before a line action.</summary>
-        internal static void ClickLine(FormOrderDetail form, int column = 3)
+        /// <summary>Clicks a cell (the title's by default) of the order's first line, as the user does before a line action; the pointer is put there too, where the grid's right-click handler reads it.</summary>
+        internal static void ClickLine(FormOrderDetail form, int column = 3, MouseButtons button = MouseButtons.Left)
         {
             var grid = (Syncfusion.Windows.Forms.Grid.GridControl)typeof(FormOrderDetail).GetField("_gridControlOrderLines", AnyMember).GetValue(form);
             var cell = Enumerable.Range(0, grid.Width).SelectMany(x => Enumerable.Range(0, grid.Height).Select(y => new System.Drawing.Point(x, y))).First(pt => grid.PointToRowCol(pt, out int row, out int col) && row == 1 && col == column);
-            typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X, cell.Y, 0) });
+            Cursor.Position = grid.PointToScreen(cell);
+            typeof(Control).GetMethod("OnMouseDown", AnyMember).Invoke(grid, new object[] { new MouseEventArgs(button, 1, cell.X, cell.Y, 0) });
         }
 
         /// <summary>Credits the period from today to tomorrow of the order's invoiced line, saves and closes, and reads the saved order.</summary>

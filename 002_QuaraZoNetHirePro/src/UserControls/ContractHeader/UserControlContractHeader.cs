@@ -34,7 +34,13 @@ namespace QuaraZo.NetHirePro.UserControls.ContractHeader
         /// <summary>
         /// Contract
         /// </summary>
-        public ContractFranchise MyContractFranchise = new ContractFranchise();
+        public ContractFranchise MyContractFranchise
+        {
+            get { return _myContractFranchise; }
+            // Under Mono the control loads as soon as the window adds it, before the window sets the contract: show it then.
+            set { _myContractFranchise = value; if (Created) FillData(); }
+        }
+        private ContractFranchise _myContractFranchise = new ContractFranchise();
 
         /// <summary>
         /// Default Width
@@ -123,9 +129,9 @@ namespace QuaraZo.NetHirePro.UserControls.ContractHeader
         {
             // Order matters here. The resource manager must exist before BuildForm, which reads
             // every caption from it. BuildForm must run before FillData so the CheckedChanged
-            // handler is already attached when FillData sets the open-end box. MyContractFranchise
-            // and CurrentLogonInfo must be assigned before the control loads, because they are
-            // read only here.
+            // handler is already attached when FillData sets the open-end box. CurrentLogonInfo
+            // must be assigned before the control loads, because it is read only here (a
+            // MyContractFranchise set later is shown by its setter).
             try
             {
                 // Get Resource Manager

@@ -9,15 +9,18 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
     /// <summary>
     /// Indexes into the order line context menu. The values are the positions at which
     /// BuildContextMenus adds the items, separators included, so ContextMenuPopup reaches the
-    /// right item when it casts a member to int.
+    /// right item when it casts a member to int. Each name stands at the entry whose handler takes the lines
+    /// the popup enables it for (ItemReturn, Transport and CustomerActivity also by the captions it writes).
+    /// ItemDelete, RetainedItemStatusReport and FreeText fit no entry: they stand at separators, so the guide,
+    /// hints and price cost entries stay enabled and their handlers check the line.
     /// </summary>
     internal enum OrderDetailMenuItem
     {
         ItemParts = 0,
         Accessory = 1,
         ItemDetails = 2,
-        ItemDelete = 3,
-        RetainedItemStatusReport = 4,
+        ItemDelete = 5,
+        RetainedItemStatusReport = 5,
         NonPaymentPeriod = 6,
         OrderLineAdd = 8,
         OrderLineDelete = 9,
@@ -31,7 +34,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
         Other = 18,
         CustomerActivity = 20,
         ShowCustomerActivity = CustomerActivity,
-        FreeText = 21,
+        FreeText = 19,
         UsageAdvanced = 22,
         PriceReductionInformation = 23
     }
