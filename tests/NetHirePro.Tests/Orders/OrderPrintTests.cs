@@ -18,12 +18,6 @@ namespace NetHirePro.Tests.Orders
     // J09 (the transport-order list), J11 (printing on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
     public class OrderPrintTests
     {
-        private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
-        {
-            licence.UIModuleNetHireProFlag = true;
-            licence.TransportFlag = true;
-        });
-
         /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
         private static int[] PrintJobs()
         {
@@ -37,7 +31,7 @@ namespace NetHirePro.Tests.Orders
         [Fact]
         public void J09TheTransportFolderListsTheTransportOrdersAndOpensOneAsItsPrintPreview()
         {
-            using (var session = LogOn())
+            using (var session = OrderLineTests.LogOn())
             {
                 // The server makes a transport order (an order of its own) when an order with a transport line is saved:
                 // the goods' end positions, the transport line of the supplier and the item carried. Here it is stored as one.
@@ -65,7 +59,7 @@ namespace NetHirePro.Tests.Orders
         [Fact]
         public void J11AnOrderSavedAndClosedWithPrintingChosenPrintsItsOrderLetter()
         {
-            using (var session = LogOn())
+            using (var session = OrderLineTests.LogOn())
             {
                 long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
                 var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, bDis = true, DisT = yesterday };
@@ -87,7 +81,7 @@ namespace NetHirePro.Tests.Orders
         [Fact]
         public void ATransportLineKeepsItsPriceWhenTheOrderIsRecalculated()
         {
-            using (var session = LogOn())
+            using (var session = OrderLineTests.LogOn())
             {
                 long today = DateTime.Today.ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
                 var line = new OrderLineShort { Tit = "Van Freight Ltd", Typ = (int)EnumOrderLineTypes.Transport, Qnt = 1, Prc = 150, PrcAc = 150, PrcTo = 150, OLIndx = 1, TrnsId = 2, DQntT = (int)EnumPeriodQuantityTypes.PerLine, Start = today, End = today };
