@@ -334,7 +334,78 @@ namespace NetHireServer
             if (IsNumber(result) || result == typeof(string))
                 return Store.Copy(id, result);
             // A result structure (OrderReturnStruct) has no list or text missing at its top; void answers nothing.
-            return Answer(result, kind, element) is object answer ? Whole(answer, 3) : null;
+            object answer = Answer(result, kind, element);
+            if (Member.Find(answer, "UpdatedTransportOrderIds") != null)
+                Member.Assign(answer, "UpdatedTransportOrderIds", TransportOrders(element));
+            return answer == null ? null : Whole(answer, 3);
+        }
+
+        /// <summary>The member of that name, or of its short name (Store's aliases: an OrderLineShort's Typ for OrderLineType).</summary>
+        private static Member Named(object element, string name) => Member.Find(element, name)
+            ?? Store._aliases.Where(n => n[0] == name).SelectMany(n => n.Skip(1)).Select(n => Member.Find(element, n)).FirstOrDefault(m => m != null);
+
+        /// <summary>An element as the full proxy type (Store.Copy: by names and short names); a short id of a stored kind (ZipId) is that stored element, in the structures and lists it holds too.</summary>
+        private object Full(object element, Type type)
+        {
+            object full = Store.Copy(element, type);
+            foreach (Member m in Member.Of(type).Values.Where(x => x.Type.IsClass && x.Type != typeof(string) && Member.Find(element, x.Name) == null))
+                if (Named(element, m.Name)?.Get(element) is object value)
+                    m.Set(full, value is Array list ? Store.Copy(list.Cast<object>().Select(x => Full(x, m.Type.GetElementType())).ToList(), m.Type)
+                        : IsNumber(value.GetType()) ? Store.Copy(_store.Find(m.Type.Name, Convert.ToInt64(value, CultureInfo.InvariantCulture)), m.Type) : Full(value, m.Type));
+            return full;
+        }
+
+        /// <summary>The value of a name of the program's enum of that name (of the one that has the name).</summary>
+        private int EnumValue(string enumName, string name)
+        {
+            return Convert.ToInt32(Enum.Parse(_program.GetTypes().First(t => t.IsEnum && t.Name == enumName && Enum.GetNames(t).Contains(name)), name), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The transport orders a saved order makes (UpdateOrder, UpdateOrderShort: their answer's UpdatedTransportOrderIds).
+        /// Each transport line of an order (not itself a transport order) that names no transport order yet (TransportOrderId),
+        /// and has none that relates to the order at the line's index, gets one: an Order of OrderType Transport of the order's
+        /// renter (BusinessPartnerType, BusinessPartnerId), under the order's number (ExternalNumber), for its customer, over the
+        /// line's period, whose lines are a GoodsEndPosition line with the line's collection and delivery addresses and the
+        /// transport line (its supplier, its sub type delivery or pickup). The line names it from then on.
+        /// </summary>
+        private long[] TransportOrders(object order)
+        {
+            Type type = _store.TypeFor("Order");
+            object full = Full(order, type);
+            Member lines = Member.Find(full, "OrderLines");
+            int transportType = EnumValue("EnumOrderLineTypes", "Transport");
+            var made = new List<long>();
+            if (lines == null || Equals(Member.Value(full, "OrderType"), EnumValue("EnumOrderTypes", "Transport")))
+                return made.ToArray();
+            foreach (object line in (Named(order, "OrderLines")?.Get(order) as Array)?.Cast<object>() ?? new object[0])
+            {
+                object sent = Full(line, lines.Type.GetElementType());
+                if (!Equals(Member.Value(sent, "OrderLineType"), transportType) || !0L.Equals(Member.Value(sent, "TransportOrderId")))
+                    continue;
+                object known = _store.All("Order").FirstOrDefault(t => Store.IdOf(full).Equals(Member.Value(t, "RelatingOrderId")) && (Member.Value(t, "OrderLines") as Array)?.Cast<object>()
+                    .Any(l => Equals(Member.Value(l, "OrderLineType"), transportType) && Equals(Member.Value(l, "OrderLineIndex"), Member.Value(sent, "OrderLineIndex"))) == true);
+                if (known == null)
+                {
+                    object transport = Activator.CreateInstance(type), goods = Activator.CreateInstance(lines.Type.GetElementType());
+                    foreach (string name in new[] { "CustomerId", "CustomerNumber", "CustomerTitle", "RenterId", "RenterTitle" })
+                        Member.Assign(transport, name, Member.Value(full, name));
+                    Member.Assign(transport, "ExternalNumber", Member.Value(full, "ElementNumber"));
+                    Member.Assign(transport, "RelatingOrderId", Store.IdOf(full));
+                    Member.Assign(transport, "OrderType", EnumValue("EnumOrderTypes", "Transport"));
+                    Member.Assign(transport, "BusinessPartnerType", Member.Value(_store.Find("Renter", Convert.ToInt64(Member.Value(full, "RenterId"), CultureInfo.InvariantCulture)), "BusinessPartnerType"));
+                    Member.Assign(transport, "BusinessPartnerId", Member.Value(full, "RenterId"));
+                    Member.Assign(transport, "PeriodStartTimeStamp", Member.Value(sent, "PeriodStartTimeStamp"));
+                    Member.Assign(transport, "PeriodEndTimeStamp", Member.Value(sent, "PeriodEndTimeStamp"));
+                    Member.Assign(goods, "OrderLineType", EnumValue("EnumOrderLineTypes", "GoodsEndPosition"));
+                    Member.Assign(goods, "TransportAddressCollection", Member.Value(sent, "TransportAddressCollection"));
+                    Member.Assign(goods, "TransportAddressDelivery", Member.Value(sent, "TransportAddressDelivery"));
+                    lines.Set(transport, Store.Copy(new[] { goods, sent }, lines.Type));
+                    made.Add(_store.Put("Order", transport));
+                }
+                Named(line, "TransportOrderId").Set(line, known == null ? made.Last() : Store.IdOf(known));
+            }
+            return made.ToArray();
         }
 
         private object Delete(CallInfo call, string kind, bool final)
@@ -980,7 +1051,8 @@ namespace NetHireServer
                 decimal at = Convert.ToDecimal(bound.Get(element), CultureInfo.InvariantCulture), limit = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
                 return range.Groups[1].Value.Equals("Start", StringComparison.OrdinalIgnoreCase) ? at >= limit : at <= limit;
             }
-            Member m = Member.Find(element, name);
+            // (or of its short name: a stored OrderShort's Type is its OrderType)
+            Member m = Named(element, name);
             // <Kind>Number is the element's own number.
             if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
                 m = Member.Find(element, "ElementNumber");

@@ -171,8 +171,8 @@ namespace NetHireServer
 
         // ---- copying between the proxy types by member names ----
 
-        // The same members under the short names some list elements give them (X.Y: the member Y of the structure held as X).
-        private static readonly string[][] _aliases =
+        // The same members under the short names some list elements and short proxies (OrderShort, OrderLineShort, AddressShort) give them (X.Y: the member Y of the structure held as X).
+        internal static readonly string[][] _aliases =
         {
             new[] { "ElementId", "Id" }, new[] { "ElementNumber", "Number", "No" }, new[] { "Title", "Tit" }, new[] { "ExternalNumber", "ExNo" },
             new[] { "ClosedFlag", "bCl" }, new[] { "BlockedFlag", "bBl" }, new[] { "HiddenFlag", "bHd" }, new[] { "DeletedFlag", "bDl" },
@@ -182,7 +182,13 @@ namespace NetHireServer
             new[] { "ContractPartnerAllowPart2RentToCashCustomersFlag", "AP2RToCCFlag" }, new[] { "ContractPartnerAllowPart2RentToAccountCustomersFlag", "AP2RToACFlag" },
             new[] { "ContractPartnerAllowPart2ToAlterWorkingDaysFlag", "AP2ToAWDFlag" }, new[] { "ContractPartnerAllowPart2ToReplaceItemsFlag", "AP2ToRIFlag" },
             new[] { "ContractPartnerAllowPart2ToAddItemsFlag", "AP2ToAIFlag" }, new[] { "ContractPartnerAllowPart2ToViewPriceFlag", "AP2ToVPFlag" },
-            new[] { "ContractPartnerAllowPart2ToOverWritePriceFlag", "AP2ToOWPFlag" }, new[] { "ContractPartnerPart2RequisitionNumber", "P2ReqNo" }
+            new[] { "ContractPartnerAllowPart2ToOverWritePriceFlag", "AP2ToOWPFlag" }, new[] { "ContractPartnerPart2RequisitionNumber", "P2ReqNo" },
+            new[] { "OrderLines", "ol" }, new[] { "OrderType", "Type" }, new[] { "CustomerId", "CusId" }, new[] { "CustomerNumber", "CusNo" }, new[] { "CustomerTitle", "CusTit" },
+            new[] { "RenterId", "RenId" }, new[] { "RenterTitle", "RenTit" }, new[] { "OrderLineType", "Typ" }, new[] { "OrderLineTypeSub", "OLTS" }, new[] { "OrderLineIndex", "OLIndx" },
+            new[] { "TransportOrderId", "TOrdId" }, new[] { "TransportSupplierId", "TrnsId" }, new[] { "TransportAddressCollection", "TAC" }, new[] { "TransportAddressDelivery", "TAD" },
+            new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
+            new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
+            new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>

@@ -74,32 +74,38 @@ namespace NetHirePro.Tests.Orders
             return session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
         }
 
+        /// <summary>Adds a transport line with the transport dialog: the second supplier carries the order's first line, priced from zip code LS1 at both addresses; answers the price the dialog showed.</summary>
+        internal static string AddTransportLine(ProgramSession session, FormOrderDetail form)
+        {
+            string price = null;
+            using (WhenShown<FormOrderTransportLine>(dialog =>
+            {
+                Find<ComboBox>(dialog, "comboBoxTransportSuppliers").SelectedIndex = 1;
+                ((ListView)typeof(FormOrderTransportLine).GetField("checkedListViewOrderLines", AnyMember).GetValue(dialog)).Items[0].Checked = true;
+                // The user picks the country and types the zip code of each address, and leaves the box: the lookup prices the transport.
+                foreach (string address in new[] { "userControlAddress1", "userControlAddress2" })
+                {
+                    var control = (Control)typeof(FormOrderTransportLine).GetField(address, AnyMember).GetValue(dialog);
+                    var country = Find<ComboBox>(control, "comboBoxCountry");
+                    country.SelectedIndex = country.Items.Cast<object>().Select(c => c.ToString()).ToList().FindIndex(c => c.Contains("United Kingdom"));
+                    Find<TextBox>(control, "textBoxZipcode").Text = "LS1";
+                    Call(control, "textBoxZipcode_Leave", control, EventArgs.Empty);
+                }
+                price = Find<TextBox>(dialog, "textBoxPrice").Text;
+                ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
+            }))
+                Click(form, "tbAddItemTransport");
+            NoMessages(session);
+            return price;
+        }
+
         [Fact]
         public void J09ATransportLinePricedFromTheZipCodesIsSavedOnTheOrder()
         {
             using (var session = LogOn())
             {
                 var form = OpenOrder(session, out long id);
-                string price = null;
-                using (WhenShown<FormOrderTransportLine>(dialog =>
-                {
-                    Find<ComboBox>(dialog, "comboBoxTransportSuppliers").SelectedIndex = 1;
-                    ((ListView)typeof(FormOrderTransportLine).GetField("checkedListViewOrderLines", AnyMember).GetValue(dialog)).Items[0].Checked = true;
-                    // The user picks the country and types the zip code of each address, and leaves the box: the lookup prices the transport.
-                    foreach (string address in new[] { "userControlAddress1", "userControlAddress2" })
-                    {
-                        var control = (Control)typeof(FormOrderTransportLine).GetField(address, AnyMember).GetValue(dialog);
-                        var country = Find<ComboBox>(control, "comboBoxCountry");
-                        country.SelectedIndex = country.Items.Cast<object>().Select(c => c.ToString()).ToList().FindIndex(c => c.Contains("United Kingdom"));
-                        Find<TextBox>(control, "textBoxZipcode").Text = "LS1";
-                        Call(control, "textBoxZipcode_Leave", control, EventArgs.Empty);
-                    }
-                    price = Find<TextBox>(dialog, "textBoxPrice").Text;
-                    ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
-                }))
-                    Click(form, "tbAddItemTransport");
-                NoMessages(session);
-                Assert.StartsWith("150", price);
+                Assert.StartsWith("150", AddTransportLine(session, form));
                 SaveAndClose(session, form);
                 var lines = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol;
                 var transport = lines.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Transport);

@@ -15,7 +15,7 @@ using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J09 (the transport-order list), J11 (printing on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
+    // J09 (the transport-order list), J11 (printing an order and its transport order on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
     public class OrderPrintTests
     {
         /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
@@ -57,24 +57,32 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J11AnOrderSavedAndClosedWithPrintingChosenPrintsItsOrderLetter()
+        public void J11AnOrderWithANewTransportLineSavedAndClosedWithPrintingChosenPrintsItsOrderLetterAndItsNewTransportOrder()
         {
             using (var session = OrderLineTests.LogOn())
             {
-                long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
-                var line = new OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = yesterday, End = tomorrow, bDis = true, DisT = yesterday };
-                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
-                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = id; });
+                // The renter's documents: the order letter, then the transport orders, once each.
+                var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
+                renter.FormularSetting.PrintDocumentsSortOrder = renter.FormularSetting.PrintDocumentsSortOrder
+                    .Append(new PrintDocumentsSortOrderJoin { DocumentType = (int)QuaraZo.NetHirePro.Enums.Server.EnumDocumentTypes.TransportOrder, Quantity = 1 }).ToArray();
+                session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
+                var form = OrderLineTests.OpenOrder(session, out long id, handedOut: true);
+                OrderLineTests.AddTransportLine(session, form);
                 int before = PrintJobs().DefaultIfEmpty(0).Max();
-                // Saving an existing order asks whether to print it: yes, and Print in the print dialog.
+                // Saving an existing order asks whether to print it: yes; the print dialog proposes the new transport order too: Print.
                 Printing.AnswerYes(session, () =>
                 {
                     using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonPrint").PerformClick()))
                         Click(form, "tbSaveClose");
                 });
                 NoMessages(session);
-                // The renter prints the order letter once (its documents' sort order); it goes to the default printer.
-                Assert.Equal(1, PrintJobs().Count(job => job > before));
+                // The save made the line's transport order, under the order's number: the Transport folder lists it.
+                Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 4);
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                var row = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).ElementNumber, row.SubItems[3].Text);
+                // The order letter and the transport order go to the default printer.
+                Assert.Equal(2, PrintJobs().Count(job => job > before));
             }
         }
 
