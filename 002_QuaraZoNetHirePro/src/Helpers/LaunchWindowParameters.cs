@@ -53,7 +53,8 @@ namespace QuaraZo.NetHirePro.Helpers
             ElementId = 0;
             MiscId1 = 0;
             FatherId = 0;
-            MiscType = 0;
+            // -1: no type given (a new message case asks for its own).
+            MiscType = -1;
             ReadOnly = false;
             ModalFlag = false;
             CopyFlag = false;

@@ -7,7 +7,7 @@ using static NetHirePro.Tests.Admin.AdminJobTests;
 
 namespace NetHirePro.Tests.Admin
 {
-    // J33, J35, J38, J52, J54, J55: the Administration jobs that are not a list with a detail window to save,
+    // J33, J35, J38, J48 (transport zones), J52, J54, J55: the Administration jobs that are not a list with a detail window to save,
     // and the rules they rest on (password rules, partner-type checks, transport matrix lookups).
     public class AdminMoreTests
     {
@@ -223,6 +223,40 @@ namespace NetHirePro.Tests.Admin
                 Assert.Equal(new object[] { true, 150m, false, 80m, 3 },
                     new object[] { saved.Single(e => e.TransportCodeId == 1).NotSpecifiedFlag, saved.Single(e => e.TransportCodeId == 1).EstimatedPrice,
                         saved.Single(e => e.TransportCodeId == lorry).NotSpecifiedFlag, saved.Single(e => e.TransportCodeId == lorry).EstimatedPrice, saved.Single(e => e.TransportCodeId == lorry).EstimatedPeriodType });
+            }
+        }
+
+        // J48: the renter's transport zones: a second zone chosen in the combo is loaded, and a title typed is saved onto
+        // it; a new zone is chosen as it is made, and Cancel saves the zone shown.
+        [Fact]
+        public void ATransportZoneChosenIsLoadedAndSavedAsItselfAndANewOneIsChosen()
+        {
+            using (var session = LogOn("renter"))
+            {
+                string handle = session.Logon.UniqueHandle;
+                session.Logon.WsNh.UpdateZipCode(new QuaraZo.NetHirePro.WebReferenceNetHire.ZipCode { ElementNumber = "8000", Title = "Aarhus C", CountryId = 1 }, handle);
+                long north = session.Logon.WsNh.UpdateTransportZone(new QuaraZo.NetHirePro.WebReferenceNetHire.TransportZone { ElementNumber = "Z2", Title = "Leeds north", RenterId = 1, SortOrder = 1 }, handle);
+                string shown = null, made = null;
+                Form renter = OpenRow(session, OpenFolder(session, "PartnerRenters"), 1L);
+                using (var dialogs = new Dialogs().Then("FormTransportZoneDetail", zones =>
+                {
+                    var title = Input(zones, "textBoxTransportZoneTitle");
+                    ((ComboBox)Input(zones, "comboBoxTransportZones")).SelectedIndex = 1;
+                    shown = title.Text;
+                    title.Text = "Leeds north-east";
+                    Click(zones, "buttonNewZone");
+                    made = ((ComboBox)Input(zones, "comboBoxTransportZones")).Text + "|" + title.Text;
+                    title.Text = "Wakefield";
+                    Click(zones, "ButtonCancel");
+                }))
+                {
+                    Press(renter, (Button)Input(renter, "buttonTransportZones"));
+                    Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                }
+                Assert.Equal("Leeds north", shown);
+                Assert.Equal("New zone default name3|New zone default name3", made);
+                var stored = session.Logon.WsNh.GetListOfTransportZones(1, false, 0, handle).Select(z => z.Title);
+                Assert.Equal(new[] { "Leeds centre", "Leeds north-east", "Wakefield" }, stored);
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using QuaraZo.NetHirePro.WebReferenceItem;
 using Xunit;
 using static NetHirePro.Tests.Admin.AdminJobTests;
 
@@ -42,6 +43,36 @@ namespace NetHirePro.Tests.Admin
                 Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, shown);
                 Assert.True(form.IsDisposed || !form.Visible, "the window stays open");
                 Assert.Single(list.Items.Cast<ListViewItem>().Select(i => i.Tag).Except(before));
+            }
+        }
+
+        // J44: a period control opens from the list as one and saves as one; J43: picked for a service group it is
+        // stored among the group's period controls; J44: deleted from the list, it is deleted.
+        [Fact]
+        public void APeriodControlOpensSavesJoinsAGroupAndIsDeletedAsAPeriodControl()
+        {
+            using (var session = LogOn("franchise"))
+            using (var dialogs = new Dialogs().Then("FormServiceInstructionDetail", FillAndOk).Then("FormList", list => Customers.Modal.Pick(list, "Half-yearly")))
+            {
+                string handle = session.Logon.UniqueHandle;
+                long id = session.Logon.WsItem.UpdateServiceControlPeriod(new ServiceControlPeriod { ElementNumber = "S2", Title = "Half-yearly check", FranchiseGiverId = 1 }, handle);
+                ListView controls = OpenFolder(session, "ServicesControl");
+                Form form = OpenRow(session, controls, id);
+                Fill(form, "Half-yearly inspection");
+                Press(form, (Button)Input(form, "buttonInstructionNew"));
+                Ok(form);
+                Assert.Equal("Half-yearly inspection", session.Logon.WsItem.GetServiceControlPeriod(id, handle).Title);
+
+                Form group = OpenRow(session, OpenFolder(session, "ServicesGroups"), 91L);
+                Press(group, (Button)Input(group, "buttonServiceControlPeriodNew"));
+                Ok(group);
+                Assert.Contains(id, session.Logon.WsItem.GetServiceGroup(91, handle).ServiceControlPeriods.Select(p => p.ElementId));
+
+                controls = OpenFolder(session, "ServicesControl");
+                controls.Items.Cast<ListViewItem>().Single(i => id.Equals(i.Tag)).Selected = true;
+                Finance.Printing.AnswerYes(session, () => Menu(session, "tbDelete"));
+                Assert.DoesNotContain(controls.Items.Cast<ListViewItem>(), i => id.Equals(i.Tag));
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
             }
         }
     }

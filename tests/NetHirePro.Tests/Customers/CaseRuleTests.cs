@@ -53,6 +53,8 @@ namespace NetHirePro.Tests.Customers
                     Modal.Field<ComboBox>(bulk, "_comboBoxFastSearch").SelectedIndex = 0;
                     Modal.Handler(bulk, "ButtonFastSearchClick");
                     var grid = Modal.Field<Syncfusion.Windows.Forms.Grid.GridControl>(bulk, "_gridControlData");
+                    // The grid is laid out as the window opens: the user reaches the first row's cells.
+                    Assert.Contains(Enumerable.Range(0, grid.Height), y => grid.PointToRowCol(new System.Drawing.Point(50, y), out int row, out int col) && row == 1);
                     Grid.Type(grid, 1, 7, "2.5");
                     Grid.Type(grid, 1, 8, "40");
                     Grid.Type(grid, 1, 9, "New brushes");

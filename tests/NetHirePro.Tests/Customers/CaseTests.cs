@@ -38,7 +38,11 @@ namespace NetHirePro.Tests.Customers
                         Modal.Handler(select, "ListViewListDoubleClick");
                     })
                     .Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
-                    form = session.Launch<FormMessageCaseDetail>(p => { p.WindowType = EnumWindowTypes.MessageCase; p.ElementId = 0; p.MiscType = -1; });
+                {
+                    // New > message case on the toolbar asks for the case type first.
+                    Admin.AdminJobTests.Menu(session, "tbNewMessageCase");
+                    form = Application.OpenForms.OfType<FormMessageCaseDetail>().Single();
+                }
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 Modal.Field<TextBox>(form, "textBoxTitle").Text = "Yearly inspection of 90001";
                 using (new Modal().Then<FormMessageTaskDetail>(task =>

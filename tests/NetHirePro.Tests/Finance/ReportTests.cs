@@ -28,9 +28,9 @@ namespace NetHirePro.Tests.Finance
                 var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
                 renter.ExportFilePath = session.Folder;
                 session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
-                // The export's file name holds the short date, which the program expects in the Danish form (dd-MM-yyyy).
+                // An English user's short date (13/12/2026) can't stand in a file name: the export still writes its file.
                 var culture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("da-DK");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
                 try
                 {
                     Printing.RunReport(session, Convert.ToInt64(entry.Tag), true);
@@ -39,7 +39,7 @@ namespace NetHirePro.Tests.Finance
                 {
                     Thread.CurrentThread.CurrentCulture = culture;
                 }
-                var pdf = Directory.GetFiles(session.Folder, "Rapport520Export*.pdf", SearchOption.AllDirectories).Single();
+                var pdf = Directory.GetFiles(session.Folder, "Rapport520Export*.pdf").Single();
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
             }
         }

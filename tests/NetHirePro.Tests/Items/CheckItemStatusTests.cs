@@ -1,13 +1,16 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using NetHirePro.Tests.Comm;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Forms.Items.CheckItemStatus;
+using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
 using Xunit;
 
 namespace NetHirePro.Tests.Items
@@ -59,7 +62,7 @@ namespace NetHirePro.Tests.Items
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
             {
-                string found = null, title = null, message = null;
+                string found = null, title = null, type = null, rent = null, detail = null, message = null;
                 int afterEmpty = -1;
                 using (ItemsPane.OnDialog<FormCheckItemStatus>(form =>
                 {
@@ -67,6 +70,11 @@ namespace NetHirePro.Tests.Items
                     ItemsPane.Invoke(form, "ButtonSearchClick");
                     found = ItemsPane.Field<Label>(form, "labelItemObjectDetailNumber").Text;
                     title = ItemsPane.Field<Label>(form, "labelItemObjectDetailTitle").Text;
+                    type = ItemsPane.Field<Label>(form, "labelItemObjectDetailType").Text;
+                    rent = form.LocalResourceManager.GetString("ItemObjectRentTitle");
+                    // Item details opens the rent object it shows.
+                    using (ItemsPane.OnDialog<FormItemObjectDetail>(details => detail = string.Join("|", Admin.AdminJobTests.All(details).Select(c => c.Text))))
+                        typeof(FormCheckItemStatus).GetMethod("LinkLabelItemDetailsLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
                     // An empty search asks nothing; an unknown number gets the window's own message.
                     ItemsPane.Field<TextBox>(form, "textBoxNumber").Text = " ";
                     ItemsPane.Invoke(form, "ButtonSearchClick");
@@ -78,6 +86,8 @@ namespace NetHirePro.Tests.Items
                     session.Call("LinkLabelItemsShortCut4LinkClicked", null, null);
                 Assert.Equal("10002", found);
                 Assert.Equal("Concrete mixer 120 l", title);
+                Assert.Equal(rent, type);
+                Assert.Contains("|10002|", detail);
                 Assert.Equal(0, afterEmpty);
                 Assert.Single(session.Messages);
                 Assert.Contains(message, session.Messages[0]);

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Forms;
+using QuaraZo.NetHirePro.Forms.Common.CustomerAdvancedSearch;
 using QuaraZo.NetHirePro.Forms.Orders.OrderAddItem;
 using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
 using QuaraZo.NetHirePro.Forms.Orders.OrderPrint;
@@ -135,17 +136,27 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J10ANewQuotationIsSavedAsAQuotationAndReopensAsOne()
+        public void J10ANewQuotationForACustomerFoundBySearchIsSavedAsAQuotationAndReopensAsOne()
         {
             using (var session = LogOn())
             {
                 var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = 0; });
                 NoMessages(session);
-                form.GetType().GetMethod("AddCustomerToOrder", AnyMember).Invoke(form, new object[] { 1L });
+                // The customer is found with the order window's customer search (J07).
+                using (WhenShown<FormCustomerAdvancedSearch>(search =>
+                {
+                    Find<TextBox>(search, "textBoxCustomerTitle").Text = "Builder";
+                    Find<Button>(search, "buttonSearch").PerformClick();
+                    Find<ListView>(search, "listView1").Items[0].Selected = true;
+                    typeof(FormCustomerAdvancedSearch).GetMethod("listView1_DoubleClick", AnyMember).Invoke(search, new object[] { null, EventArgs.Empty });
+                }))
+                    Click(form, "tbSearchCustomer");
+                NoMessages(session);
                 AddItemAndSave(session, form, "20001");
                 var saved = session.Logon.WsNh.GetListOfOrdersPredefined(1, 1, 0, 0, 2, 0, true, 100, session.Logon.UniqueHandle).Single();
                 var order = session.Logon.WsNh.GetDialogOrderShort(saved.Id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
                 Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes.Quotation, order.Type);
+                Assert.Equal("Builder Brown", order.CusTit);
                 Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumQuotationOrderStatusTypes.Quotation, order.ST);
                 Assert.NotEqual(0, order.ExpTS);
 

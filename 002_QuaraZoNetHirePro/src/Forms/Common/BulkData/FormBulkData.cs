@@ -99,6 +99,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                 SetResources();
                 BuildForm();
                 UpdateForm();
+                // Under Mono no Resize comes during Load: size the tab control and grid to the form now.
+                FormResize(this, EventArgs.Empty);
 
                 this.FormBorderStyle = FormBorderStyle.Sizable;
                 this.MaximizeBox = true;
@@ -309,8 +311,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                 ((ISupportInitialize)(this._gridControlData)).BeginInit();
                 this._gridControlData.Location = new Point(6, this.curVerticalPos);
                 this._gridControlData.Name = "gridControlData";
-                // The grid is sized from the tab control. The case branches below then move and
-                // resize it for the chosen mode.
+                // The grid is sized from the tab control, which FormBase sizes only later: FormResize
+                // gives both their real size. The case branches below then move and resize it for the chosen mode.
                 this._gridControlData.Size = new Size(this.TabControlMain.Size.Width - 40, this.TabControlMain.Size.Height - 140);
                 this._gridControlData.TabIndex = 2;
                 this._gridControlData.Text = "gridControlData";

@@ -720,6 +720,11 @@ namespace QuaraZo.NetHirePro.Forms.Common.CustomerAdvancedSearch
 		{
 			try
 			{
+				// Under Mono the list resizes before Load adds its columns; their base widths stand then.
+				if (listView1.Columns.Count < 5)
+				{
+					return;
+				}
 				// A width under 617 gives a negative delta. It is clamped to 0 so columns never
 				// shrink below their base widths.
 				int delta = listView1.Size.Width - 617;

@@ -1176,22 +1176,22 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                     #region ServiceControlElement
 
                                     // Sub-item 1 holds the period or use title written by
-                                    // DataGetListOfServiceControls. Periods get Type 1 and uses
-                                    // get Type 0.
+                                    // DataGetListOfServiceControls. The type is the control's
+                                    // EnumServiceControlTypes (Period or Use).
                                     if (selectedItem.SubItems[1].Text == CurrentLogonInfo.GeneralResources.ObjectServiceControlPeriodTitle)
                                     {
                                         var serviceControlElement = (ServiceControlPeriodElement)_objectList[selectedIndex];
                                         ElementId = serviceControlElement.Id;
                                         ElementNumber = serviceControlElement.Number;
                                         ElementTitle = serviceControlElement.Title;
-                                        ElementType = 1;
+                                        ElementType = (int)EnumServiceControlTypes.Period;
 
                                         var tempElement25 = new GeneralDataElement
                                         {
                                             Id = serviceControlElement.Id,
                                             Number = serviceControlElement.Number,
                                             Title = serviceControlElement.Title,
-                                            Type = 1
+                                            Type = (int)EnumServiceControlTypes.Period
                                         };
                                         SelectedElements.Clear();
                                         SelectedElements.Add(tempElement25);
@@ -1202,14 +1202,14 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                         ElementId = serviceControlElement.Id;
                                         ElementNumber = serviceControlElement.Number;
                                         ElementTitle = serviceControlElement.Title;
-                                        ElementType = 0;
+                                        ElementType = (int)EnumServiceControlTypes.Use;
 
                                         var tempElement25 = new GeneralDataElement
                                         {
                                             Id = serviceControlElement.Id,
                                             Number = serviceControlElement.Number,
                                             Title = serviceControlElement.Title,
-                                            Type = 0
+                                            Type = (int)EnumServiceControlTypes.Use
                                         };
                                         SelectedElements.Clear();
                                         SelectedElements.Add(tempElement25);

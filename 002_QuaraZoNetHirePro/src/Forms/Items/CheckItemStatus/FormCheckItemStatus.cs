@@ -954,9 +954,9 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                     form.FooterTitle = FooterTitle;
                     try
                     {
-                        // Item types Default and Amount are opened as rent items; every other type
+                        // Item types Rent and Amount are opened as rent items; every other type
                         // is opened as a sale item. The same rule is used for the new-order link.
-                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Default || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
+                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Rent || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
                         {
                             form.ItemType = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes.Rent;
                         }
@@ -1005,7 +1005,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                     form.FooterTitle = FooterTitle;
                     try
                     {
-                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Default || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
+                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Rent || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
                         {
                             form.ItemType = QuaraZo.NetHirePro.Enums.Server.EnumItemTypes.Rent;
                         }
@@ -1084,7 +1084,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                     form.DefaultStartObjectId = myIOStatus.ItemObjectId;
                     form.FooterTitle = FooterTitle;
 
-                    if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Default || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
+                    if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Rent || myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Amount)
                     {
                         form.DefaultStartObjectType = EnumObjectTypes.ItemObjectRent;
                     }
@@ -1564,7 +1564,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.CheckItemStatus
                         //
                         labelItemObjectDetailNumber.Text = myIOStatus.ItemObjectNumber;
                         labelItemObjectDetailTitle.Text = myIOStatus.ItemObjectTitle;
-                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Default)
+                        if (myIOStatus.ItemObjectType == QuaraZo.NetHirePro.WebReferenceItem.EnumItemTypes.Rent)
                         {
                             // Normalerweise ist mit NULL immer Individual gemeint.
                             labelItemObjectDetailType.Text = LocalResourceManager.GetString("ItemObjectRentTitle");

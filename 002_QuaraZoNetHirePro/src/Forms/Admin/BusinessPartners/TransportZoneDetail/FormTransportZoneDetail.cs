@@ -1647,12 +1647,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.TransportZoneDetail
 								if (c.Name == "comboBoxTransportZones")
 								{
 									ComboBox comboBox = (ComboBox)c;
-									// Combo box items here are plain strings, so a rename is shown
-									// by removing the entry and inserting the new title at the
-									// same index. This keeps the order aligned with
-									// myTransportZoneArray.
-									comboBox.Items.RemoveAt(orderInCombobox);
-									comboBox.Items.Insert(orderInCombobox, myTransportZoneCurrent.Title);
+									// Combo box items here are plain strings, so a rename replaces
+									// the entry at the same index. This keeps the order aligned with
+									// myTransportZoneArray and the selection as it is (under Mono a
+									// removed entry moves the selection).
+									comboBox.Items[orderInCombobox] = myTransportZoneCurrent.Title;
 								}
 							}
 						}

@@ -889,21 +889,23 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 								{
 									// Run(false) must finish before any exporter reads the
 									// document. Every format is exported from the same run.
+									// The file names here and below carry the date as dd-MM-yyyy:
+									// a short date may hold '/' (13/12/2026), which no file name can.
 									reportServiceCase.Run(false);
 									if (ExportHtmlFlag)
-										htmlExport1.Export(reportServiceCase.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										htmlExport1.Export(reportServiceCase.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportPdfFlag)
-										pdfExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+										pdfExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 									if (ExportRtfFlag)
-										rtfExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+										rtfExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 									if (ExportTextFlag)
-										textExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+										textExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 									if (ExportTiffFlag)
-										tiffExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+										tiffExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 									if (ExportXlsFlag)
 									{
@@ -911,7 +913,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 										// because xlsExport1 is a shared component.
 										xlsExport1.RemoveVerticalSpace = true;
 										xlsExport1.UseCellMerging = true;
-										xlsExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+										xlsExport1.Export(reportServiceCase.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 									}
 									// The form closes first and the confirmation shows after it,
 									// so the user sees the result without a leftover empty viewer.
@@ -1241,25 +1243,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									{
 										r1.Run(false);
 										if (ExportHtmlFlag)
-											htmlExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+											htmlExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 										if (ExportPdfFlag)
-											pdfExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+											pdfExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 										if (ExportRtfFlag)
-											rtfExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+											rtfExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 										if (ExportTextFlag)
-											textExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+											textExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 										if (ExportTiffFlag)
-											tiffExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+											tiffExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 										if (ExportXlsFlag)
 										{
 											xlsExport1.RemoveVerticalSpace = true;
 											xlsExport1.UseCellMerging = true;
-											xlsExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+											xlsExport1.Export(r1.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 										}
 										Cursor = Cursors.Default;
 										Close();
@@ -1504,25 +1506,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 								{
 									r2.Run(false);
 									if (ExportHtmlFlag)
-										htmlExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+										htmlExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 									if (ExportPdfFlag)
-										pdfExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+										pdfExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 									if (ExportRtfFlag)
-										rtfExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+										rtfExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 									if (ExportTextFlag)
-										textExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+										textExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 									if (ExportTiffFlag)
-										tiffExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+										tiffExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 									if (ExportXlsFlag)
 									{
 										xlsExport1.RemoveVerticalSpace = true;
 										xlsExport1.UseCellMerging = true;
-										xlsExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+										xlsExport1.Export(r2.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 									}
 									Cursor = Cursors.Default;
 									Close();
@@ -1883,25 +1885,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 								{
 									r3.Run(false);
 									if (ExportHtmlFlag)
-										htmlExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+										htmlExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 									if (ExportPdfFlag)
-										pdfExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+										pdfExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 									if (ExportRtfFlag)
-										rtfExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+										rtfExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 									if (ExportTextFlag)
-										textExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+										textExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 									if (ExportTiffFlag)
-										tiffExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+										tiffExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 									if (ExportXlsFlag)
 									{
 										xlsExport1.RemoveVerticalSpace = true;
 										xlsExport1.UseCellMerging = true;
-										xlsExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+										xlsExport1.Export(r3.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 									}
 									Cursor = Cursors.Default;
 									Close();
@@ -2140,25 +2142,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 								{
 									r4.Run(false);
 									if (ExportHtmlFlag)
-										htmlExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+										htmlExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 									if (ExportPdfFlag)
-										pdfExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+										pdfExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 									if (ExportRtfFlag)
-										rtfExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+										rtfExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 									if (ExportTextFlag)
-										textExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+										textExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 									if (ExportTiffFlag)
-										tiffExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+										tiffExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 									if (ExportXlsFlag)
 									{
 										xlsExport1.RemoveVerticalSpace = true;
 										xlsExport1.UseCellMerging = true;
-										xlsExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+										xlsExport1.Export(r4.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 									}
 									Cursor = Cursors.Default;
 									Close();
@@ -2394,25 +2396,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									{
 										r4a.Run(false);
 										if (ExportHtmlFlag)
-											htmlExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+											htmlExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 										if (ExportPdfFlag)
-											pdfExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+											pdfExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 										if (ExportRtfFlag)
-											rtfExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+											rtfExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 										if (ExportTextFlag)
-											textExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+											textExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 										if (ExportTiffFlag)
-											tiffExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+											tiffExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 										if (ExportXlsFlag)
 										{
 											xlsExport1.RemoveVerticalSpace = true;
 											xlsExport1.UseCellMerging = true;
-											xlsExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+											xlsExport1.Export(r4a.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 										}
 										Cursor = Cursors.Default;
 										Close();
@@ -2614,25 +2616,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									{
 										rCR.Run(false);
 										if (ExportHtmlFlag)
-											htmlExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".html");
+											htmlExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".html");
 
 										if (ExportPdfFlag)
-											pdfExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".pdf");
+											pdfExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".pdf");
 
 										if (ExportRtfFlag)
-											rtfExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".rtf");
+											rtfExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".rtf");
 
 										if (ExportTextFlag)
-											textExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".txt");
+											textExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".txt");
 
 										if (ExportTiffFlag)
-											tiffExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".tiff");
+											tiffExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".tiff");
 
 										if (ExportXlsFlag)
 										{
 											xlsExport1.RemoveVerticalSpace = true;
 											xlsExport1.UseCellMerging = true;
-											xlsExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToShortDateString()) + ".xls");
+											xlsExport1.Export(rCR.Document, exportFileLocationName + @"\Rapport" + ReportNumber.Trim() + "Export" + Convert.ToString(DateTime.Now.ToString("dd-MM-yyyy")) + ".xls");
 										}
 										Cursor = Cursors.Default;
 										Close();
@@ -2902,25 +2904,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									{
 										rInvoiceList.Run(false);
 										if (ExportHtmlFlag)
-											htmlExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											htmlExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportPdfFlag)
-                                            pdfExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+                                            pdfExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportRtfFlag)
-                                            rtfExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+                                            rtfExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportTextFlag)
-                                            textExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+                                            textExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportTiffFlag)
-                                            tiffExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+                                            tiffExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 									
                                         if (ExportXlsFlag)
 										{
 											xlsExport1.RemoveVerticalSpace = true;
 											xlsExport1.UseCellMerging = true;
-                                            xlsExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+                                            xlsExport1.Export(rInvoiceList.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 										}
 
 										Cursor = Cursors.Default;
@@ -3090,25 +3092,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 									{
 										rST.Run(false);
 										if (ExportHtmlFlag)
-											htmlExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											htmlExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportPdfFlag)
-											pdfExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											pdfExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportRtfFlag)
-											rtfExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											rtfExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportTextFlag)
-											textExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											textExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportTiffFlag)
-											tiffExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											tiffExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 										if (ExportXlsFlag)
 										{
 											xlsExport1.RemoveVerticalSpace = true;
 											xlsExport1.UseCellMerging = true;
-											xlsExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+											xlsExport1.Export(rST.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 										}
 										Cursor = Cursors.Default;
 										Close();
@@ -3339,25 +3341,25 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 								{
 									reportUpForService.Run(false);
 									if (ExportHtmlFlag)
-										htmlExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										htmlExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.html", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportPdfFlag)
-										pdfExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										pdfExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.pdf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportRtfFlag)
-										rtfExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										rtfExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.rtf", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportTextFlag)
-										textExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										textExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.txt", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportTiffFlag)
-										tiffExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										tiffExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.tiff", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 
 									if (ExportXlsFlag)
 									{
 										xlsExport1.RemoveVerticalSpace = true;
 										xlsExport1.UseCellMerging = true;
-										xlsExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToShortDateString()));
+										xlsExport1.Export(reportUpForService.Document, String.Format(@"{0}\Rapport{1}Export{2}.xls", exportFileLocationName, ReportNumber.Trim(), DateTime.Now.ToString("dd-MM-yyyy")));
 									}
 									Cursor = Cursors.Default;
 									Close();
