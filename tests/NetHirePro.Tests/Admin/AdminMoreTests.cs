@@ -235,7 +235,7 @@ namespace NetHirePro.Tests.Admin
             {
                 string handle = session.Logon.UniqueHandle;
                 session.Logon.WsNh.UpdateZipCode(new QuaraZo.NetHirePro.WebReferenceNetHire.ZipCode { ElementNumber = "8000", Title = "Aarhus C", CountryId = 1 }, handle);
-                long north = session.Logon.WsNh.UpdateTransportZone(new QuaraZo.NetHirePro.WebReferenceNetHire.TransportZone { ElementNumber = "Z2", Title = "Leeds north", RenterId = 1, SortOrder = 1 }, handle);
+                session.Logon.WsNh.UpdateTransportZone(new QuaraZo.NetHirePro.WebReferenceNetHire.TransportZone { ElementNumber = "Z2", Title = "Leeds north", RenterId = 1, SortOrder = 1 }, handle);
                 string shown = null, made = null;
                 Form renter = OpenRow(session, OpenFolder(session, "PartnerRenters"), 1L);
                 using (var dialogs = new Dialogs().Then("FormTransportZoneDetail", zones =>
