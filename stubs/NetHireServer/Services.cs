@@ -97,6 +97,12 @@ namespace NetHireServer
                     return RentersOfItem(call);
                 if (name == "PriceRegulation")
                     return PriceRegulation(call);
+                if (name.StartsWith("StartPeriodInvoicingForRenter"))
+                    return PeriodInvoicing(call);
+                if (name == "GetRenterStatistics")
+                    return RenterStatistics(call);
+                if (name.StartsWith("SimulateTurnover"))
+                    return SimulateTurnover(call);
                 if (name.StartsWith("GetListUpForService") && method.ReturnType.IsArray)
                     return UpForService(call);
                 if (name == "PostponeService")
@@ -171,7 +177,8 @@ namespace NetHireServer
             // (GetCustomerDiscount(0, CustomerId)), for the one of that owner, else a new one for it.
             var owners = call.Parameters.Where(p => byId && id == 0 && !dialog && IsNumber(p.ParameterType) && p.Name.EndsWith("Id") && p.Name != kind + "Id"
                 && _store.Knows(p.Name.Substring(0, p.Name.Length - 2)) && Convert.ToInt64(call.Args[p.Position], CultureInfo.InvariantCulture) > 0).ToList();
-            object element = byId && id != 0 ? _store.Find(kind, id) : byId ? _store.All(kind).FirstOrDefault(e => owners.Count > 0 && owners.All(p => Passes(e, p.Name, call.Args[p.Position])))
+            // (a deleted one too: it is still found by its id)
+            object element = byId && id != 0 ? _store.Find(kind, id) ?? _store.Find(kind, id, true) : byId ? _store.All(kind).FirstOrDefault(e => owners.Count > 0 && owners.All(p => Passes(e, p.Name, call.Args[p.Position])))
                 : Matching(call, kind, _store.All(kind)).FirstOrDefault();
             if (element == null && byId && id == 0)
             {
@@ -271,9 +278,11 @@ namespace NetHireServer
             // Listed from the kinds that extend the kind (ItemObject: ItemObjectRent, ItemObjectSale), an element says in its
             // ObjectType which one it is, as the program's EnumSearchItemTypes counts them (Rent 1, Sale 2).
             Type searchTypes = _program.GetTypes().FirstOrDefault(t => t.IsEnum && t.Name == "EnumSearchItemTypes");
-            var found = Matching(call, kind, AllOf(kind, deleted)).Select(e =>
+            var found = Matching(call, kind, Predefined(call, kind, deleted)).Select(e =>
             {
                 object answer = Answer(elementType, kind, e);
+                if (kind == "Order")
+                    OrderRow(e, answer);
                 string sub = e.GetType().Name.StartsWith(kind) ? e.GetType().Name.Substring(kind.Length) : "";
                 if (sub.Length > 0 && searchTypes != null && Enum.IsDefined(searchTypes, sub))
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
@@ -304,7 +313,7 @@ namespace NetHireServer
             // A new element sent with no number gets the next number of its kind.
             Member number = Member.Find(element, "ElementNumber") ?? Member.Find(element, "No");
             if (id == 0 && number != null && number.Type == typeof(string) && string.IsNullOrEmpty((string)number.Get(element)))
-                number.Set(element, (1 + _store.All(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture));
+                number.Set(element, Number(kind));
             if (stored != null && stored.GetType() != element.GetType())
             {
                 Store.CopyInto(stored, element);
@@ -337,12 +346,34 @@ namespace NetHireServer
             object answer = Answer(result, kind, element);
             if (Member.Find(answer, "UpdatedTransportOrderIds") != null)
                 Member.Assign(answer, "UpdatedTransportOrderIds", TransportOrders(element));
+            if (kind == "Order")
+                OrderSaved(element, stored, answer);
             return answer == null ? null : Whole(answer, 3);
         }
 
         /// <summary>The member of that name, or of its short name (Store's aliases: an OrderLineShort's Typ for OrderLineType).</summary>
         private static Member Named(object element, string name) => Member.Find(element, name)
             ?? Store._aliases.Where(n => n[0] == name).SelectMany(n => n.Skip(1)).Select(n => Member.Find(element, n)).FirstOrDefault(m => m != null);
+
+        /// <summary>Whether a type has the member of that name, or of its short name.</summary>
+        private static bool Holds(Type type, string name) => Member.Of(type).ContainsKey(name) || Store._aliases.Any(n => n[0] == name && n.Skip(1).Any(Member.Of(type).ContainsKey));
+
+        private static object Read(object element, string name) => element == null ? null : Named(element, name)?.Get(element);
+
+        private static void Write(object element, string name, object value)
+        {
+            if (element != null && Named(element, name) is Member m)
+                m.Set(element, Store.Copy(value, m.Type));
+        }
+
+        private static long Long(object element, string name) => Convert.ToInt64(Read(element, name) ?? 0L, CultureInfo.InvariantCulture);
+
+        private static decimal Dec(object element, string name) => Convert.ToDecimal(Read(element, name) ?? 0m, CultureInfo.InvariantCulture);
+
+        private static bool Flag(object element, string name) => true.Equals(Read(element, name));
+
+        /// <summary>The elements of a list member (an order's OrderLines, or its short name ol).</summary>
+        private static IEnumerable<object> Lines(object element, string name) => (Read(element, name) as Array)?.Cast<object>().Where(l => l != null) ?? new object[0];
 
         /// <summary>An element as the full proxy type (Store.Copy: by names and short names); a short id of a stored kind (ZipId) is that stored element, in the structures and lists it holds too.</summary>
         private object Full(object element, Type type)
@@ -397,6 +428,12 @@ namespace NetHireServer
                     Member.Assign(transport, "BusinessPartnerId", Member.Value(full, "RenterId"));
                     Member.Assign(transport, "PeriodStartTimeStamp", Member.Value(sent, "PeriodStartTimeStamp"));
                     Member.Assign(transport, "PeriodEndTimeStamp", Member.Value(sent, "PeriodEndTimeStamp"));
+                    // numbered as a saved order is, of the line's transport type (EnumTransportTypes as the sub type), its supplier and addresses
+                    Member.Assign(transport, "ElementNumber", Number("Order"));
+                    Member.Assign(transport, "OrderTypeSub", Member.Value(sent, "OrderLineTypeSub"));
+                    Member.Assign(transport, "TransportSupplierTitle", Member.Value(_store.Find("TransportSupplier", Convert.ToInt64(Member.Value(sent, "TransportSupplierId"), CultureInfo.InvariantCulture)), "Title"));
+                    Member.Assign(transport, "TransportAddress", Member.Value(sent, "TransportAddressDelivery"));
+                    Member.Assign(transport, "TransportDeliveryName", Member.Value(Member.Value(sent, "TransportAddressDelivery"), "Title"));
                     Member.Assign(goods, "OrderLineType", EnumValue("EnumOrderLineTypes", "GoodsEndPosition"));
                     Member.Assign(goods, "TransportAddressCollection", Member.Value(sent, "TransportAddressCollection"));
                     Member.Assign(goods, "TransportAddressDelivery", Member.Value(sent, "TransportAddressDelivery"));
@@ -406,6 +443,232 @@ namespace NetHireServer
                 Named(line, "TransportOrderId").Set(line, known == null ? made.Last() : Store.IdOf(known));
             }
             return made.ToArray();
+        }
+
+        /// <summary>One more than the highest numeric number (ElementNumber, or No) of the stored elements of a kind.</summary>
+        private string Number(string kind)
+        {
+            return (1 + _store.All(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The stored elements a list call searches among: with a PredefinedSearchType (GetListOfOrdersPredefined,
+        /// GetListOfInvoicesPredefined), those of the search its name in the program's Enum&lt;Kind&gt;PredefinedSearchTypes says.
+        /// Orders: of the OrderType asked for (Default lists the plain orders, Default and Order); ActiveOrders not closed,
+        /// ClosedOrders closed, DeletedOrders the deleted ones, Portal... those of a portal, Partner... those of a renter
+        /// partner; the date types compare SearchDate's day (or now, for ...DateExpired) with the dates of the order's
+        /// item lines: Created, EndedSpecificDate (a line not returned ends that day), Distributed/ReturnedSpecificDate,
+        /// DistributedDateExpired (not handed out, started), ReturnedDateExpired (out, ended), NotDistributed (not handed
+        /// out), ReturnedRequestOrders (a return asked for). Invoices: FindFastThisMonth dated this month.
+        /// </summary>
+        private IEnumerable<object> Predefined(CallInfo call, string kind, bool deleted)
+        {
+            object type = call.Arg(p => p.Name == "PredefinedSearchType");
+            Type names = _program.GetTypes().FirstOrDefault(t => t.IsEnum && t.Name == "Enum" + kind + "PredefinedSearchTypes");
+            string search = type == null || names == null ? "" : Enum.GetName(names, type) ?? "";
+            long day = Convert.ToInt64(call.Arg(p => p.Name == "SearchDate") ?? 0L, CultureInfo.InvariantCulture), now = DateTime.Now.ToFileTime();
+            Func<long, bool> onDay = t => t >= day && t < day + TimeSpan.TicksPerDay;
+            if (kind == "Invoice" && search == "FindFastThisMonth")
+            {
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                return AllOf(kind, deleted).Where(i => Long(i, "Date") >= month.ToFileTime() && Long(i, "Date") < month.AddMonths(1).ToFileTime());
+            }
+            if (kind != "Order" || search == "")
+                return AllOf(kind, deleted);
+            int orderType = Convert.ToInt32(call.Arg(p => p.Name == "OrderType") ?? 0, CultureInfo.InvariantCulture);
+            var orders = AllOf(kind, deleted || search == "DeletedOrders").Where(o => orderType > EnumValue("EnumOrderTypes", "Order") || Long(o, "OrderType") <= EnumValue("EnumOrderTypes", "Order"));
+            Func<object, Func<object, bool>, bool> anyItem = (o, rule) => Lines(o, "OrderLines").Any(l => Long(l, "ItemObjectId") > 0 && rule(l));
+            switch (search)
+            {
+                case "ActiveOrders": return orders.Where(o => !Flag(o, "ClosedFlag"));
+                case "ClosedOrders": return orders.Where(o => Flag(o, "ClosedFlag"));
+                case "DeletedOrders": return orders;
+                case "CreatedSpecificDate": return orders.Where(o => onDay(Long(o, "Created")));
+                case "EndedSpecificDate": return orders.Where(o => anyItem(o, l => !Flag(l, "ReturnedFlag") && onDay(Long(l, "PeriodEndTimeStamp"))));
+                case "DistributedSpecificDate": return orders.Where(o => anyItem(o, l => Flag(l, "DistributedFlag") && onDay(Long(l, "DistributedTimeStamp"))));
+                case "ReturnedSpecificDate": return orders.Where(o => anyItem(o, l => Flag(l, "ReturnedFlag") && onDay(Long(l, "ReturnedTimeStamp"))));
+                case "DistributedDateExpired": return orders.Where(o => anyItem(o, l => !Flag(l, "DistributedFlag") && Long(l, "PeriodStartTimeStamp") < now));
+                case "ReturnedDateExpired": return orders.Where(o => anyItem(o, l => Flag(l, "DistributedFlag") && !Flag(l, "ReturnedFlag") && Long(l, "PeriodEndTimeStamp") < now));
+                case "NotDistributed": return orders.Where(o => anyItem(o, l => !Flag(l, "DistributedFlag")));
+                case "ReturnedRequestOrders": return orders.Where(o => anyItem(o, l => Flag(l, "ReturnedRequestFlag")));
+                case "PartnerOrders":
+                case "PartnerOwnOrders": return orders.Where(o => Long(o, "RenterPartnerId") > 0);
+                case "PortalActiveOrders": return orders.Where(o => Long(o, "PortalId") > 0 && !Flag(o, "ClosedFlag"));
+                case "PortalClosedOrders": return orders.Where(o => Long(o, "PortalId") > 0 && Flag(o, "ClosedFlag"));
+            }
+            return orders;
+        }
+
+        /// <summary>An order's list row (OrderElement): the collection and delivery addresses (TrnsCAd, TrnsDAd) as texts, of the line that carries them (a transport order's goods line).</summary>
+        private void OrderRow(object order, object row)
+        {
+            Type lineType = Member.Find(Activator.CreateInstance(_store.TypeFor("Order")), "OrderLines").Type.GetElementType();
+            object line = Lines(order, "OrderLines").Select(l => Full(l, lineType)).FirstOrDefault(l => Member.Value(l, "TransportAddressDelivery") is object a && !string.IsNullOrEmpty(Member.Value(a, "Address1") as string));
+            foreach (var address in new Dictionary<string, string> { { "TrnsCAd", "TransportAddressCollection" }, { "TrnsDAd", "TransportAddressDelivery" } })
+                if (line != null && Member.Value(line, address.Value) is object a)
+                {
+                    string city = Member.Value(a, "AddressCity") as string;
+                    Member.Assign(row, address.Key, string.Join(", ", new[] { Member.Value(a, "Address1") as string, string.IsNullOrEmpty(city) ? Member.Value(Member.Value(a, "ZipCode"), "Title") as string : city }.Where(t => !string.IsNullOrEmpty(t))));
+                }
+        }
+
+        /// <summary>
+        /// A saved order (UpdateOrder, UpdateOrderShort): its period is that of its lines (earliest start, latest end) and it
+        /// is made now where it has no time yet; the lines it returns are invoiced (the answer's InvoiceId), all its lines not
+        /// invoiced yet once every item line is returned; a quotation accepted now (StatusType Accepted) makes an order of its
+        /// lines, numbered as a new order is (the answer's GeneratedOrderId and GeneratedOrderNumber).
+        /// </summary>
+        private void OrderSaved(object order, object before, object answer)
+        {
+            var lines = Lines(order, "OrderLines").ToList();
+            if (lines.Count > 0)
+            {
+                Write(order, "PeriodStartTimeStamp", lines.Min(l => Long(l, "PeriodStartTimeStamp")));
+                Write(order, "PeriodEndTimeStamp", lines.Max(l => Long(l, "PeriodEndTimeStamp")));
+            }
+            if (Long(order, "Created") == 0)
+                Write(order, "Created", DateTime.Now.ToFileTime());
+            // (returned by this save: the stored order had the line, at its index, not returned)
+            var items = lines.Where(l => Long(l, "ItemObjectId") > 0).ToList();
+            var was = before == null || before == order ? new List<object>() : Lines(before, "OrderLines").Where(w => !Flag(w, "ReturnedFlag")).ToList();
+            var returned = items.Where(l => Flag(l, "ReturnedFlag") && was.Any(w => Long(w, "OrderLineIndex") == Long(l, "OrderLineIndex"))).ToList();
+            Write(answer, "InvoiceId", Invoice(order, returned.Count > 0 && items.All(l => Flag(l, "ReturnedFlag")) ? lines : returned, DateTime.Now.ToFileTime()));
+            int accepted = EnumValue("EnumQuotationOrderStatusTypes", "Accepted");
+            if (Long(order, "OrderType") != EnumValue("EnumOrderTypes", "Quotation") || Long(order, "StatusType") != accepted || before != null && before != order && Long(before, "StatusType") == accepted)
+                return;
+            object made = Store.Copy(order, order.GetType());
+            Write(made, "ElementId", 0);
+            Write(made, "ElementNumber", Number("Order"));
+            Write(made, "ExternalNumber", Read(order, "ElementNumber"));
+            Write(made, "OrderType", EnumValue("EnumOrderTypes", "Default"));
+            Write(made, "StatusType", 0);
+            Write(made, "Created", DateTime.Now.ToFileTime());
+            Write(answer, "GeneratedOrderId", _store.Put("Order", made));
+            Write(answer, "GeneratedOrderNumber", Read(made, "ElementNumber"));
+        }
+
+        /// <summary>
+        /// Invoices those lines of a stored order that are not invoiced yet: an Invoice of the order's renter
+        /// (BusinessPartnerType, BusinessPartnerId) to its customer, dated date, numbered as a new invoice is, whose lines
+        /// are the order's lines (their type, item, period, prices and tax) and whose amounts are their sums. The lines are
+        /// invoiced from then on; an order whose lines are all invoiced and item lines all returned closes. Answers the invoice's id, 0 where none is made.
+        /// </summary>
+        private long Invoice(object order, List<object> lines, long date)
+        {
+            lines = lines.Where(l => !Flag(l, "InvoicedFlag")).ToList();
+            if (lines.Count == 0)
+                return 0;
+            object full = Full(order, _store.TypeFor("Order")), invoice = Activator.CreateInstance(_store.TypeFor("Invoice"));
+            Type orderLine = Member.Find(full, "OrderLines").Type.GetElementType(), invoiceLine = Member.Find(invoice, "InvoiceLines").Type.GetElementType();
+            var made = lines.Select(l =>
+            {
+                object line = Store.Copy(Full(l, orderLine), invoiceLine);
+                Member.Assign(line, "InvoiceLineType", Read(l, "OrderLineType"));
+                Member.Assign(line, "Date", date);
+                Member.Assign(line, "OriginalOrderLineId", Store.IdOf(l));
+                Member.Assign(line, "OriginalOrderId", Store.IdOf(order));
+                Member.Assign(line, "OriginalOrderNumber", Read(order, "ElementNumber"));
+                return line;
+            }).ToList();
+            foreach (string name in new[] { "CustomerId", "CustomerNumber", "CustomerTitle", "RequisitionNumber", "PaymentMethodId", "PaymentMethodTitle", "TaxCodeId", "TaxCodeValue", "Currency", "TransportDeliveryName", "TransportAddress" })
+                Member.Assign(invoice, name, Member.Value(full, name));
+            object renter = _store.Find("Renter", Long(order, "RenterId"));
+            Member.Assign(invoice, "BusinessPartnerType", Member.Value(renter, "BusinessPartnerType"));
+            Member.Assign(invoice, "BusinessPartnerId", Long(order, "RenterId"));
+            Member.Assign(invoice, "BusinessPartnerTitle", Member.Value(renter, "Title"));
+            Member.Assign(invoice, "OriginalOrderId", Store.IdOf(order));
+            Member.Assign(invoice, "OriginalOrderNumber", Read(order, "ElementNumber"));
+            Member.Assign(invoice, "ElementNumber", Number("Invoice"));
+            Member.Assign(invoice, "Date", date);
+            Member.Assign(invoice, "InvoiceLines", made);
+            Member.Assign(invoice, "TotalAmount", made.Sum(l => Dec(l, "PriceTotal")));
+            Member.Assign(invoice, "TaxAmount", made.Sum(l => Dec(l, "TaxAmount")));
+            Member.Assign(invoice, "TotalAmountTax", made.Sum(l => Dec(l, "TotalAmountTax")));
+            Member.Assign(invoice, "TotalAmountToPay", made.Sum(l => Dec(l, "TotalAmountTax")));
+            foreach (object line in lines)
+                Write(line, "InvoicedFlag", true);
+            var all = Lines(order, "OrderLines").ToList();
+            if (all.All(l => Flag(l, "InvoicedFlag")) && all.Where(l => Long(l, "ItemObjectId") > 0).All(l => Flag(l, "ReturnedFlag")))
+                Write(order, "ClosedFlag", true);
+            return _store.Put("Invoice", Whole(invoice, 0));
+        }
+
+        /// <summary>
+        /// StartPeriodInvoicingForRenter(RenterId, InvoiceDate), ...ForRenterOrganisation(RenterOrganisationId, RenterIds, InvoiceDate; no
+        /// renters: those of the organisation): each order of those renters (not a quotation or transport order) is invoiced on the
+        /// invoice date for its lines that are due by the end of that day (returned, or their period ended), as a save invoices.
+        /// </summary>
+        private object PeriodInvoicing(CallInfo call)
+        {
+            long date = Convert.ToInt64(call.Arg(p => p.Name == "InvoiceDate"), CultureInfo.InvariantCulture);
+            var renters = (call.Arg(p => p.Name == "RenterIds") as long[] ?? new long[0]).ToList();
+            if (call.Arg(p => p.Name == "RenterId") is long renter)
+                renters.Add(renter);
+            else if (renters.Count == 0)
+                renters = _store.All("Renter").Where(r => Equals(Member.Value(r, "RenterOrganisationId"), call.Arg(p => p.Name == "RenterOrganisationId"))).Select(Store.IdOf).ToList();
+            foreach (object order in _store.All("Order").Where(o => renters.Contains(Long(o, "RenterId")) && Long(o, "OrderType") <= EnumValue("EnumOrderTypes", "Order")))
+                Invoice(order, Lines(order, "OrderLines").Where(l => (Flag(l, "ReturnedFlag") ? Long(l, "ReturnedTimeStamp") : Long(l, "PeriodEndTimeStamp")) is long due
+                    && due > 0 && due < date + TimeSpan.TicksPerDay).ToList(), date);
+            return Empty(call.Method.ReturnType);
+        }
+
+        /// <summary>The stored invoices of a renter (by its BusinessPartnerType and id) dated within start..end.</summary>
+        private IEnumerable<object> RenterInvoices(long renterId, long start, long end)
+        {
+            object renter = _store.Find("Renter", renterId) ?? throw new FaultException("Error", string.Format("Renter {0} not found", renterId));
+            return _store.All("Invoice").Where(i => Long(i, "BusinessPartnerId") == renterId && Long(i, "BusinessPartnerType") == Long(renter, "BusinessPartnerType")
+                && Long(i, "Date") >= start && Long(i, "Date") <= end);
+        }
+
+        /// <summary>
+        /// GetRenterStatistics: the renter, with its invoice lines of invoices dated within StartTimeStamp..EndTimeStamp summed
+        /// (PriceTotal) into Statistics&lt;type&gt;Amount by the line's InvoiceLineType (accessory and item part lines as their kind,
+        /// general item rent as GeneralRent, every sale as Sale).
+        /// </summary>
+        private object RenterStatistics(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Arg(p => p.Name == "BusinessPartnerId"), CultureInfo.InvariantCulture);
+            var invoices = RenterInvoices(id, Convert.ToInt64(call.Arg(p => p.Name == "StartTimeStamp"), CultureInfo.InvariantCulture), Convert.ToInt64(call.Arg(p => p.Name == "EndTimeStamp"), CultureInfo.InvariantCulture)).ToList();
+            object statistics = Answer(call.Method.ReturnType, "Renter", _store.Find("Renter", id));
+            Type lineTypes = _program.GetTypes().First(t => t.IsEnum && t.Name == "EnumInvoiceLineTypes");
+            foreach (object line in invoices.SelectMany(i => Lines(i, "InvoiceLines")))
+            {
+                string type = Regex.Replace(Enum.GetName(lineTypes, (int)Long(line, "InvoiceLineType")) ?? "", "^(Accessory|ItemPart)", "").Replace("GeneralItem", "General");
+                Member sum = Member.Find(statistics, "Statistics" + type + "Amount") ?? (type.EndsWith("Sale") ? Member.Find(statistics, "StatisticsSaleAmount") : null);
+                sum?.Set(statistics, (decimal)sum.Get(statistics) + Dec(line, "PriceTotal"));
+            }
+            return Whole(statistics, 0);
+        }
+
+        /// <summary>
+        /// SimulateTurnover(_New)(RenterId, StartDate, EndDate, ...): the renter's invoices dated in the period (their TotalAmount) and its
+        /// running orders' lines not invoiced yet whose period meets it (their PriceTotal), with the total of both; by customer and
+        /// by running order where ReturnTurnoverCustomers and ReturnTurnoverOrders ask for them.
+        /// </summary>
+        private object SimulateTurnover(CallInfo call)
+        {
+            long renter = Convert.ToInt64(call.Arg(p => p.Name == "RenterId"), CultureInfo.InvariantCulture);
+            long start = Convert.ToInt64(call.Arg(p => p.Name == "StartDate"), CultureInfo.InvariantCulture), end = Convert.ToInt64(call.Arg(p => p.Name == "EndDate"), CultureInfo.InvariantCulture);
+            var invoiced = RenterInvoices(renter, start, end).Select(i => new KeyValuePair<object, decimal>(i, Dec(i, "TotalAmount"))).ToList();
+            var running = _store.All("Order").Where(o => Long(o, "RenterId") == renter && Long(o, "OrderType") <= EnumValue("EnumOrderTypes", "Order") && !Flag(o, "ClosedFlag"))
+                .Select(o => new KeyValuePair<object, decimal>(o, Lines(o, "OrderLines").Where(l => !Flag(l, "InvoicedFlag") && Long(l, "PeriodStartTimeStamp") <= end && Long(l, "PeriodEndTimeStamp") >= start).Sum(l => Dec(l, "PriceTotal"))))
+                .Where(o => o.Value != 0).ToList();
+            object answer = Activator.CreateInstance(call.Method.ReturnType);
+            Member.Assign(answer, "TotalAmountInvoices", invoiced.Sum(i => i.Value));
+            Member.Assign(answer, "TotalAmountActiveOrders", running.Sum(o => o.Value));
+            Member.Assign(answer, "TotalAmount", invoiced.Concat(running).Sum(x => x.Value));
+            Func<Member, IEnumerable<IGrouping<object, KeyValuePair<object, decimal>>>, object> rows = (list, groups) => Store.Copy(groups.Select(g =>
+            {
+                object row = Activator.CreateInstance(list.Type.GetElementType());
+                Store.CopyInto(row, g.First().Key);
+                Member.Assign(row, "TotalAmount", g.Sum(x => x.Value));
+                return row;
+            }).ToList(), list.Type);
+            if (true.Equals(call.Arg(p => p.Name == "ReturnTurnoverCustomers")))
+                Member.Find(answer, "SimulateTurnoverCustomers").Set(answer, rows(Member.Find(answer, "SimulateTurnoverCustomers"), invoiced.Concat(running).GroupBy(x => (object)Long(x.Key, "CustomerId"))));
+            if (true.Equals(call.Arg(p => p.Name == "ReturnTurnoverOrders")))
+                Member.Find(answer, "SimulateTurnoverOrders").Set(answer, rows(Member.Find(answer, "SimulateTurnoverOrders"), running.GroupBy(x => (object)Store.IdOf(x.Key))));
+            return Whole(answer, 0);
         }
 
         private object Delete(CallInfo call, string kind, bool final)
@@ -1053,6 +1316,10 @@ namespace NetHireServer
             }
             // (or of its short name: a stored OrderShort's Type is its OrderType)
             Member m = Named(element, name);
+            // A text the element lacks or leaves empty and its lines hold (an order's ItemObjectNumber) is looked for in its lines.
+            Member lines = Member.Of(element.GetType()).Values.FirstOrDefault(x => x.Type.IsArray && x.Type.GetElementType().IsClass && x.Type != typeof(string[]) && Holds(x.Type.GetElementType(), name));
+            if (value is string && lines != null && (m == null || m.Type == typeof(string) && string.IsNullOrEmpty((string)m.Get(element))))
+                return (lines.Get(element) as Array)?.Cast<object>().Any(l => l != null && Passes(l, name, value)) == true;
             // <Kind>Number is the element's own number.
             if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
                 m = Member.Find(element, "ElementNumber");

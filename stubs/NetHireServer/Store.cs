@@ -188,7 +188,14 @@ namespace NetHireServer
             new[] { "TransportOrderId", "TOrdId" }, new[] { "TransportSupplierId", "TrnsId" }, new[] { "TransportAddressCollection", "TAC" }, new[] { "TransportAddressDelivery", "TAD" },
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
-            new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" }
+            new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
+            // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short record (RenterShort) from its Address.
+            new[] { "PriceCost", "PrcCo" }, new[] { "ItemObjectId", "IOId" }, new[] { "DistributedFlag", "bDis" }, new[] { "DistributedTimeStamp", "DisT" }, new[] { "ReturnedFlag", "bRet" }, new[] { "ReturnedTimeStamp", "RetT" },
+            new[] { "InvoicedFlag", "bInv" }, new[] { "ReturnedRequestFlag", "RRFlag" }, new[] { "Created", "Cre" }, new[] { "StatusType", "ST" }, new[] { "RenterPartnerId", "RenPartId" }, new[] { "PortalId", "PorId" },
+            new[] { "TaxCodeId", "TCId" }, new[] { "TaxCodeValue", "TCVal" }, new[] { "TaxAmount", "Tax" }, new[] { "TotalAmountTax", "TotAT" }, new[] { "TotalAmount", "TotA" }, new[] { "RequisitionNumber", "Req" },
+            new[] { "PaymentMethodId", "PayMId" }, new[] { "PaymentMethodTitle", "PayMTit" }, new[] { "RelatingOrderId", "OOId" }, new[] { "OrderTypeSub", "TypeSub" }, new[] { "TransportSupplierTitle", "TrnsSup" },
+            new[] { "Address.Address1", "Adr1" }, new[] { "Address.Address2", "Adr2" }, new[] { "Address.AddressCity", "Cit" }, new[] { "Address.ZipCode.ElementId", "ZipId" }, new[] { "Address.ZipCode.ElementNumber", "Zip" },
+            new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>
@@ -253,7 +260,13 @@ namespace NetHireServer
                     else
                     {
                         from = sourceMembers[alias.Split('.')[0]];
-                        if (alias.Contains(".") && ((held = from.Get(source)) == null || (from = Member.Find(held, alias.Split('.')[1])) == null))
+                        // (X.Y.Z: down the structures held, one name a step)
+                        foreach (string step in alias.Split('.').Skip(1))
+                            if (from != null && (held = from.Get(held ?? source)) != null)
+                                from = Member.Find(held, step);
+                            else
+                                from = null;
+                        if (from == null)
                             continue;
                     }
                 }

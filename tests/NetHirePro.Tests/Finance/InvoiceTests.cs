@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using Xunit;
+using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Finance
 {
@@ -23,6 +25,27 @@ namespace NetHirePro.Tests.Finance
 
                 session.Call("LinkLabelFinanceShortCut1LinkClicked", null, null);
                 Assert.True(session.Logon.WsNh.GetInvoice(1, session.Logon.UniqueHandle).PrintedFlag, string.Join("; ", session.Messages));
+            }
+        }
+
+        [Fact]
+        public void PeriodInvoicingInvoicesTheLinesThatEndedWhichThisMonthsFolderListsWithoutJanuarysInvoice()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; }))
+            {
+                long started = DateTime.Today.AddDays(-3).ToFileTime(), ended = DateTime.Today.AddDays(-1).ToFileTime();
+                var line = new QuaraZo.NetHirePro.WebReferenceNetHire.OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Qnt = 1, Prc = 40, PrcAc = 40, PrcTo = 80, DQntT = 2, OLIndx = 1, Start = started, End = ended, bDis = true, DisT = started };
+                long id = session.Logon.WsNh.UpdateOrderShort(new QuaraZo.NetHirePro.WebReferenceNetHire.OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, ol = new[] { line } }, false, true, session.Logon.UniqueHandle).OrderId;
+                // Finance shortcut 3: period invoicing up to today.
+                using (WhenShown<QuaraZo.NetHirePro.Forms.Finance.PeriodInvoicingDetail.FormPeriodInvoicingDetail>(dialog =>
+                    Find<Button>(dialog, "buttonStart").PerformClick()))
+                    session.Call("LinkLabelFinanceShortCut3LinkClicked", null, null);
+                Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 2);
+                var row = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single();
+                Assert.NotEqual("700001", row.SubItems[1].Text);
+                var invoice = session.Logon.WsNh.GetListOfInvoicesPredefined(1, 1, 1, 0, 0, true, 100, session.Logon.UniqueHandle).Single(i => i.Number == row.SubItems[1].Text);
+                Assert.Equal(new object[] { id, 80m }, new object[] { invoice.OriginalOrderId, invoice.TotalAmount });
+                Assert.True(session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol.Single().bInv);
             }
         }
 

@@ -13,6 +13,19 @@ namespace NetHirePro.Tests.Finance
     // J29: the reports catalogue and the report viewer.
     public class ReportTests
     {
+        /// <summary>Stores an order of the customer hiring item object 20001 today, handed out, at that price, and saves it again returned where asked.</summary>
+        internal static void HireAndReturn(ProgramSession session, decimal price, bool returned)
+        {
+            long now = DateTime.Now.ToFileTime();
+            var line = new QuaraZo.NetHirePro.WebReferenceNetHire.OrderLineShort { IOId = 3, IONo = "20001", Tit = "Plate compactor", Qnt = 1, PrcTo = price, OLIndx = 1, Start = now, End = now, bDis = true, DisT = now };
+            var order = new QuaraZo.NetHirePro.WebReferenceNetHire.OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, ol = new[] { line } };
+            order.Id = session.Logon.WsNh.UpdateOrderShort(order, false, true, session.Logon.UniqueHandle).OrderId;
+            line.bRet = returned;
+            line.RetT = now;
+            if (returned)
+                session.Logon.WsNh.UpdateOrderShort(order, false, true, session.Logon.UniqueHandle);
+        }
+
         [Fact]
         public void TheCatalogueOpensTheInvoiceListWhichShowsThePeriodsInvoicesAndExportsThemToPdf()
         {
@@ -49,6 +62,9 @@ namespace NetHirePro.Tests.Finance
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.StatisticsFlag = true; }))
             {
+                // This month: a hire returned today (invoiced, 40) and one running (50, not invoiced yet).
+                HireAndReturn(session, 40, true);
+                HireAndReturn(session, 50, false);
                 Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
                 var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "550");
 
@@ -58,6 +74,8 @@ namespace NetHirePro.Tests.Finance
                 var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 Assert.Equal(first, DateTime.FromFileTime(viewer.PeriodStart));
                 Assert.Equal(first.AddMonths(1), DateTime.FromFileTime(viewer.PeriodEnd).AddSeconds(1).Date);
+                string text = Printing.PageText(viewer);
+                Assert.All(new[] { 40m, 50m, 90m }, amount => Assert.Contains(amount.ToString("N"), text));
             }
         }
     }

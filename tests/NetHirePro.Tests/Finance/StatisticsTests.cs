@@ -15,6 +15,8 @@ namespace NetHirePro.Tests.Finance
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
             {
+                // A hire returned today, and so invoiced today, of 40 kr.: this week's rent.
+                ReportTests.HireAndReturn(session, 40, true);
                 session.Call("DotNetBarManager1ItemClick", new DevComponents.DotNetBar.ButtonItem("mbReportRenterStatistics2"), EventArgs.Empty);
                 Application.DoEvents();
                 var viewer = Application.OpenForms.OfType<FormReportViewer>().Single();
@@ -24,6 +26,7 @@ namespace NetHirePro.Tests.Finance
                 Assert.Equal(monday, DateTime.FromFileTime(viewer.PeriodStart));
                 Assert.Equal(monday.AddDays(7), DateTime.FromFileTime(viewer.PeriodEnd).AddSeconds(1).Date);
                 Assert.Contains("Uge-statistik", Printing.PageText(viewer));
+                Assert.Contains("40 kr.", Printing.PageText(viewer));
             }
         }
     }

@@ -53,8 +53,8 @@ namespace NetHirePro.Tests.Orders
 
         internal static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
 
-        /// <summary>Adds the item object of that number with the add-item dialog, then saves and closes without printing.</summary>
-        private static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber)
+        /// <summary>Adds the item object of that number with the add-item dialog, then saves and closes without printing (answering no where the save asks).</summary>
+        private static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber, params string[] asked)
         {
             using (WhenShown<FormOrderAddItem>(dialog =>
             {
@@ -67,7 +67,8 @@ namespace NetHirePro.Tests.Orders
             NoMessages(session);
             using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
                 Click(form, "tbSaveClose");
-            NoMessages(session);
+            Assert.Equal(asked, session.Messages);
+            session.Messages.Clear();
         }
 
         [Fact]
@@ -131,6 +132,9 @@ namespace NetHirePro.Tests.Orders
                 var returned = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol.Single();
                 Assert.True(returned.bRet);
                 Assert.NotEqual(0, returned.RetT);
+                // Saved returned, the line is invoiced (so it can be credited), on an invoice of the order.
+                Assert.True(returned.bInv);
+                Assert.Equal(id, session.Logon.WsNh.GetListOfInvoicesPredefined(1, 1, 1, 0, 0, true, 100, session.Logon.UniqueHandle).Single(i => i.Number != "700001").OriginalOrderId);
             }
         }
 
@@ -142,7 +146,8 @@ namespace NetHirePro.Tests.Orders
                 var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = 0; });
                 NoMessages(session);
                 form.GetType().GetMethod("AddCustomerToOrder", AnyMember).Invoke(form, new object[] { 1L });
-                AddItemAndSave(session, form, "20001");
+                // The renter's documents list the quotation: saving asks whether to print it.
+                AddItemAndSave(session, form, "20001", "Print quotation order: Print quotation order.");
                 var saved = session.Logon.WsNh.GetListOfOrdersPredefined(1, 1, 0, 0, 2, 0, true, 100, session.Logon.UniqueHandle).Single();
                 var order = session.Logon.WsNh.GetDialogOrderShort(saved.Id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
                 Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumOrderTypes.Quotation, order.Type);
@@ -153,6 +158,57 @@ namespace NetHirePro.Tests.Orders
                 NoMessages(session);
                 Assert.NotEmpty(saved.No);
                 Assert.StartsWith(saved.No + " ", reopened.Text);
+
+                // Accepting it makes an order of its lines, whose number the message tells.
+                reopened.GetType().GetMethod("ButtonAcceptClick", AnyMember).Invoke(reopened, new object[] { null, EventArgs.Empty });
+                var made = session.Logon.WsNh.GetListOfOrdersPredefined(1, 1, 0, 0, 0, 0, true, 100, session.Logon.UniqueHandle).Single();
+                Assert.Contains("Quotation accepted 2 " + made.No, session.Messages.Last());
+                Assert.Equal(3, session.Logon.WsNh.GetDialogOrderShort(made.Id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol.Single().IOId);
+            }
+        }
+
+        [Fact]
+        public void J06TheFoldersFastSearchesAndItemSearchListTheirOrdersWithTheirLinesPeriodAndADeletedOrderIsInTheDeletedFolder()
+        {
+            using (var session = LogOn())
+            {
+                DateTime today = DateTime.Today;
+                Func<long, string, DateTime, DateTime, bool, long> order = (item, number, start, end, handedOut) => session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1,
+                    ol = new[] { new OrderLineShort { IOId = item, IONo = number, Tit = "Hired", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = start.ToFileTime(), End = end.ToFileTime(), bDis = handedOut, DisT = handedOut ? DateTime.Now.ToFileTime() : 0 } } },
+                    false, true, session.Logon.UniqueHandle).OrderId;
+                long handed = order(3, "20001", today.AddDays(-1), today.AddDays(2), true), waiting = order(1, "10001", today.AddDays(1), today.AddDays(3), false);
+                var folders = (TreeView)session.Main.Controls.Find("treeViewOrdersFolders", true).Single();
+                var list = session.Get<ListView>("_listViewContent");
+                Func<string[]> rows = () => list.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).OrderBy(n => n).ToArray();
+                string handedNo = session.Logon.WsNh.GetOrder(handed, false, session.Logon.UniqueHandle).ElementNumber, waitingNo = session.Logon.WsNh.GetOrder(waiting, false, session.Logon.UniqueHandle).ElementNumber;
+                Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 1);
+                Assert.Equal(new[] { handedNo, waitingNo }, rows());
+                // The list shows an order's period as its lines' (the first line's start, the last one's end).
+                var row = list.Items.Cast<ListViewItem>().Single(r => r.SubItems[2].Text == handedNo);
+                Assert.Equal(new[] { today.AddDays(-1).ToShortDateString(), today.AddDays(2).ToShortDateString() }, new[] { row.SubItems[7].Text, row.SubItems[8].Text });
+                // Fast searches: handed out today (5), not handed out (7); the closed orders (9): none.
+                var fast = session.Get<ComboBox>("_comboBoxFastSearch");
+                foreach (var search in new[] { new { Index = 5, Orders = new[] { handedNo } }, new { Index = 7, Orders = new[] { waitingNo } }, new { Index = 9, Orders = new string[0] } })
+                {
+                    fast.SelectedIndex = search.Index;
+                    session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                    Assert.Equal(search.Orders, rows());
+                }
+                // The search by item number finds the order that hires it.
+                session.Get<ComboBox>("_comboBoxSearchIn").SelectedIndex = 3;
+                session.Get<ComboBox>("_comboBoxSearchAmong").SelectedIndex = 0;
+                session.Get<TextBox>("_textBoxSearch").Text = "20001";
+                session.Call("ButtonSearchClick", null, EventArgs.Empty);
+                Assert.Equal(new[] { handedNo }, rows());
+                // The order deleted from the list (which prints it once more) is in the Deleted folder.
+                Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 1);
+                list.Items.Cast<ListViewItem>().Single(r => r.SubItems[2].Text == waitingNo).Selected = true;
+                Finance.Printing.AnswerYes(session, () => session.Call("DeleteObjectFromListView"));
+                NoMessages(session);
+                Assert.Equal(new[] { handedNo }, rows());
+                fast.SelectedIndex = 10;
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                Assert.Equal(new[] { waitingNo }, rows());
             }
         }
     }

@@ -118,6 +118,7 @@ namespace NetHirePro.Tests.Orders
                     ClickOk(dialog);
                 });
                 Assert.Equal(25m, lines.Single().PrcCo);
+                Assert.Equal(25m, session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).OrderLines.Single().PriceCost);
             }
         }
 

@@ -61,11 +61,7 @@ namespace NetHirePro.Tests.Orders
         {
             using (var session = OrderLineTests.LogOn())
             {
-                // The renter's documents: the order letter, then the transport orders, once each.
-                var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
-                renter.FormularSetting.PrintDocumentsSortOrder = renter.FormularSetting.PrintDocumentsSortOrder
-                    .Append(new PrintDocumentsSortOrderJoin { DocumentType = (int)QuaraZo.NetHirePro.Enums.Server.EnumDocumentTypes.TransportOrder, Quantity = 1 }).ToArray();
-                session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
+                // The renter's documents (the seed's): the order letter, then the transport orders, once each.
                 var form = OrderLineTests.OpenOrder(session, out long id, handedOut: true);
                 OrderLineTests.AddTransportLine(session, form);
                 int before = PrintJobs().DefaultIfEmpty(0).Max();
@@ -81,6 +77,10 @@ namespace NetHirePro.Tests.Orders
                 session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
                 var row = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).ElementNumber, row.SubItems[3].Text);
+                // numbered, collected at the renter's street, by the supplier chosen, and naming its order (the row menu's "Relating order").
+                Assert.NotEmpty(row.SubItems[1].Text);
+                Assert.StartsWith("3 Mill Lane", row.SubItems[4].Text);
+                Assert.Equal(new[] { "Van Freight Ltd", id.ToString() }, new[] { row.SubItems[11].Text, row.SubItems[14].Text });
                 // The order letter and the transport order go to the default printer.
                 Assert.Equal(2, PrintJobs().Count(job => job > before));
             }
