@@ -502,7 +502,7 @@ namespace NetHireServer
         /// <summary>An order's list row (OrderElement): the collection and delivery addresses (TrnsCAd, TrnsDAd) as texts, of the line that carries them (a transport order's goods line).</summary>
         private void OrderRow(object order, object row)
         {
-            Type lineType = Member.Find(Activator.CreateInstance(_store.TypeFor("Order")), "OrderLines").Type.GetElementType();
+            Type lineType = Member.Of(_store.TypeFor("Order"))["OrderLines"].Type.GetElementType();
             object line = Lines(order, "OrderLines").Select(l => Full(l, lineType)).FirstOrDefault(l => Member.Value(l, "TransportAddressDelivery") is object a && !string.IsNullOrEmpty(Member.Value(a, "Address1") as string));
             foreach (var address in new Dictionary<string, string> { { "TrnsCAd", "TransportAddressCollection" }, { "TrnsDAd", "TransportAddressDelivery" } })
                 if (line != null && Member.Value(line, address.Value) is object a)

@@ -183,7 +183,7 @@ namespace NetHirePro.Tests.Orders
                 string handedNo = session.Logon.WsNh.GetOrder(handed, false, session.Logon.UniqueHandle).ElementNumber, waitingNo = session.Logon.WsNh.GetOrder(waiting, false, session.Logon.UniqueHandle).ElementNumber;
                 Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 1);
                 Assert.Equal(new[] { handedNo, waitingNo }, rows());
-                // The list shows an order's period as its lines' (the first line's start, the last one's end).
+                // The list shows an order's period as its lines' (the earliest start, the latest end).
                 var row = list.Items.Cast<ListViewItem>().Single(r => r.SubItems[2].Text == handedNo);
                 Assert.Equal(new[] { today.AddDays(-1).ToShortDateString(), today.AddDays(2).ToShortDateString() }, new[] { row.SubItems[7].Text, row.SubItems[8].Text });
                 // Fast searches: handed out today (5), not handed out (7); the closed orders (9): none.
