@@ -58,10 +58,9 @@ namespace DataDynamics.ActiveReports.Document
         public float Height { get; }
         public List<PageItem> Items { get; } = new List<PageItem>();
 
-        /// <summary>Draws the page onto g (in pixels) at the given pixels per inch, its top left at (x, y).</summary>
+        /// <summary>Draws the page onto g (in its page unit) at the given units per inch, its top left at (x, y).</summary>
         public void Draw(Graphics g, float ppi, float x, float y)
         {
-            g.PageUnit = GraphicsUnit.Pixel;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             foreach (var item in Items)
             {
@@ -140,8 +139,9 @@ namespace DataDynamics.ActiveReports.Document
                 printDocument.PrintPage += (s, e) =>
                 {
                     var hard = e.PageSettings;
-                    var ppi = e.Graphics.DpiX;
-                    Pages[index].Draw(e.Graphics, ppi, -hard.HardMarginX * ppi / 100f, -hard.HardMarginY * ppi / 100f);
+                    // in points: Mono's printer graphics draws text in points whatever the page unit, lines and clips in the page unit
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    Pages[index].Draw(e.Graphics, 72f, -hard.HardMarginX * 0.72f, -hard.HardMarginY * 0.72f);
                     index++;
                     e.HasMorePages = index < to;
                 };

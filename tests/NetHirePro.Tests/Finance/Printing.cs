@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,8 +33,8 @@ namespace NetHirePro.Tests.Finance
 
         public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
 
-        /// <summary>Opens the catalogue entry through LaunchWindow, chooses the period (a free one: January 2026), the output and the id asked for, and presses OK.</summary>
-        public static FormReportViewer RunReport(ProgramSession session, long reportId, bool exportPdf, long id = 0, EnumReportPeriodTypes period = EnumReportPeriodTypes.UserPeriod)
+        /// <summary>Opens the catalogue entry through LaunchWindow, chooses the period (a free one: January 2026), the output (preview, export or print) and the id asked for, and presses OK.</summary>
+        public static FormReportViewer RunReport(ProgramSession session, long reportId, bool exportPdf, long id = 0, EnumReportPeriodTypes period = EnumReportPeriodTypes.UserPeriod, bool print = false)
         {
             var selection = session.Launch<FormReportSelection>(p => { p.WindowType = EnumWindowTypes.ReportDetail; p.ElementId = reportId; });
             Field<ComboBox>(selection, "comboBoxPeriod").SelectedIndex = (int)period;
@@ -41,12 +43,56 @@ namespace NetHirePro.Tests.Finance
                 Field<DateTimePicker>(selection, "dateTimePickerStart").Value = new DateTime(2026, 1, 1);
                 Field<DateTimePicker>(selection, "dateTimePickerEnd").Value = new DateTime(2026, 1, 31);
             }
-            Field<RadioButton>(selection, exportPdf ? "radioButtonExport" : "radioButtonPreview").Checked = true;
+            Field<RadioButton>(selection, print ? "radioButtonPrint" : exportPdf ? "radioButtonExport" : "radioButtonPreview").Checked = true;
             Field<CheckBox>(selection, "checkBoxExportPdf").Checked = exportPdf;
             Field<NumericUpDown>(selection, "numericUpDownId").Value = id;
             Field<Button>(selection, "buttonOk").PerformClick();
             Application.DoEvents();
             return Application.OpenForms.OfType<FormReportViewer>().LastOrDefault();
+        }
+
+        /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
+        public static int[] PrintJobs()
+        {
+            string printer = new PrinterSettings().PrinterName;
+            return Run("lpstat", "-W all -o " + printer).Split('\n').Where(l => l.StartsWith(printer + "-")).Select(l => int.Parse(l.Substring(printer.Length + 1).Split(' ')[0])).ToArray();
+        }
+
+        private static string Run(string program, string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo(program, arguments) { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>Runs the action, pressing Print in the print dialog it shows, and gives the text (pdftotext) of the files its jobs made on the PDF printer (in ~/PDF).</summary>
+        public static string PrintedText(Action action)
+        {
+            int before = PrintJobs().DefaultIfEmpty(0).Max();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) => (Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "DialogForm")?.AcceptButton as Button)?.PerformClick();
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"), text = "";
+            foreach (int job in PrintJobs().Where(j => j > before))
+                for (int tries = 0; tries < 150; tries++, System.Threading.Thread.Sleep(200))
+                {
+                    string pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*job_" + job + ".pdf").FirstOrDefault() : null;
+                    if (pdf == null || !File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF")) continue;
+                    text += Run("pdftotext", "-layout \"" + pdf + "\" -");
+                    break;
+                }
+            return text;
         }
 
         public static string PageText(FormReportViewer viewer)

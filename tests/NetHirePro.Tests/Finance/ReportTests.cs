@@ -24,6 +24,10 @@ namespace NetHirePro.Tests.Finance
                 var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false);
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 Assert.Contains("700001", Printing.PageText(viewer));
+                // Printed (the print dialog's Print: the default printer, CUPS' PDF printer), the pages carry the preview's texts.
+                string printed = Printing.PrintedText(() => Printing.RunReport(session, Convert.ToInt64(entry.Tag), false, print: true));
+                Assert.Contains("700001", printed);
+                Assert.Contains("500.00", printed);
 
                 var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
                 renter.ExportFilePath = session.Folder;

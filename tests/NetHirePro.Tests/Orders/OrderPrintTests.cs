@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Finance;
@@ -18,16 +17,6 @@ namespace NetHirePro.Tests.Orders
     // J09 (the transport-order list), J11 (printing an order and its transport order on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
     public class OrderPrintTests
     {
-        /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
-        private static int[] PrintJobs()
-        {
-            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
-            var lpstat = Process.Start(new ProcessStartInfo("lpstat", "-W all -o " + printer) { RedirectStandardOutput = true, UseShellExecute = false });
-            string output = lpstat.StandardOutput.ReadToEnd();
-            lpstat.WaitForExit();
-            return output.Split('\n').Where(l => l.StartsWith(printer + "-")).Select(l => int.Parse(l.Substring(printer.Length + 1).Split(' ')[0])).ToArray();
-        }
-
         [Fact]
         public void J09TheTransportFolderListsTheTransportOrdersAndOpensOneAsItsPrintPreview()
         {
@@ -68,7 +57,7 @@ namespace NetHirePro.Tests.Orders
                 session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
                 var form = OrderLineTests.OpenOrder(session, out long id, handedOut: true);
                 OrderLineTests.AddTransportLine(session, form);
-                int before = PrintJobs().DefaultIfEmpty(0).Max();
+                int before = Printing.PrintJobs().DefaultIfEmpty(0).Max();
                 // Saving an existing order asks whether to print it: yes; the print dialog proposes the new transport order too: Print.
                 Printing.AnswerYes(session, () =>
                 {
@@ -82,7 +71,7 @@ namespace NetHirePro.Tests.Orders
                 var row = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).ElementNumber, row.SubItems[3].Text);
                 // The order letter and the transport order go to the default printer.
-                Assert.Equal(2, PrintJobs().Count(job => job > before));
+                Assert.Equal(2, Printing.PrintJobs().Count(job => job > before));
             }
         }
 
