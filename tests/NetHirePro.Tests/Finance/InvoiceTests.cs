@@ -21,7 +21,10 @@ namespace NetHirePro.Tests.Finance
                 Assert.True(pages == 1, pages + " " + string.Join("; ", session.Messages));
                 Assert.False(session.Logon.WsNh.GetInvoice(1, session.Logon.UniqueHandle).PrintedFlag);
 
-                session.Call("LinkLabelFinanceShortCut1LinkClicked", null, null);
+                // Printed to the default printer (CUPS' PDF printer), the invoice carries its number and its totals at the page's right, as the preview does.
+                string printed = Printing.PrintedText(() => session.Call("LinkLabelFinanceShortCut1LinkClicked", null, null));
+                Assert.Contains("700001", printed);
+                Assert.Contains("kr. 500", printed);
                 Assert.True(session.Logon.WsNh.GetInvoice(1, session.Logon.UniqueHandle).PrintedFlag, string.Join("; ", session.Messages));
             }
         }

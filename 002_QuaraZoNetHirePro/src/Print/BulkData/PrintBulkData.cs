@@ -61,6 +61,7 @@ namespace QuaraZo.NetHirePro.Print.BulkData
                 // The base call raises the PrintPage event before this class draws, so any
                 // subscribers run first.
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 // get rectangle-angles
                 float marginLeft = ev.MarginBounds.Left;

@@ -39,6 +39,7 @@ namespace QuaraZo.NetHirePro.Print.ContractFranchise
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
                 float leftMargin = ev.MarginBounds.Left;
                 float yPos = ev.MarginBounds.Top;
                 float valueColumn = leftMargin + 180;
@@ -53,7 +54,7 @@ namespace QuaraZo.NetHirePro.Print.ContractFranchise
                 {
                     ev.Graphics.DrawString(_myResourceManager.GetString(caption), captionFont, Brushes.Black, leftMargin, yPos);
                     ev.Graphics.DrawString(text, textFont, Brushes.Black, new RectangleF(valueColumn, yPos, ev.MarginBounds.Right - valueColumn, ev.MarginBounds.Bottom - yPos));
-                    yPos += textFont.GetHeight(ev.Graphics) * Math.Max(1, text.Split('\n').Length) + 6;
+                    yPos += PrintHelper.GetHeight(textFont, ev.Graphics) * Math.Max(1, text.Split('\n').Length) + 6;
                 };
 
                 var contract = _myContractFranchise;

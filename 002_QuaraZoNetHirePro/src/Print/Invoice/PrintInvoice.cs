@@ -410,6 +410,7 @@ namespace QuaraZo.NetHirePro.Print.Invoice
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
                 float _margLeft = ev.MarginBounds.Left;
                 float _margTop = ev.MarginBounds.Top;
                 float _margBot = ev.MarginBounds.Bottom;

@@ -54,6 +54,7 @@ namespace QuaraZo.NetHirePro.Print.List
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 float xPos = ev.MarginBounds.Left;
                 float yPos = ev.MarginBounds.Top;

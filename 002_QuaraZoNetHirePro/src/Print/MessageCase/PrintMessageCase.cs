@@ -63,6 +63,7 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 int j;
 
@@ -257,13 +258,13 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
                 // to the bottom of the margin area. For example, with a margin height of 900, a
                 // top margin of 100 (so myYPos is 420) and a font height of 16, this gives (900 -
                 // 420) / 16 = 30 lines.
-                var linesPerPage = ((pageHeight - myYPos) / drawFont.GetHeight(ev.Graphics));
+                var linesPerPage = ((pageHeight - myYPos) / PrintHelper.GetHeight(drawFont, ev.Graphics));
 
                 // The check runs in this order so that no line is read from the reader once the
                 // page is full. A line read here but not drawn would be lost to the next page.
                 while (j < linesPerPage && ((line = _myReader.ReadLine()) != null))
                 {
-                    var myYPosLine = myYPos + (j * drawFont.GetHeight(ev.Graphics));
+                    var myYPosLine = myYPos + (j * PrintHelper.GetHeight(drawFont, ev.Graphics));
 
                     // The description is always printed in black, not in the renter's font colour.
                     ev.Graphics.DrawString(line, drawFont, Brushes.Black,

@@ -67,6 +67,7 @@ namespace QuaraZo.NetHirePro.Print.MessageMail
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 var xPos = (float)ev.MarginBounds.Left;
                 var yPos = (float)ev.MarginBounds.Top;
@@ -155,12 +156,12 @@ namespace QuaraZo.NetHirePro.Print.MessageMail
                 pointY += 130;
 
                 // Calculate the number of lines per page.
-                var linesPerPage = (height - pointY) / myHeaderFont.GetHeight(ev.Graphics);
+                var linesPerPage = (height - pointY) / PrintHelper.GetHeight(myHeaderFont, ev.Graphics);
 
                 // Print each line of the description.
                 while (currentY < linesPerPage && ((currentLine = _myReader.ReadLine()) != null))
                 {
-                    var yPosLocal = pointY + (currentY * myHeaderFont.GetHeight(ev.Graphics));
+                    var yPosLocal = pointY + (currentY * PrintHelper.GetHeight(myHeaderFont, ev.Graphics));
                     // Description text is always black, whatever font colour the renter's settings
                     // give.
                     ev.Graphics.DrawString(currentLine, myHeaderFont, Brushes.Black, xPos, yPosLocal, new StringFormat());

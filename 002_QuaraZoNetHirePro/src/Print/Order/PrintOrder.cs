@@ -108,6 +108,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 			try
 			{
 				base.OnPrintPage(ev);
+				PrintHelper.KeepDisplayUnits(this, ev);
 
 				float leftMargin;
 				float topMargin;

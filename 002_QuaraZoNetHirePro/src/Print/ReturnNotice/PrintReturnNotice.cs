@@ -88,6 +88,7 @@ namespace QuaraZo.NetHirePro.Print.ReturnNotice
             {
                 // The base call raises the PrintPage event before the page is drawn here.
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 // Init vars
                 var mLeftMargin = ev.MarginBounds.Left;

@@ -43,6 +43,7 @@ namespace QuaraZo.NetHirePro.Print.Terms {
         protected override void OnPrintPage(PrintPageEventArgs ev) {
             try {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
                 Single leftMargin = ev.MarginBounds.Left;
                 Single topMargin = ev.MarginBounds.Top;
                 Single rightMargin = ev.MarginBounds.Right;
@@ -52,14 +53,14 @@ namespace QuaraZo.NetHirePro.Print.Terms {
                 var myFont = new Font("Times New Roman", 7, FontStyle.Regular);
                 // Fractional result, e.g. a 1000-unit margin height over a roughly 11-unit font
                 // height gives about 90 lines.
-                Single noOfLinesPerPage = linesPerPage / myFont.GetHeight(ev.Graphics);
+                Single noOfLinesPerPage = linesPerPage / PrintHelper.GetHeight(myFont, ev.Graphics);
                 if (_foundTerms) {
                     // Only as many lines as fit at the 7-point font's height are drawn per page.
                     // The shared stream reader keeps its position, so the next page call continues
                     // where this one stopped.
                     while (count < noOfLinesPerPage && ((line = _streamToPrint.ReadLine()) != null)) {
-                        var yPos = topMargin + count * myFont.GetHeight(ev.Graphics);
-                        ev.Graphics.DrawString(line, myFont, Brushes.Black, new RectangleF(leftMargin, yPos, rightMargin - leftMargin, yPos + myFont.GetHeight(ev.Graphics)), new StringFormat());
+                        var yPos = topMargin + count * PrintHelper.GetHeight(myFont, ev.Graphics);
+                        ev.Graphics.DrawString(line, myFont, Brushes.Black, new RectangleF(leftMargin, yPos, rightMargin - leftMargin, yPos + PrintHelper.GetHeight(myFont, ev.Graphics)), new StringFormat());
                         count++;
                     }
                     // line is non-null here only when the page filled before the stream ran out,

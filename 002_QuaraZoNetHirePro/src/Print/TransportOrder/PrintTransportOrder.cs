@@ -116,6 +116,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 Font _myFont;
                 float marginX = ev.MarginBounds.Left;

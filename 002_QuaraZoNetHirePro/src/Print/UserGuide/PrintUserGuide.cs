@@ -146,6 +146,7 @@ namespace QuaraZo.NetHirePro.Print.UserGuide
             try
             {
                 base.OnPrintPage(ev);
+                PrintHelper.KeepDisplayUnits(this, ev);
 
                 // Get Area
                 var left = (float)ev.MarginBounds.Left;
@@ -233,7 +234,7 @@ namespace QuaraZo.NetHirePro.Print.UserGuide
                     var linesPerPage =
                         (bottom - 40 - 20 - //bottom (minus total footer height) - marginSpace - 
                         yPos) / // current position 
-                        printFont.GetHeight(ev.Graphics);
+                        PrintHelper.GetHeight(printFont, ev.Graphics);
 
                     // The page-count test comes before ReadLine, so when a page is full no extra
                     // line is read. Swapping the two would drop one line at every page break.
@@ -242,7 +243,7 @@ namespace QuaraZo.NetHirePro.Print.UserGuide
                     {
                         // yPos is advanced before drawing, so the first line lands one line height
                         // below the text start.
-                        yPos += printFont.GetHeight(ev.Graphics);
+                        yPos += PrintHelper.GetHeight(printFont, ev.Graphics);
                         ev.Graphics.DrawString(lineRead, printFont, Brushes.Black, Convert.ToSingle(left + 16), Convert.ToSingle(yPos), new StringFormat());
                         linesPrinted++;
                     }
