@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.Enums.Server;
-using QuaraZo.NetHirePro.Forms.Common.AttachmentDetail;
 using QuaraZo.NetHirePro.Forms.Common.MessageAddressSelect;
 using QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail;
 using QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail;
@@ -136,29 +135,9 @@ namespace NetHirePro.Tests.Customers
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
             File.WriteAllText(file, "Lease terms");
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
-            using (var chooser = new Timer { Interval = 150 })
             {
                 var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 1; });
-                // The file dialog (Mono's own window) takes the file's path and opens it.
-                chooser.Tick += (sender, e) =>
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (top?.GetType().Name != "DialogForm")
-                        return;
-                    chooser.Stop();
-                    object dialog = Modal.Field<object>(top, "owner");
-                    Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                    ((ComboBox)field("fileNameComboBox")).Text = file;
-                    ((Button)field("openSaveButton")).PerformClick();
-                };
-                chooser.Start();
-                var attachments = Modal.Field<UserControlAttachment>(form, "AttachmentControl");
-                using (new Modal().Then<FormAttachmentDetail>(detail =>
-                {
-                    Modal.Find(detail, "textBoxTitle").Text = "Lease";
-                    Modal.Handler(detail, "buttonOk_Click");
-                }))
-                    Modal.Handler(attachments, "buttonNew_Click");
+                Modal.Attach(form, file, "Lease");
                 Modal.Handler(form, "buttonOk_Click");
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
 

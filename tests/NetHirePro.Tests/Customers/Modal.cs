@@ -69,6 +69,32 @@ namespace NetHirePro.Tests.Customers
         }
 
         public static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
+
+        /// <summary>Attaches a file with a title through the window's attachment control: the file dialog (Mono's own window) takes the file's path and opens it.</summary>
+        public static void Attach(Form form, string file, string title)
+        {
+            using (var chooser = new Timer { Interval = 150 })
+            {
+                chooser.Tick += (sender, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top?.GetType().Name != "DialogForm")
+                        return;
+                    chooser.Stop();
+                    object dialog = Field<object>(top, "owner");
+                    Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    ((ComboBox)field("fileNameComboBox")).Text = file;
+                    ((Button)field("openSaveButton")).PerformClick();
+                };
+                chooser.Start();
+                using (new Modal().Then<QuaraZo.NetHirePro.Forms.Common.AttachmentDetail.FormAttachmentDetail>(detail =>
+                {
+                    Find(detail, "textBoxTitle").Text = title;
+                    Handler(detail, "buttonOk_Click");
+                }))
+                    Handler(Field<QuaraZo.NetHirePro.UserControls.Attachment.UserControlAttachment>(form, "AttachmentControl"), "buttonNew_Click");
+            }
+        }
     }
 
     /// <summary>Types into a grid cell as the user does: the cell becomes current, its editor opens, takes the text and closes.</summary>

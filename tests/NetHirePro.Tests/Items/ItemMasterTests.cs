@@ -159,34 +159,79 @@ namespace NetHirePro.Tests.Items
             }
         }
 
-        // The System's second Items shortcut opens the item master wizard; Finish saves a new master in the item group picked.
+        // The System's second Items shortcut opens the item master wizard; Finish saves a new master in the item group picked,
+        // with the make, model, prices, transport code, attachment, parts, accessory and return control given,
+        // and the item master window shows them.
         [Fact]
         public void TheSystemsWizardShortcutMakesAMasterInThePickedGroup()
         {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "Use with care");
             using (var session = ProgramSession.LogOnAndBuild("system", licence => licence.UIModuleNetHireProFlag = true))
             {
+                long producer = session.Logon.WsNh.UpdateItemProducer(new QuaraZo.NetHirePro.WebReferenceNetHire.ItemProducer { Title = "Acme" }, session.Logon.UniqueHandle);
+                long kit = session.Logon.WsItem.UpdateItemSale(new ItemSale { Title = "Cleaning kit" }, true, 0, session.Logon.UniqueHandle);
                 var link = (LinkLabel)session.Main.Controls.Find("linkLabelItemsShortCut2", true).Single();
                 FormWizard wizard = null;
+                string[] mandatory = null;
                 using (ItemsPane.OnDialog<FormWizard>(form =>
                 {
                     wizard = form;
+                    // Finish with no item group is refused: it is mandatory.
+                    var steps = ItemsPane.Field<TabControl>(form, "TabControlMain");
+                    steps.SelectedIndex = steps.TabCount - 1;
+                    ItemsPane.Invoke(form, "ButtonOkClick");
+                    mandatory = session.Messages.ToArray();
+                    session.Messages.Clear();
                     Func<string, Control> field = name => form.Controls.Find(form.AddedControls.Keys.Single(k => System.Text.RegularExpressions.Regex.IsMatch(k, "^wizard[0-9]+" + name + "$")), true).Single();
+                    // A list field's New button picks from the list window: the item masters found and checked in its grid.
+                    Action<string, string[]> pick = (list, titles) =>
+                    {
+                        using (ItemsPane.OnDialog<FormList>(window =>
+                        {
+                            ItemsPane.Invoke(window, "ButtonSearchClick");
+                            var grid = ItemsPane.Field<Syncfusion.Windows.Forms.Grid.GridControl>(window, "_gridControlList");
+                            for (int row = 1; row <= grid.RowCount; row++)
+                                grid[row, 1].CellValue = titles.Contains(grid[row, 4].Text);
+                            ItemsPane.Invoke(window, "ButtonOkClick");
+                        }))
+                            form.ButtonClick(form.Controls.Find("button" + field(list).Name + "New", true).Single(), EventArgs.Empty);
+                    };
                     using (ItemsPane.OnDialog<FormList>(list =>
                     {
                         ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == "Mixers").Selected = true;
                         ItemsPane.Invoke(list, "ButtonOkClick");
                     }))
                         form.ButtonClick(form.Controls.Find("button" + field("ItemGroup").Name, true).Single(), EventArgs.Empty);
-                    field("Title").Text = "Wizard mixer 90 l";
+                    ((ComboBox)field("Make")).SelectedIndex = 0;
+                    field("Model").Text = "Mixer 90";
+                    field("PriceSale").Text = "900";
+                    field("PriceRental").Text = "45";
+                    ((ComboBox)field("TransportCode")).SelectedIndex = 0;
+                    Customers.Modal.Attach(form, file, "Manual");
+                    pick("ItemParts", new[] { "Concrete mixer 120 l", "Site mixer 300 l" });
+                    pick("Accessories", new[] { "Site mixer 300 l" });
+                    pick("ReturnControls", new[] { "Cleaning kit" });
                     for (int step = 0; step < 20 && form.Visible; step++)
                         ItemsPane.Invoke(form, "ButtonOkClick");
                 }))
                     session.Call("LinkLabelItemsShortCut2LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                Assert.Equal(new[] { "Wizard for MasterItem: Fill in Varegruppe." }, mandatory);
                 Assert.Empty(session.Messages);
                 var master = session.Logon.WsItem.GetItemRent(wizard.ObjectId, 0, 0, false, 0, session.Logon.UniqueHandle);
-                Assert.Equal("Wizard mixer 90 l", master.Title);
+                Assert.Equal("Acme Mixer 90", master.Title);
                 Assert.Equal(1, master.ItemGroup.ElementId);
+                Assert.Equal(new object[] { producer, 900m, 45m, 1L, kit }, new object[] { master.ItemProducer.ElementId, master.DefaultPriceNew, master.DefaultPriceRent, master.TransportCodeId, master.ReturnControls.Single().ItemSaleId });
+                Assert.Equal("Manual", session.Logon.WsNh.GetListOfAttachments(QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes.ItemRent, wizard.ObjectId, false, false, session.Logon.UniqueHandle).Single().Title);
+
+                var detail = session.Launch<FormItemMasterDetail>(p => { p.WindowType = EnumWindowTypes.ItemMasterDetail; p.ElementId = wizard.ObjectId; p.MiscType = 0; });
+                Func<string, string[]> rows = name => ((ListView)detail.Controls.Find(name, true).Single()).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Assert.Equal(new[] { "Concrete mixer 120 l", "Site mixer 300 l" }, rows("listViewItemParts"));
+                Assert.Equal(new[] { "Site mixer 300 l" }, rows("listViewItemAccessories"));
+                Assert.Equal(new[] { "Cleaning kit" }, rows("listViewReturnControls"));
+                Assert.Equal(new[] { "Acme", "T1, Van", "45" }, new[] { "labelProducerName", "comboBoxTransportCode", "textBoxPrice" }.Select(n => detail.Controls.Find(n, true).Single().Text.Split('.')[0]).ToArray());
             }
+            System.IO.File.Delete(file);
         }
     }
 }
