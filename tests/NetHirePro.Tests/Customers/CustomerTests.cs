@@ -42,7 +42,6 @@ namespace NetHirePro.Tests.Customers
         [Fact]
         public void CustomersAreListedCreatedDeletedAndRestored()
         {
-            System.AppDomain.CurrentDomain.FirstChanceException += (o, e) => System.IO.File.AppendAllText("/tmp/art_customers/fce.log", e.Exception + "\n----\n");
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
             {
                 ClickFolder(session, "treeViewCustomersFolders", 1);
