@@ -103,6 +103,18 @@ namespace NetHireServer
                     return PostponeService(call);
                 if (name == "CloseMessageCase")
                     return CloseMessageCase(call);
+                if (name == "GetListOfMessageCases")
+                    return CaseNames((Array)List(call, "MessageCase"));
+                if (name == "UpdateMessageTask")
+                    return CaseTotals(call, Update(call, "MessageTask"));
+                if (name == "GetServiceStatForItemObjectRent")
+                    return ServiceStat(call);
+                if (name == "GetListOfItemObjectsWithCases")
+                    return ItemObjectsWithCases(call);
+                if (name == "GetListOfItemsForItemGroup")
+                    return ItemsForItemGroup(call);
+                if (name == "GetTransportMatrix" && 0L.Equals(call.Arg(p => p.Name == "TransportMatrixId")))
+                    return NewTransportMatrix(call);
                 if (Regex.Match(name, "^(Get|Update)(.+)$") is Match part && part.Success && MemberCall(call, part.Groups[2].Value, part.Groups[1].Value == "Update", out object partAnswer))
                     return partAnswer;
                 if (verb.Success)
@@ -279,6 +291,9 @@ namespace NetHireServer
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
                 return answer;
             }).ToList();
+            // A SearchItemObjectType of EnumSearchItemTypes (Rent 1, Sale 2; Both 0) asks for the item objects of that kind only.
+            if (call.Arg(p => p.Name == "SearchItemObjectType") is int itemType && searchTypes != null && new[] { "Rent", "Sale" }.Contains(Enum.GetName(searchTypes, itemType)))
+                found.RemoveAll(a => !itemType.Equals(Member.Value(a, "ObjectType")));
             // No franchise contract is a NoResult fault: the program's callers (the list, the logon, the new contract's check) take only that as "none".
             if (found.Count == 0 && kind == "ContractFranchise")
                 throw new FaultException("NoResult");
@@ -673,6 +688,7 @@ namespace NetHireServer
                             if (next <= 0 || Long("PeriodEndTimeStamp") > 0 && (next < Long("PeriodStartTimeStamp") || next > Long("PeriodEndTimeStamp")))
                                 continue;
                             Member.Assign(line, "ServiceControlPeriodNextDate", next);
+                            Member.Assign(line, "NextDate", next);
                             Member.Assign(line, "ServiceControlPeriodEstimatedNextDate", next + Period((int)Member.Value(rule, "PeriodBetweenServicesValueTimeType"), (decimal)Member.Value(rule, "PeriodBetweenServicesValue")).Ticks);
                         }
                         else
@@ -750,6 +766,150 @@ namespace NetHireServer
             return Empty(call.Method.ReturnType);
         }
 
+        /// <summary>
+        /// GetListOfMessageCases: each case with the names it joins: its item object's number and title (ObjectId), its service control's
+        /// title (ServiceControlId of ServiceControlType: Period 0, Use 1), that control's service type and the service group of the item's
+        /// master that holds it, and the number and title of its owner and of the partner responsible (their type and id).
+        /// </summary>
+        private Array CaseNames(Array cases)
+        {
+            foreach (object line in cases)
+            {
+                object stored = _store.Find("MessageCase", Store.IdOf(line));
+                object item = _store.Find("ItemObjectRent", Convert.ToInt64(Member.Value(stored, "ObjectId") ?? 0L, CultureInfo.InvariantCulture));
+                string control = 1.Equals(Member.Value(stored, "ServiceControlType")) ? "ServiceControlUse" : "ServiceControlPeriod";
+                long controlId = Convert.ToInt64(Member.Value(stored, "ServiceControlId") ?? 0L, CultureInfo.InvariantCulture);
+                object rule = _store.Find(control, controlId);
+                object group = ((Member.Value(Member.Value(item, "ItemRent"), "ServiceGroups") as Array)?.Cast<object>() ?? new object[0])
+                    .FirstOrDefault(g => (Member.Value(g, control + "s") as Array)?.Cast<object>().Any(c => Store.IdOf(c) == controlId) == true);
+                Member.Assign(line, "ObjectNumber", Member.Value(item, "ElementNumber"));
+                Member.Assign(line, "ObjectTitle", Member.Value(item, "Title"));
+                Member.Assign(line, "ServiceControlTitle", Member.Value(rule, "Title"));
+                Member.Assign(line, "ServiceTypeTitle", Member.Value(_store.Find("ServiceType", Convert.ToInt64(Member.Value(rule, "ServiceTypeId") ?? 0L, CultureInfo.InvariantCulture)), "Title"));
+                Member.Assign(line, "ServiceGroupTitle", Member.Value(group, "Title"));
+                foreach (string part in new[] { "Owner", "Responsible" })
+                {
+                    Type partners = _program.GetTypes().First(t => t.IsEnum && t.Name == "EnumBusinessPartnerTypes");
+                    object partner = _store.Find(Enum.GetName(partners, Convert.ToInt32(Member.Value(stored, part + "BusinessPartnerType") ?? 0, CultureInfo.InvariantCulture)) ?? "",
+                        Convert.ToInt64(Member.Value(stored, part + "BusinessPartnerId") ?? 0L, CultureInfo.InvariantCulture));
+                    if (partner != null)
+                    {
+                        Member.Assign(line, part + "BusinessPartnerNumber", Member.Value(partner, "ElementNumber"));
+                        Member.Assign(line, part + "BusinessPartnerTitle", Member.Value(partner, "Title"));
+                    }
+                }
+            }
+            return cases;
+        }
+
+        /// <summary>UpdateMessageTask: the task is stored, and its case's time used and amount are the sums of the case's tasks.</summary>
+        private object CaseTotals(CallInfo call, object answer)
+        {
+            object task = call.Args.FirstOrDefault(a => a != null && a.GetType().Name == "MessageTask");
+            long id = Convert.ToInt64(Member.Value(task, "CaseId") ?? 0L, CultureInfo.InvariantCulture);
+            if (_store.Find("MessageCase", id) is object stored)
+            {
+                var tasks = _store.All("MessageTask").Where(t => id.Equals(Member.Value(t, "CaseId"))).ToList();
+                Member.Assign(stored, "UsedTime", tasks.Sum(t => (decimal)Member.Value(t, "UsedTime")));
+                Member.Assign(stored, "UsedAmount", tasks.Sum(t => (decimal)Member.Value(t, "UsedAmount")));
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// GetServiceStatForItemObjectRent: the item object's service costs: a posting line for each of its closed cases (Finished of
+        /// EnumMessageCaseStatus) with the case's amount, dated when its last task was completed; their sum as ServiceAmount; the amounts
+        /// invoiced for the item object (its number on invoice lines) as TurnoverTotalAmount; the renter's currency.
+        /// </summary>
+        private object ServiceStat(CallInfo call)
+        {
+            long id = Convert.ToInt64(call.Arg(p => p.Name == "ItemObjectRentId"), CultureInfo.InvariantCulture);
+            object item = _store.Find("ItemObjectRent", id) ?? throw new FaultException("Error", string.Format("ItemObjectRent {0} not found", id));
+            object stat = Activator.CreateInstance(call.Method.ReturnType), master = Member.Value(item, "ItemRent");
+            Member.Assign(stat, "ItemObjectRentId", id);
+            Member.Assign(stat, "ItemObjectRentNumber", Member.Value(item, "ElementNumber"));
+            Member.Assign(stat, "ItemObjectRentCreated", Member.Value(item, "Created"));
+            Member.Assign(stat, "ItemRentId", Store.IdOf(master));
+            Member.Assign(stat, "ItemRentNumber", Member.Value(master, "ElementNumber"));
+            Member.Assign(stat, "ItemRentTitle", Member.Value(master, "Title"));
+            Member posting = Member.Find(stat, "ServiceStatPostingStructs");
+            var closed = _store.All("MessageCase").Where(c => 0.Equals(Member.Value(c, "ObjectType")) && id.Equals(Member.Value(c, "ObjectId")) && 1.Equals(Member.Value(c, "Status"))).ToList();
+            var lines = CaseNames(Store.Copy(closed, _store.TypeFor("MessageCaseElement").MakeArrayType()) as Array).Cast<object>().Select(c =>
+            {
+                object line = Activator.CreateInstance(posting.Type.GetElementType());
+                Member.Assign(line, "Date", _store.All("MessageTask").Where(t => Store.IdOf(c).Equals(Member.Value(t, "CaseId"))).Select(t => (long)Member.Value(t, "TimeStampCompleted")).DefaultIfEmpty(0).Max());
+                Member.Assign(line, "MessageCaseNumber", Member.Value(c, "Number"));
+                Member.Assign(line, "MessageCaseTitle", Member.Value(c, "Title"));
+                Member.Assign(line, "ServiceTypeTitle", Member.Value(c, "ServiceTypeTitle"));
+                Member.Assign(line, "ServiceSupplierId", Member.Value(c, "ResponsibleBusinessPartnerId"));
+                Member.Assign(line, "ServiceSupplierNumber", Member.Value(c, "ResponsibleBusinessPartnerNumber"));
+                Member.Assign(line, "ServiceSupplierTitle", Member.Value(c, "ResponsibleBusinessPartnerTitle"));
+                Member.Assign(line, "InternalFlag", Member.Value(c, "InternalFlag"));
+                Member.Assign(line, "Amount", Member.Value(c, "UsedAmount"));
+                return line;
+            }).ToList();
+            posting.Set(stat, Store.Copy(lines, posting.Type));
+            Member.Assign(stat, "ServiceAmount", lines.Sum(l => (decimal)Member.Value(l, "Amount")));
+            Member.Assign(stat, "TurnoverTotalAmount", _store.All("Invoice").SelectMany(i => (Member.Value(i, "InvoiceLines") as Array)?.Cast<object>() ?? new object[0])
+                .Where(l => Equals(Member.Value(l, "ItemObjectNumber"), Member.Value(item, "ElementNumber"))).Sum(l => (decimal)Member.Value(l, "PriceTotal")));
+            object currency = Member.Value(_store.Find("Renter", Store.IdOf(Member.Value(item, "Renter"))), "Currency");
+            foreach (string name in new[] { "Id", "Title", "ShortTitle", "ISOAlphabetic", "ISONumeric", "Value" })
+                Member.Assign(stat, "Currency" + name, name == "Id" ? Store.IdOf(currency) : Member.Value(currency, name));
+            return Whole(stat, 0);
+        }
+
+        /// <summary>GetListOfItemObjectsWithCases: the item objects (of the renters; none: all) that an open case (not Finished) of that type (EnumMessageCaseTypes) is about.</summary>
+        private object ItemObjectsWithCases(CallInfo call)
+        {
+            int type = Convert.ToInt32(call.Arg(p => p.Name == "messageCaseType"), CultureInfo.InvariantCulture);
+            var renters = (long[])call.Arg(p => p.Name == "renters") ?? new long[0];
+            var about = _store.All("MessageCase").Where(c => type.Equals(Member.Value(c, "Type")) && 0.Equals(Member.Value(c, "ObjectType")) && !1.Equals(Member.Value(c, "Status")))
+                .Select(c => Convert.ToInt64(Member.Value(c, "ObjectId"), CultureInfo.InvariantCulture)).ToList();
+            Type line = call.Method.ReturnType.GetElementType();
+            var found = _store.All("ItemObjectRent").Where(o => about.Contains(Store.IdOf(o)) && (renters.Length == 0 || renters.Contains(Store.IdOf(Member.Value(o, "Renter"))))).Select(o =>
+            {
+                object answer = Answer(line, "ItemObjectRent", o);
+                Member.Assign(answer, "ObjectType", EnumValue("EnumSearchItemTypes", "Rent"));
+                return answer;
+            }).ToList();
+            return Store.Copy(found, call.Method.ReturnType);
+        }
+
+        /// <summary>GetListOfItemsForItemGroup: the item masters of the group (their ItemGroup), rent and sale, with their ItemId and their Type of EnumItemTypes (Rent 0, Sale 1).</summary>
+        private object ItemsForItemGroup(CallInfo call)
+        {
+            long group = Convert.ToInt64(call.Arg(p => p.Name == "itemGroupId"), CultureInfo.InvariantCulture);
+            Type line = call.Method.ReturnType.GetElementType();
+            var masters = new[] { "Rent", "Sale" }.SelectMany((kind, type) => _store.All("Item" + kind).Where(m => Store.IdOf(Member.Value(m, "ItemGroup")) == group).Select(m =>
+            {
+                object answer = Answer(line, "Item" + kind, m);
+                Member.Assign(answer, "ItemId", Store.IdOf(m));
+                Member.Assign(answer, "Type", type);
+                return answer;
+            })).ToList();
+            return Store.Copy(masters, call.Method.ReturnType);
+        }
+
+        /// <summary>
+        /// GetTransportMatrix(0, RenterId, TransportSupplierId): a new matrix of the renter and the supplier, with their numbers and titles and
+        /// the renter's currency; where the renter has a matrix of that supplier already, the fault CombinationAllreadyExist.
+        /// </summary>
+        private object NewTransportMatrix(CallInfo call)
+        {
+            object renter = _store.Find("Renter", Convert.ToInt64(call.Arg(p => p.Name == "RenterId"), CultureInfo.InvariantCulture));
+            object supplier = _store.Find("TransportSupplier", Convert.ToInt64(call.Arg(p => p.Name == "TransportSupplierId"), CultureInfo.InvariantCulture));
+            if (_store.All("TransportMatrix").Any(m => Equals(Member.Value(m, "RenterId"), Store.IdOf(renter)) && Equals(Member.Value(m, "TransportSupplierId"), Store.IdOf(supplier))))
+                throw new FaultException("CombinationAllreadyExist");
+            object matrix = Empty(call.Method.ReturnType);
+            foreach (var part in new Dictionary<string, object> { { "Renter", renter }, { "TransportSupplier", supplier }, { "Currency", Member.Value(renter, "Currency") } }.Where(x => x.Value != null))
+            {
+                Member.Assign(matrix, part.Key + "Id", Store.IdOf(part.Value));
+                Member.Assign(matrix, part.Key + "Number", Member.Value(part.Value, "ElementNumber"));
+                Member.Assign(matrix, part.Key + "Title", Member.Value(part.Value, "Title"));
+            }
+            return Whole(matrix, 0);
+        }
+
         /// <summary>GetListOfMessageAddresses: the users one can write to by SearchType (1 those of the user's own partner, 2 of the other partners, else all).</summary>
         private object MessageAddresses(CallInfo call)
         {
@@ -820,7 +980,9 @@ namespace NetHireServer
         private List<KeyValuePair<string, object>> Under(Type order, string kind, long id)
         {
             int level = Array.IndexOf(Enum.GetNames(order), kind);
-            Func<object, bool> holds = e => id.Equals(Member.Value(e, kind + "Id")) || Member.Value(e, kind) is object held && !(held is string) && Store.IdOf(held) == id;
+            // (or links it in a list of <kind>Structs: an item group's TreeNodeStructs, each with its TreeNodeId)
+            Func<object, bool> holds = e => id.Equals(Member.Value(e, kind + "Id")) || Member.Value(e, kind) is object held && !(held is string) && Store.IdOf(held) == id
+                || Member.Value(e, kind + "Structs") is Array links && links.Cast<object>().Any(l => id.Equals(Member.Value(l, kind + "Id")));
             var children = _store.Kinds.Where(k => kind == "TreeNode" && k == kind).SelectMany(k => _store.All(k).Where(e => id.Equals(Member.Value(e, "ParentNodeId"))).Select(e => new KeyValuePair<string, object>(k, e))).ToList();
             foreach (string k in Enum.GetNames(order).Skip(level + 1))
             {
@@ -1034,12 +1196,36 @@ namespace NetHireServer
             // A true Search<X>Flag asks for the elements whose <X>Flag has the value sent (deleted ones have their own table).
             var flags = filters.Where(f => true.Equals(f.Value) && f.Key.StartsWith("Search") && !f.Key.Contains("Deleted"))
                 .SelectMany(f => filters.Where(x => x.Value is bool && x.Key == f.Key.Substring(6))).ToList();
+            // A true SearchBlockedFlag or SearchHiddenFlag with no <X>Flag sent asks for the elements so flagged (the customers' folders; their
+            // SearchCreditMaxFlag, sent true by every folder, is no filter; active and closed go by status).
+            flags.AddRange(filters.Where(f => true.Equals(f.Value) && Regex.IsMatch(f.Key, "^Search(Blocked|Hidden)Flag$") && !filters.Any(x => x.Key == f.Key.Substring(6)))
+                .Select(f => new KeyValuePair<string, object>(f.Key.Substring(6), true)).ToList());
+            // A 0 is a real value where the program's enum of that name (EnumMessageCaseTypes for a case's Type or CaseType) counts its "all" below 0.
+            var zeros = filters.Where(f => 0.Equals(f.Value) && RealZero(kind, f.Key)).ToList();
             // Search kinds, sort orders, list sizes and the period a rental item is to be free in are how to search, not values to match.
             filters.RemoveAll(f => f.Value == null || f.Value is bool || "".Equals(f.Value) || f.Value is Array
                 || IsNumber(f.Value.GetType()) && Convert.ToDecimal(f.Value, CultureInfo.InvariantCulture) <= 0 || f.Key.EndsWith("Specified")
                 || !(f.Value is string) && Regex.IsMatch(f.Key, "^(Search|PredefinedSearch|OrderBy|MaxElements|Period(Start|End)TimeStamp$)", RegexOptions.IgnoreCase));
             filters.AddRange(flags);
-            return elements.Where(e => filters.All(f => Passes(e, f.Key, f.Value)));
+            filters.AddRange(zeros);
+            return ActiveOrClosed(call, elements).Where(e => filters.All(f => Passes(e, f.Key, f.Value)));
+        }
+
+        /// <summary>Whether the program has an enum Enum&lt;a leading part of the kind&gt;&lt;name&gt;s with a value below 0.</summary>
+        private bool RealZero(string kind, string name)
+        {
+            return _program.GetTypes().Any(t => t.IsEnum && t.Name.StartsWith("Enum") && t.Name.EndsWith(name + "s", StringComparison.OrdinalIgnoreCase) && t.Name.Length > name.Length + 5
+                && kind.StartsWith(t.Name.Substring(4, t.Name.Length - name.Length - 5)) && Enum.GetValues(t).Cast<object>().Any(v => Convert.ToInt64(v, CultureInfo.InvariantCulture) < 0));
+        }
+
+        /// <summary>
+        /// SearchActiveFlag and SearchClosedFlag (GetListOfMessageCases): the cases open or closed; a case is closed when it is Finished
+        /// (EnumMessageCaseStatus 1), as CloseMessageCase and the bulk update leave it. Both or neither ask for all.
+        /// </summary>
+        private static IEnumerable<object> ActiveOrClosed(CallInfo call, IEnumerable<object> elements)
+        {
+            bool active = true.Equals(call.Arg(p => p.Name == "SearchActiveFlag")), closed = true.Equals(call.Arg(p => p.Name == "SearchClosedFlag"));
+            return active == closed ? elements : elements.Where(e => 1.Equals(Member.Value(e, "Status")) == closed);
         }
 
         private static bool Passes(object element, string name, object value)

@@ -188,7 +188,11 @@ namespace NetHireServer
             new[] { "TransportOrderId", "TOrdId" }, new[] { "TransportSupplierId", "TrnsId" }, new[] { "TransportAddressCollection", "TAC" }, new[] { "TransportAddressDelivery", "TAD" },
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
-            new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" }
+            new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
+            new[] { "Address.Phone", "Pho" }, new[] { "Address.Address1", "Adr1" },
+            new[] { "specificationType", "Type" },
+            new[] { "PeriodStartTimeStamp", "PeriodStart" }, new[] { "PeriodEndTimeStamp", "PeriodEnd" },
+            new[] { "GeneralMaster", "ItemRent.GeneralMaster", "ItemSale.GeneralMaster" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>
@@ -241,12 +245,17 @@ namespace NetHireServer
                     string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a.Split('.')[0]));
                     if (alias == null)
                     {
-                        // <X>Id, <X>Title ...: that member of the element the source holds as <X>.
-                        Member head = sourceMembers.Values.FirstOrDefault(h => m.Name.Length > h.Name.Length && m.Name.StartsWith(h.Name, StringComparison.Ordinal)
-                            && char.IsUpper(m.Name[h.Name.Length]) && h.Type.IsClass && h.Type != typeof(string) && !h.Type.IsArray);
-                        held = head?.Get(source);
-                        string tail = head == null ? null : m.Name.Substring(head.Name.Length);
-                        from = held == null ? null : Member.Find(held, tail) ?? Member.Find(held, "Element" + tail);
+                        // <X>Id, <X>Title ...: that member of the element the source holds as <X> (for a short name, RenTit, by its long name: the Title of its Renter).
+                        foreach (string name in new[] { m.Name }.Concat(_aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).Where(a => a != m.Name && !a.Contains("."))))
+                        {
+                            Member head = sourceMembers.Values.FirstOrDefault(h => name.Length > h.Name.Length && name.StartsWith(h.Name, StringComparison.Ordinal)
+                                && char.IsUpper(name[h.Name.Length]) && h.Type.IsClass && h.Type != typeof(string) && !h.Type.IsArray);
+                            held = head?.Get(source);
+                            string tail = head == null ? null : name.Substring(head.Name.Length);
+                            from = held == null ? null : Member.Find(held, tail) ?? Member.Find(held, "Element" + tail);
+                            if (from != null)
+                                break;
+                        }
                         if (from == null || from.Type.IsClass && from.Type != typeof(string))
                             continue;
                     }

@@ -34,6 +34,7 @@ namespace NetHirePro.Tests.Customers
                 var saved = session.Logon.WsNh.GetListOfMessageCaseDelegationRules(session.Logon.BusinessPartnerId, 1, false, session.Logon.UniqueHandle).Single();
                 Assert.Equal(2, saved.AdmUser.ElementId);
                 Assert.Empty(session.Logon.WsNh.GetListOfMessageCaseDelegationRules(session.Logon.BusinessPartnerId, 2, false, session.Logon.UniqueHandle));
+                Assert.Empty(session.Logon.WsNh.GetListOfMessageCaseDelegationRules(session.Logon.BusinessPartnerId, 0, false, session.Logon.UniqueHandle)); // Service, a type too
             }
         }
     

@@ -60,6 +60,28 @@ namespace NetHirePro.Tests.Customers
             }
         }
 
+        // The closed folders list the cases closed as the program closes them (CloseMessageCase, or saved finished), the open folders the others.
+        [Fact]
+        public void TheClosedFoldersListTheClosedCasesOnly()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.ServiceFlag = true; }))
+            {
+                long[] ids = new[] { "Open drill", "Closed drill", "Finished saw" }.Select(title => session.Logon.WsNh.UpdateMessageCase(new QuaraZo.NetHirePro.WebReferenceNetHire.MessageCase
+                    { Title = title, Type = (int)EnumMessageCaseTypes.Repair, Status = (int)(title == "Finished saw" ? EnumMessageCaseStatus.Finished : EnumMessageCaseStatus.Started) }, session.Logon.UniqueHandle)).ToArray();
+                session.Logon.WsNh.CloseMessageCase(ids[1], 1, 50, "Fixed", session.Logon.UniqueHandle);
+                Func<int, string[]> folder = tag =>
+                {
+                    CustomerTests.ClickFolder(session, "treeViewCasesFolders", tag);
+                    return session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(c => c.Text).Where(t => t.Contains("drill") || t.Contains("saw")).OrderBy(t => t).ToArray();
+                };
+                Assert.Equal(new[] { "Closed drill", "Finished saw" }, folder(6));
+                Assert.Equal(new[] { "Open drill" }, folder(2));
+                Assert.Empty(folder(5));
+                Assert.Empty(folder(1));
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+            }
+        }
+
         // A case's booking choice sets its status, but a finished case stays finished.
         [Fact]
         public void NoBookingPutsACaseInProgressButLeavesAFinishedOneFinished()

@@ -69,6 +69,27 @@ namespace NetHirePro.Tests.Customers
             }
         }
     
+        // The Blocked and Hidden folders list only the customers so flagged; the list shows the phone, the window the city.
+        [Fact]
+        public void TheBlockedAndHiddenFoldersListOnlyTheirCustomers()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                foreach (bool blocked in new[] { true, false })
+                    session.Logon.WsNh.UpdateCustomer(new QuaraZo.NetHirePro.WebReferenceNetHire.Customer { Title = blocked ? "Mason Moore" : "Plumber Page", BlockedFlag = blocked, HiddenFlag = !blocked,
+                        AssociatedBusinessPartnerType = 1, AssociatedBusinessPartnerId = 1 }, false, session.Logon.UniqueHandle);
+                Func<int, string[]> folder = tag => { ClickFolder(session, "treeViewCustomersFolders", tag); return session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray(); };
+                Assert.Equal(new[] { "Mason Moore" }, folder(2));
+                Assert.Equal(new[] { "Plumber Page" }, folder(3));
+                Assert.Equal(3, folder(1).Length);
+                Assert.Equal("0113 496 0001", session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "6001").SubItems[2].Text);
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 1; });
+                object address = Modal.Field<object>(form, "userControlAddress1");
+                Assert.Equal("Leeds", address.GetType().GetProperty("City").GetValue(address));
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+            }
+        }
+
         [Fact]
         public void AnActivityAddedToACustomerIsSavedWithIt()
         {
