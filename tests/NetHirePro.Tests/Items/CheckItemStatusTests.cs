@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -81,6 +82,27 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal(0, afterEmpty);
                 Assert.Single(session.Messages);
                 Assert.Contains(message, session.Messages[0]);
+            }
+        }
+
+        // An unknown tag is given an item object by its group and master: choosing the group lists its masters.
+        [Fact]
+        public void ChoosingAnItemGroupListsItsMasters()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                string[] masters = null;
+                using (ItemsPane.OnDialog<FormCheckItemStatus>(form =>
+                {
+                    form.GetType().GetMethod("DataGetListOfItemGroups", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+                    var groups = ItemsPane.Field<ComboBox>(form, "comboBoxItemGroups");
+                    groups.SelectedIndex = groups.Items.IndexOf("Mixers");
+                    form.ComboBoxItemGroupsSelectedIndexChanged(groups, EventArgs.Empty);
+                    masters = ItemsPane.Field<ComboBox>(form, "comboBoxItemMasters").Items.Cast<string>().ToArray();
+                }))
+                    session.Call("LinkLabelItemsShortCut4LinkClicked", null, null);
+                Assert.Equal(new[] { "Concrete mixer 120 l" }, masters);
+                Assert.Empty(session.Messages);
             }
         }
 

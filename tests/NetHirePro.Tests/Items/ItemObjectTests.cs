@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Forms.Items.DeletedStatus;
+using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
 using Xunit;
 
@@ -33,6 +34,27 @@ namespace NetHirePro.Tests.Items
                 session.Call("DataRestoreItemObjectRent", 2L);
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains("10002", ItemsPane.Column(session, 1));
+                Assert.Empty(session.Messages);
+            }
+        }
+
+        // The Sale folder lists no rent object, the Service folder those with an open service case; a row shows its renter,
+        // and whether its master is the renter's general master (J18: only such an object can be moved to a master).
+        [Fact]
+        public void TheSaleAndServiceFoldersListTheirObjectsWithRenterAndGeneralMaster()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                foreach (long item in new[] { 1L, 2L })
+                    session.Logon.WsNh.UpdateMessageCase(new QuaraZo.NetHirePro.WebReferenceNetHire.MessageCase { Title = "Drum check", ObjectId = item, Status = (int)(item == 1 ? EnumMessageCaseStatus.Finished : EnumMessageCaseStatus.Started) }, session.Logon.UniqueHandle);
+                ItemsPane.ClickFolder(session, 3);
+                Assert.Empty(ItemsPane.Column(session, 1));
+                ItemsPane.ClickFolder(session, 4);
+                Assert.Equal(new[] { "10002" }, ItemsPane.Column(session, 1));
+                ItemsPane.ClickFolder(session, 1);
+                Assert.Equal(new[] { "Tool Hire Leeds" }, ItemsPane.Column(session, 5).Distinct());
+                var rows = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>();
+                Assert.Equal(new[] { "30001" }, rows.Where(i => i.SubItems[6].Text == "True").Select(i => i.SubItems[1].Text));
                 Assert.Empty(session.Messages);
             }
         }
