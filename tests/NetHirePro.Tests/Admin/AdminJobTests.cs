@@ -221,10 +221,12 @@ namespace NetHirePro.Tests.Admin
         [Fact]
         public void PersonalSettingsSaveTheOwnTitleAndANewPassword()
         {
+            string profile = null;
             using (var session = LogOn("renter"))
             using (var dialogs = new Dialogs()
                 .Then("FormAdmUserDetail", user =>
                 {
+                    profile = Input(user, "labelProfile").Text;
                     Input(user, "textBoxTitle").Text = "Rita Renter-Smith";
                     // After this step, so that the password dialog is answered from the window's own loop.
                     user.BeginInvoke((Action)(() =>
@@ -249,6 +251,7 @@ namespace NetHirePro.Tests.Admin
                 var stored = session.Logon.WsNh.GetAdmUser(session.Logon.LogonId, 1, 1, session.Logon.UniqueHandle);
                 Assert.Equal("Rita Renter-Smith", stored.Title);
                 Assert.Equal("Hire2024", stored.Password);
+                Assert.Equal("Administrators", profile);
             }
         }
     }

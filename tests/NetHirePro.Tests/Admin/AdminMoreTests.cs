@@ -108,6 +108,60 @@ namespace NetHirePro.Tests.Admin
                 }
                 Assert.True(renters > 0);
                 Assert.Equal(renters.ToString(), shown["labelNumberOfRenters"]);
+                Assert.Equal(new[] { "Danish krone", "English", "Machines" }, new[] { shown["labelCurrency"], shown["labelLanguage"], shown["labelTreeNodeRootIdForItems"] });
+            }
+        }
+
+        // J40: the specifications and the classifications folders each list their own kind of set.
+        [Fact]
+        public void TheSpecificationAndClassificationFoldersListTheirOwnSets()
+        {
+            using (var session = LogOn("system"))
+            {
+                foreach (var type in new[] { QuaraZo.NetHirePro.WebReferenceItem.EnumSpecificationTypes.Specification, QuaraZo.NetHirePro.WebReferenceItem.EnumSpecificationTypes.Classification })
+                    session.Logon.WsItem.UpdateSpecificationSet(new QuaraZo.NetHirePro.WebReferenceItem.SpecificationSet { Title = type + " set", Type = type }, 0, session.Logon.UniqueHandle);
+                Func<string, string[]> titles = folder => OpenFolder(session, folder).Items.Cast<ListViewItem>()
+                    .SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(c => c.Text).Where(t => t.EndsWith(" set")).ToArray();
+                Assert.Equal(new[] { "Specification set" }, titles("ItemSpecificationTypes"));
+                Assert.Equal(new[] { "Classification set" }, titles("ItemsClassification"));
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+            }
+        }
+
+        // J42: the finance accounts list shows an account's period.
+        [Fact]
+        public void TheFinanceAccountsListShowsTheirPeriod()
+        {
+            using (var session = LogOn("renter"))
+            {
+                session.Logon.WsItem.UpdateItemObjectFinanceAccount(new QuaraZo.NetHirePro.WebReferenceItem.ItemObjectFinanceAccount { Title = "Leasing 2026", RenterId = 1,
+                    PeriodStartTimeStamp = new DateTime(2026, 1, 1).ToFileTime(), PeriodEndTimeStamp = new DateTime(2026, 12, 31).ToFileTime() }, session.Logon.UniqueHandle);
+                var row = OpenFolder(session, "ItemFinanceAccounts").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { new DateTime(2026, 1, 1).ToShortDateString(), new DateTime(2026, 12, 31).ToShortDateString() }, new[] { row.SubItems[2].Text, row.SubItems[3].Text });
+            }
+        }
+
+        // J47: a new transport matrix shows its renter and supplier; a supplier the renter has a matrix of already gets the window's message.
+        [Fact]
+        public void ANewTransportMatrixShowsItsPartnersAndAnExistingCombinationIsRefused()
+        {
+            using (var session = LogOn("renter"))
+            {
+                OpenFolder(session, "TransportationMatrices");
+                Func<string, Action<Form>> pick = supplier => list =>
+                {
+                    All(list).OfType<ListView>().First().Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == supplier)).Selected = true;
+                    Ok(list);
+                };
+                using (var dialogs = new Dialogs().Then("FormList", pick("Haulage Ltd")))
+                {
+                    Form form = Menu(session, "tbNew");
+                    Assert.Equal(new[] { "Tool Hire Leeds", "Haulage Ltd" }, new[] { Input(form, "labelRenter").Text, Input(form, "labelTransportSupplier").Text });
+                    form.Close();
+                }
+                using (var dialogs = new Dialogs().Then("FormList", pick("Van Freight Ltd")))
+                    Menu(session, "tbNew");
+                Assert.EndsWith(": Combination", session.Messages.Single()); // the window's messageErrorCombination
             }
         }
 
