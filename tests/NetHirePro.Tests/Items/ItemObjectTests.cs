@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Items.DeletedStatus;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
@@ -55,6 +56,14 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal(new[] { "Tool Hire Leeds" }, ItemsPane.Column(session, 5).Distinct());
                 var rows = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>();
                 Assert.Equal(new[] { "30001" }, rows.Where(i => i.SubItems[6].Text == "True").Select(i => i.SubItems[1].Text));
+                rows.Single(i => i.SubItems[1].Text == "30001").Selected = true;
+                using (ItemsPane.OnDialog<FormList>(list =>
+                {
+                    ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Concrete mixer 120 l").Selected = true;
+                    ItemsPane.Invoke(list, "ButtonOkClick");
+                }))
+                    Finance.Printing.AnswerYes(session, () => session.Call("ContextMenuCopyGeneralItemObjectToMasterItemClick", null, EventArgs.Empty));
+                Assert.Equal(1, session.Logon.WsItem.GetItemObjectRent(4, 0, 0, false, 0, session.Logon.UniqueHandle).ItemRent.ElementId);
                 Assert.Empty(session.Messages);
             }
         }
