@@ -173,8 +173,12 @@ namespace NetHirePro.Tests.Items
                     Func<string, Control> field = name => form.Controls.Find(form.AddedControls.Keys.Single(k => System.Text.RegularExpressions.Regex.IsMatch(k, "^wizard[0-9]+" + name + "$")), true).Single();
                     using (ItemsPane.OnDialog<FormList>(list =>
                     {
-                        ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == "Mixers").Selected = true;
-                        ItemsPane.Invoke(list, "ButtonOkClick");
+                        // The group stands under a tree node: OK on the node opens its level.
+                        foreach (string title in new[] { "Building machines", "Mixers" })
+                        {
+                            ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
+                            ItemsPane.Invoke(list, "ButtonOkClick");
+                        }
                     }))
                         form.ButtonClick(form.Controls.Find("button" + field("ItemGroup").Name, true).Single(), EventArgs.Empty);
                     field("Title").Text = "Wizard mixer 90 l";
