@@ -195,7 +195,11 @@ namespace NetHireServer
             new[] { "TaxCodeId", "TCId" }, new[] { "TaxCodeValue", "TCVal" }, new[] { "TaxAmount", "Tax" }, new[] { "TotalAmountTax", "TotAT" }, new[] { "TotalAmount", "TotA" }, new[] { "RequisitionNumber", "Req" },
             new[] { "PaymentMethodId", "PayMId" }, new[] { "PaymentMethodTitle", "PayMTit" }, new[] { "RelatingOrderId", "OOId" }, new[] { "OrderTypeSub", "TypeSub" }, new[] { "TransportSupplierTitle", "TrnsSup" },
             new[] { "Address.Address1", "Adr1" }, new[] { "Address.Address2", "Adr2" }, new[] { "Address.AddressCity", "Cit" }, new[] { "Address.ZipCode.ElementId", "ZipId" }, new[] { "Address.ZipCode.ElementNumber", "Zip" },
-            new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" }
+            new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" },
+            new[] { "Address.Phone", "Pho" },
+            new[] { "specificationType", "Type" },
+            new[] { "PeriodStartTimeStamp", "PeriodStart" }, new[] { "PeriodEndTimeStamp", "PeriodEnd" },
+            new[] { "GeneralMaster", "ItemRent.GeneralMaster", "ItemSale.GeneralMaster" }
         };
 
         /// <summary>A deep copy of value as the target type, member by member where names match.</summary>
@@ -248,12 +252,17 @@ namespace NetHireServer
                     string alias = _aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).FirstOrDefault(a => a != m.Name && sourceMembers.ContainsKey(a.Split('.')[0]));
                     if (alias == null)
                     {
-                        // <X>Id, <X>Title ...: that member of the element the source holds as <X>.
-                        Member head = sourceMembers.Values.FirstOrDefault(h => m.Name.Length > h.Name.Length && m.Name.StartsWith(h.Name, StringComparison.Ordinal)
-                            && char.IsUpper(m.Name[h.Name.Length]) && h.Type.IsClass && h.Type != typeof(string) && !h.Type.IsArray);
-                        held = head?.Get(source);
-                        string tail = head == null ? null : m.Name.Substring(head.Name.Length);
-                        from = held == null ? null : Member.Find(held, tail) ?? Member.Find(held, "Element" + tail);
+                        // <X>Id, <X>Title ...: that member of the element the source holds as <X> (for a short name, RenTit, by its long name: the Title of its Renter).
+                        foreach (string name in new[] { m.Name }.Concat(_aliases.Where(a => a.Contains(m.Name)).SelectMany(a => a).Where(a => a != m.Name && !a.Contains("."))))
+                        {
+                            Member head = sourceMembers.Values.FirstOrDefault(h => name.Length > h.Name.Length && name.StartsWith(h.Name, StringComparison.Ordinal)
+                                && char.IsUpper(name[h.Name.Length]) && h.Type.IsClass && h.Type != typeof(string) && !h.Type.IsArray);
+                            held = head?.Get(source);
+                            string tail = head == null ? null : name.Substring(head.Name.Length);
+                            from = held == null ? null : Member.Find(held, tail) ?? Member.Find(held, "Element" + tail);
+                            if (from != null)
+                                break;
+                        }
                         if (from == null || from.Type.IsClass && from.Type != typeof(string))
                             continue;
                     }

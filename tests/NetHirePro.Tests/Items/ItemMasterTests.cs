@@ -199,8 +199,12 @@ namespace NetHirePro.Tests.Items
                     };
                     using (ItemsPane.OnDialog<FormList>(list =>
                     {
-                        ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == "Mixers").Selected = true;
-                        ItemsPane.Invoke(list, "ButtonOkClick");
+                        // The group stands under a tree node: OK on the node opens its level.
+                        foreach (string title in new[] { "Building machines", "Mixers" })
+                        {
+                            ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
+                            ItemsPane.Invoke(list, "ButtonOkClick");
+                        }
                     }))
                         form.ButtonClick(form.Controls.Find("button" + field("ItemGroup").Name, true).Single(), EventArgs.Empty);
                     ((ComboBox)field("Make")).SelectedIndex = 0;

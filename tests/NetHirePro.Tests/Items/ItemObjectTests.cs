@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Items.DeletedStatus;
+using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
 using Xunit;
 
@@ -33,6 +35,35 @@ namespace NetHirePro.Tests.Items
                 session.Call("DataRestoreItemObjectRent", 2L);
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains("10002", ItemsPane.Column(session, 1));
+                Assert.Empty(session.Messages);
+            }
+        }
+
+        // The Sale folder lists no rent object, the Service folder those with an open service case; a row shows its renter,
+        // and whether its master is the renter's general master (J18: only such an object can be moved to a master).
+        [Fact]
+        public void TheSaleAndServiceFoldersListTheirObjectsWithRenterAndGeneralMaster()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                foreach (long item in new[] { 1L, 2L })
+                    session.Logon.WsNh.UpdateMessageCase(new QuaraZo.NetHirePro.WebReferenceNetHire.MessageCase { Title = "Drum check", ObjectId = item, Status = (int)(item == 1 ? EnumMessageCaseStatus.Finished : EnumMessageCaseStatus.Started) }, session.Logon.UniqueHandle);
+                ItemsPane.ClickFolder(session, 3);
+                Assert.Empty(ItemsPane.Column(session, 1));
+                ItemsPane.ClickFolder(session, 4);
+                Assert.Equal(new[] { "10002" }, ItemsPane.Column(session, 1));
+                ItemsPane.ClickFolder(session, 1);
+                Assert.Equal(new[] { "Tool Hire Leeds" }, ItemsPane.Column(session, 5).Distinct());
+                var rows = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>();
+                Assert.Equal(new[] { "30001" }, rows.Where(i => i.SubItems[6].Text == "True").Select(i => i.SubItems[1].Text));
+                rows.Single(i => i.SubItems[1].Text == "30001").Selected = true;
+                using (ItemsPane.OnDialog<FormList>(list =>
+                {
+                    ItemsPane.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Concrete mixer 120 l").Selected = true;
+                    ItemsPane.Invoke(list, "ButtonOkClick");
+                }))
+                    Finance.Printing.AnswerYes(session, () => session.Call("ContextMenuCopyGeneralItemObjectToMasterItemClick", null, EventArgs.Empty));
+                Assert.Equal(1, session.Logon.WsItem.GetItemObjectRent(4, 0, 0, false, 0, session.Logon.UniqueHandle).ItemRent.ElementId);
                 Assert.Empty(session.Messages);
             }
         }
