@@ -921,7 +921,7 @@ namespace NetHireServer
         /// <summary>
         /// GetListUpForService...: a line for each service control status the item objects hold (ServiceControlPeriodStatuses,
         /// ServiceControlUseStatuses) of the call's owners (RenterId: the item's Renter) and ServiceGroupIds (none or 0: all), of the
-        /// ServiceControlType asked for (Period 0, Use 1, another: both): a period one whose NextDate lies in the period asked for
+        /// ServiceControlType asked for (the program's EnumServiceControlTypes: Period, Use, another: both): a period one whose NextDate lies in the period asked for
         /// (none: any), with the date one period between services later as the estimated next date; a use one whose item's
         /// UsageCounter has gone at least LimitReachedPercentage of the way from the last service (NextValue less LimitValue) to NextValue.
         /// </summary>
@@ -929,6 +929,7 @@ namespace NetHireServer
         {
             long Long(string name) => Convert.ToInt64(call.Arg(p => p.Name == name) ?? 0L, CultureInfo.InvariantCulture);
             int type = Convert.ToInt32(call.Arg(p => p.Name == "ServiceControlType") ?? -1, CultureInfo.InvariantCulture);
+            int periodType = EnumValue("EnumServiceControlTypes", "Period"), useType = EnumValue("EnumServiceControlTypes", "Use");
             decimal reached = Convert.ToDecimal(call.Arg(p => p.Name == "LimitReachedPercentage") ?? 0m, CultureInfo.InvariantCulture);
             var groups = ((long[])call.Arg(p => p.Name == "ServiceGroupIds") ?? new long[0]).Where(g => g > 0).ToList();
             var owners = call.Parameters.Where(p => p.Name.EndsWith("Id") && p.ParameterType == typeof(long) && Long(p.Name) > 0).ToList();
@@ -941,7 +942,7 @@ namespace NetHireServer
                         bool period = control.EndsWith("Period");
                         long group = Convert.ToInt64(Member.Value(status, "ServiceGroupId"), CultureInfo.InvariantCulture);
                         object rule = _store.Find(control, Convert.ToInt64(Member.Value(status, "ServiceControlId"), CultureInfo.InvariantCulture));
-                        if ((type == 0 || type == 1) && type != (period ? 0 : 1) || groups.Count > 0 && !groups.Contains(group) || rule == null
+                        if ((type == periodType || type == useType) && type != (period ? periodType : useType) || groups.Count > 0 && !groups.Contains(group) || rule == null
                             || owners.Any(p => (held(item, p.Name.Substring(0, p.Name.Length - 2)) ?? held(status, p.Name.Substring(0, p.Name.Length - 2)) ?? Long(p.Name)) != Long(p.Name)))
                             continue;
                         object line = Activator.CreateInstance(call.Method.ReturnType.GetElementType());
@@ -964,7 +965,7 @@ namespace NetHireServer
                             Member.Assign(line, "ServiceControlUseLimitValue", limit);
                             Member.Assign(line, "ServiceControlUsePercentageCalculated", used);
                         }
-                        Member.Assign(line, "ServiceControlType", period ? 0 : 1);
+                        Member.Assign(line, "ServiceControlType", period ? periodType : useType);
                         Member.Assign(line, "LastRunTimeStamp", Member.Value(status, "LastRunTimeStamp"));
                         Member.Assign(line, "InternalFlag", Member.Value(status, "InternalFlag"));
                         var parts = new Dictionary<string, object> { { "ServiceControlStatus", status }, { "ServiceControl", rule }, { "ItemObjectRent", item }, { "ItemRent", Member.Value(item, "ItemRent") },
@@ -987,7 +988,7 @@ namespace NetHireServer
         private object PostponeService(CallInfo call)
         {
             long id = Convert.ToInt64(call.Arg(p => p.Name == "ServiceControlStatusId"), CultureInfo.InvariantCulture);
-            string control = Convert.ToInt32(call.Arg(p => p.Name == "ServiceControlType"), CultureInfo.InvariantCulture) == 0 ? "ServiceControlPeriod" : "ServiceControlUse";
+            string control = Convert.ToInt32(call.Arg(p => p.Name == "ServiceControlType"), CultureInfo.InvariantCulture) == EnumValue("EnumServiceControlTypes", "Period") ? "ServiceControlPeriod" : "ServiceControlUse";
             foreach (object item in _store.All("ItemObjectRent"))
                 foreach (object status in (Member.Value(item, control + "Statuses") as Array)?.Cast<object>().Where(s => Store.IdOf(s) == id) ?? new object[0])
                 {
@@ -1031,7 +1032,7 @@ namespace NetHireServer
 
         /// <summary>
         /// GetListOfMessageCases: each case with the names it joins: its item object's number and title (ObjectId), its service control's
-        /// title (ServiceControlId of ServiceControlType: Period 0, Use 1), that control's service type and the service group of the item's
+        /// title (ServiceControlId of ServiceControlType: Period or Use), that control's service type and the service group of the item's
         /// master that holds it, and the number and title of its owner and of the partner responsible (their type and id).
         /// </summary>
         private Array CaseNames(Array cases)
@@ -1040,7 +1041,7 @@ namespace NetHireServer
             {
                 object stored = _store.Find("MessageCase", Store.IdOf(line));
                 object item = _store.Find("ItemObjectRent", Convert.ToInt64(Member.Value(stored, "ObjectId") ?? 0L, CultureInfo.InvariantCulture));
-                string control = 1.Equals(Member.Value(stored, "ServiceControlType")) ? "ServiceControlUse" : "ServiceControlPeriod";
+                string control = EnumValue("EnumServiceControlTypes", "Use").Equals(Member.Value(stored, "ServiceControlType")) ? "ServiceControlUse" : "ServiceControlPeriod";
                 long controlId = Convert.ToInt64(Member.Value(stored, "ServiceControlId") ?? 0L, CultureInfo.InvariantCulture);
                 object rule = _store.Find(control, controlId);
                 object group = ((Member.Value(Member.Value(item, "ItemRent"), "ServiceGroups") as Array)?.Cast<object>() ?? new object[0])
@@ -1483,12 +1484,13 @@ namespace NetHireServer
 
         /// <summary>
         /// SearchActiveFlag and SearchClosedFlag (GetListOfMessageCases): the cases open or closed; a case is closed when it is Finished
-        /// (EnumMessageCaseStatus 1), as CloseMessageCase and the bulk update leave it. Both or neither ask for all.
+        /// (EnumMessageCaseStatus 1), as CloseMessageCase and the bulk update leave it. Both or neither ask for all; a call that sends a ClosedFlag
+        /// too (GetListOfOrders) has it matched by the Search&lt;X&gt;Flag rule instead.
         /// </summary>
         private static IEnumerable<object> ActiveOrClosed(CallInfo call, IEnumerable<object> elements)
         {
             bool active = true.Equals(call.Arg(p => p.Name == "SearchActiveFlag")), closed = true.Equals(call.Arg(p => p.Name == "SearchClosedFlag"));
-            return active == closed ? elements : elements.Where(e => 1.Equals(Member.Value(e, "Status")) == closed);
+            return active == closed || call.Arg(p => p.Name == "ClosedFlag") != null ? elements : elements.Where(e => 1.Equals(Member.Value(e, "Status")) == closed);
         }
 
         private static bool Passes(object element, string name, object value)

@@ -19,7 +19,7 @@ namespace QuaraZo.NetHirePro.WebReferenceItem {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
     public enum EnumReturnControlTypes { Standard = 0 }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
-    public enum EnumServiceControlTypes { Period = 0, Use, All, Undefined, Periode = Period, Service = Use }
+    public enum EnumServiceControlTypes { Use = 0, Period, All, Undefined, Periode = Period, Service = Use }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]
     public enum EnumServiceControlUseTypes { Time = 0, Count, Userdefined }
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.QuaraZo.dk/webservices/")]

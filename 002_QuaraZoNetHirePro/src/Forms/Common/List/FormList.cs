@@ -1176,22 +1176,22 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                     #region ServiceControlElement
 
                                     // Sub-item 1 holds the period or use title written by
-                                    // DataGetListOfServiceControls. The type is the control's
-                                    // EnumServiceControlTypes (Period or Use).
+                                    // DataGetListOfServiceControls. Periods get Type 1 and uses
+                                    // get Type 0.
                                     if (selectedItem.SubItems[1].Text == CurrentLogonInfo.GeneralResources.ObjectServiceControlPeriodTitle)
                                     {
                                         var serviceControlElement = (ServiceControlPeriodElement)_objectList[selectedIndex];
                                         ElementId = serviceControlElement.Id;
                                         ElementNumber = serviceControlElement.Number;
                                         ElementTitle = serviceControlElement.Title;
-                                        ElementType = (int)EnumServiceControlTypes.Period;
+                                        ElementType = 1;
 
                                         var tempElement25 = new GeneralDataElement
                                         {
                                             Id = serviceControlElement.Id,
                                             Number = serviceControlElement.Number,
                                             Title = serviceControlElement.Title,
-                                            Type = (int)EnumServiceControlTypes.Period
+                                            Type = 1
                                         };
                                         SelectedElements.Clear();
                                         SelectedElements.Add(tempElement25);
@@ -1202,14 +1202,14 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                         ElementId = serviceControlElement.Id;
                                         ElementNumber = serviceControlElement.Number;
                                         ElementTitle = serviceControlElement.Title;
-                                        ElementType = (int)EnumServiceControlTypes.Use;
+                                        ElementType = 0;
 
                                         var tempElement25 = new GeneralDataElement
                                         {
                                             Id = serviceControlElement.Id,
                                             Number = serviceControlElement.Number,
                                             Title = serviceControlElement.Title,
-                                            Type = (int)EnumServiceControlTypes.Use
+                                            Type = 0
                                         };
                                         SelectedElements.Clear();
                                         SelectedElements.Add(tempElement25);
