@@ -119,6 +119,8 @@ namespace NetHireServer
                     return ItemObjectsWithCases(call);
                 if (name == "GetListOfItemsForItemGroup")
                     return ItemsForItemGroup(call);
+                if (Regex.IsMatch(name, "^GetDialogItem(Rent|Sale)$") && 0L.Equals(call.Arg(p => p.Name == name.Substring(9) + "Id")))
+                    return GroupSpecifications(call, Get(call, name.Substring(9)));
                 if (name == "GetTransportMatrix" && 0L.Equals(call.Arg(p => p.Name == "TransportMatrixId")))
                     return NewTransportMatrix(call);
                 if (Regex.Match(name, "^(Get|Update)(.+)$") is Match part && part.Success && MemberCall(call, part.Groups[2].Value, part.Groups[1].Value == "Update", out object partAnswer))
@@ -243,17 +245,23 @@ namespace NetHireServer
                 string held = Stored(Regex.Replace(item.Name, "(Reduced)?(Short|Element|Struct)?$", ""));
                 object value = null;
                 if (m.Type.IsArray && held != kind)
-                    // (those that name their owner by ObjectType and ObjectId, attachments, only for that owner)
-                    value = Store.Copy(_store.All(held).Where(e => !(Member.Value(e, "ObjectType") is Enum owner) || element != null
-                        && owner.ToString() == kind && Store.IdOf(element).Equals(Member.Value(e, "ObjectId"))), m.Type);
+                    value = Store.Copy(Owned(held, kind, element), m.Type);
                 else if (held != kind)
                     value = _store.Find(held, Convert.ToInt64(call.Arg(p => p.Name == held + "Id") ?? Member.Value(element, held + "Id") ?? 0L, CultureInfo.InvariantCulture))
                         // else the one the element names (a short element by CusId, RenId), where the call passes 0
                         ?? _store.Find(held, Convert.ToInt64(Member.Value(element, held + "Id") ?? Member.Value(element, held.Substring(0, Math.Min(3, held.Length)) + "Id") ?? 0L, CultureInfo.InvariantCulture));
                 m.Set(answer, value == null ? held == kind ? Fresh(kind, m.Type) : Empty(m.Type) : Store.Copy(value, m.Type));
             }
+            // The element's own attachments (an item master's, in the dialog's ItemRent) are those stored for it too.
+            foreach (object own in Member.Of(type).Values.Where(x => element != null && (x.Type.Name == kind || x.Type.Name == element.GetType().Name)).Select(x => x.Get(answer)))
+                if (Member.Find(own, "Attachments") is Member attachments && _store.Knows("Attachment"))
+                    attachments.Set(own, Store.Copy(Owned("Attachment", kind, element), attachments.Type));
             return Whole(answer, 0);
         }
+
+        /// <summary>The stored elements of a kind; of a kind that names its owner by ObjectType and ObjectId (attachments), only those of that owner.</summary>
+        private IEnumerable<object> Owned(string held, string kind, object element) => _store.All(held).Where(e => !(Member.Value(e, "ObjectType") is Enum owner)
+            || element != null && owner.ToString() == kind && Store.IdOf(element).Equals(Member.Value(e, "ObjectId")));
 
         /// <summary>A new element: its fixed lists of texts (a renter's info lines) are as long as a stored one's, and empty.</summary>
         private object Fresh(string kind, Type type)
@@ -1151,6 +1159,27 @@ namespace NetHireServer
                 return answer;
             })).ToList();
             return Store.Copy(masters, call.Method.ReturnType);
+        }
+
+        /// <summary>
+        /// GetDialogItemRent/-Sale(0, ..., ItemGroupId): a new master of the item group has the value definitions of the group's
+        /// specification sets (its SpecificationTypes: the stored SpecificationSet of each id), each naming its set, with the values they hold.
+        /// </summary>
+        private object GroupSpecifications(CallInfo call, object dialog)
+        {
+            object group = _store.Find("ItemGroup", Convert.ToInt64(call.Arg(p => p.Name == "ItemGroupId"), CultureInfo.InvariantCulture));
+            object item = Member.Value(dialog, call.Method.Name.Substring(9));
+            Member definitions = Member.Find(item, "SpecificationValueDefinitions");
+            if (group == null || definitions == null)
+                return dialog;
+            var made = Lines(group, "SpecificationTypes").Select(s => _store.Find("SpecificationSet", Store.IdOf(s))).Where(s => s != null).SelectMany(s => Lines(s, "ValueDefinitions").Select(d =>
+            {
+                object definition = Store.Copy(d, definitions.Type.GetElementType());
+                Member.Assign(definition, "SpecificationSetId", Store.IdOf(s));
+                return definition;
+            })).ToList();
+            definitions.Set(item, Store.Copy(made, definitions.Type));
+            return dialog;
         }
 
         /// <summary>

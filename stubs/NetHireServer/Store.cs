@@ -197,7 +197,7 @@ namespace NetHireServer
             new[] { "Address.Address1", "Adr1" }, new[] { "Address.Address2", "Adr2" }, new[] { "Address.AddressCity", "Cit" }, new[] { "Address.ZipCode.ElementId", "ZipId" }, new[] { "Address.ZipCode.ElementNumber", "Zip" },
             new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" },
             new[] { "Address.Phone", "Pho" },
-            new[] { "specificationType", "Type" },
+            new[] { "specificationType", "Type" }, new[] { "SpecificationTypes", "SpecificationSets" },
             new[] { "PeriodStartTimeStamp", "PeriodStart" }, new[] { "PeriodEndTimeStamp", "PeriodEnd" },
             new[] { "GeneralMaster", "ItemRent.GeneralMaster", "ItemSale.GeneralMaster" }
         };

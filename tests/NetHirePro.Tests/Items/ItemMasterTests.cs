@@ -160,8 +160,8 @@ namespace NetHirePro.Tests.Items
         }
 
         // The System's second Items shortcut opens the item master wizard; Finish saves a new master in the item group picked,
-        // with the make, model, prices, transport code, attachment, parts, accessory and return control given,
-        // and the item master window shows them.
+        // with the make, model, prices, transport code, value of the group's specification, attachment, parts, accessory and
+        // return control given, and the item master window shows them.
         [Fact]
         public void TheSystemsWizardShortcutMakesAMasterInThePickedGroup()
         {
@@ -171,6 +171,19 @@ namespace NetHirePro.Tests.Items
             {
                 long producer = session.Logon.WsNh.UpdateItemProducer(new QuaraZo.NetHirePro.WebReferenceNetHire.ItemProducer { Title = "Acme" }, session.Logon.UniqueHandle);
                 long kit = session.Logon.WsItem.UpdateItemSale(new ItemSale { Title = "Cleaning kit" }, true, 0, session.Logon.UniqueHandle);
+                // The group has a specification set (Admin > specifications, then the item group window's pick).
+                long set = session.Logon.WsItem.UpdateSpecificationSet(new SpecificationSet { Title = "Mixer data", Type = EnumSpecificationTypes.Specification,
+                    ValueDefinitions = new[] { new SpecificationValueDefinition { Title = "Drum volume", DataType = EnumSpecificationDataTypes.Integer } } }, 0, session.Logon.UniqueHandle);
+                var group = session.Logon.WsItem.GetItemGroup(1, 0, 0, session.Logon.UniqueHandle);
+                group.SpecificationTypes = new[] { new SpecificationSet { ElementId = set, Title = "Mixer data" } };
+                session.Logon.WsItem.UpdateItemGroup(group, 0, session.Logon.UniqueHandle);
+                // (a grid binds its rows once its step or tab is shown)
+                Func<Control, DataGridView> specifications = control =>
+                {
+                    ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                    Application.DoEvents();
+                    return (DataGridView)control.Controls.Find("dataGridView1", true).Single();
+                };
                 var link = (LinkLabel)session.Main.Controls.Find("linkLabelItemsShortCut2", true).Single();
                 FormWizard wizard = null;
                 string[] mandatory = null;
@@ -207,6 +220,9 @@ namespace NetHirePro.Tests.Items
                         }
                     }))
                         form.ButtonClick(form.Controls.Find("button" + field("ItemGroup").Name, true).Single(), EventArgs.Empty);
+                    var values = specifications(ItemsPane.Field<Control>(form, "_userControlSpecificationSets"));
+                    values.CurrentCell = values.Rows[0].Cells[1];
+                    values.CurrentCell.Value = "90";
                     ((ComboBox)field("Make")).SelectedIndex = 0;
                     field("Model").Text = "Mixer 90";
                     field("PriceSale").Text = "900";
@@ -226,6 +242,7 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal("Acme Mixer 90", master.Title);
                 Assert.Equal(1, master.ItemGroup.ElementId);
                 Assert.Equal(new object[] { producer, 900m, 45m, 1L, kit }, new object[] { master.ItemProducer.ElementId, master.DefaultPriceNew, master.DefaultPriceRent, master.TransportCodeId, master.ReturnControls.Single().ItemSaleId });
+                Assert.Equal("90", master.SpecificationValueDefinitions.Single().Value);
                 Assert.Equal("Manual", session.Logon.WsNh.GetListOfAttachments(QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes.ItemRent, wizard.ObjectId, false, false, session.Logon.UniqueHandle).Single().Title);
 
                 var detail = session.Launch<FormItemMasterDetail>(p => { p.WindowType = EnumWindowTypes.ItemMasterDetail; p.ElementId = wizard.ObjectId; p.MiscType = 0; });
@@ -233,6 +250,8 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal(new[] { "Concrete mixer 120 l", "Site mixer 300 l" }, rows("listViewItemParts"));
                 Assert.Equal(new[] { "Site mixer 300 l" }, rows("listViewItemAccessories"));
                 Assert.Equal(new[] { "Cleaning kit" }, rows("listViewReturnControls"));
+                Assert.Equal(new object[] { "Drum volume  (Specification data type integer)", "90" }, specifications(detail.Controls.Find("userControlSpecificationSets", true).Single()).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                Assert.Equal("Manual", Customers.Modal.Field<QuaraZo.NetHirePro.UserControls.Attachment.UserControlAttachment>(detail, "AttachmentControl").AttachmentList.Single().Title);
                 Assert.Equal(new[] { "Acme", "T1, Van", "45" }, new[] { "labelProducerName", "comboBoxTransportCode", "textBoxPrice" }.Select(n => detail.Controls.Find(n, true).Single().Text.Split('.')[0]).ToArray());
             }
             System.IO.File.Delete(file);
