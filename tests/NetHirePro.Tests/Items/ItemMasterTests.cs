@@ -39,6 +39,11 @@ namespace NetHirePro.Tests.Items
             {
                 var form = Open(session);
                 Assert.Equal("Concrete mixer 120 l", Box(form, "textBoxTitle").Text);
+                // A return control is a sale item: its picker lists the sale masters ("among" 2) only.
+                int among = -1;
+                using (ItemsPane.OnDialog<FormList>(list => among = ItemsPane.Field<ComboBox>(list, "_comboBoxSearchAmong").SelectedIndex))
+                    form.ButtonClick(form.Controls.Find("buttonReturnControlsNew", true).Single(), EventArgs.Empty);
+                Assert.Equal(2, among);
                 Box(form, "textBoxTitle").Text = "Concrete mixer 140 l";
                 ItemsPane.Invoke(form, "ButtonOkClick");
                 Assert.Empty(session.Messages);

@@ -99,7 +99,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 
                         CurrentLogonInfo = CurrentLogonInfo,
                         ListType = Enums.Client.EnumFormListTypes.ItemMasters,
-                        ElementType = (int)Enums.Server.EnumItemTypes.Sale,
+                        ElementType = (int)Enums.Server.EnumSearchItemTypes.Sale,
                         CaptionText = LocalResourceManager.GetString("messageSelectReturnControl"),
                         SelectOnlyFlag = true,
                         AllowNewFlag = false,
