@@ -763,7 +763,17 @@ namespace QuaraZo.NetHirePro
 				_preLoadExecuted = true;
 			}
 
-			base.SetVisibleCore(visible);
+			try
+			{
+				base.SetVisibleCore(visible);
+			}
+			catch (ObjectDisposedException)
+			{
+				// Under Mono, Application.Exit in Load disposes the form while the base call still
+				// reads its handle; the program is ending then.
+				if (!IsDisposed)
+					throw;
+			}
 		}
 		// This function is called just before shown
 		private bool FormMainPreLoad()
