@@ -481,7 +481,8 @@ namespace NetHireServer
         /// ClosedOrders closed, DeletedOrders the deleted ones, Portal... those of a portal, Partner... those of a renter
         /// partner; the date types compare SearchDate's day (or now, for ...DateExpired) with the dates of the order's
         /// item lines: Created, EndedSpecificDate (a line not returned ends that day), Distributed/ReturnedSpecificDate,
-        /// DistributedDateExpired (not handed out, started), ReturnedDateExpired (out, ended), NotDistributed (not handed
+        /// DistributedDateExpired (not handed out, started), ReturnedDateExpired (out, ended before today: a day line's end is
+        /// that day's midnight, it is overdue from the next day), NotDistributed (not handed
         /// out), ReturnedRequestOrders (a return asked for). Invoices: FindFastThisMonth dated this month.
         /// </summary>
         private IEnumerable<object> Predefined(CallInfo call, string kind, bool deleted)
@@ -511,7 +512,7 @@ namespace NetHireServer
                 case "DistributedSpecificDate": return orders.Where(o => anyItem(o, l => Flag(l, "DistributedFlag") && onDay(Long(l, "DistributedTimeStamp"))));
                 case "ReturnedSpecificDate": return orders.Where(o => anyItem(o, l => Flag(l, "ReturnedFlag") && onDay(Long(l, "ReturnedTimeStamp"))));
                 case "DistributedDateExpired": return orders.Where(o => anyItem(o, l => !Flag(l, "DistributedFlag") && Long(l, "PeriodStartTimeStamp") < now));
-                case "ReturnedDateExpired": return orders.Where(o => anyItem(o, l => Flag(l, "DistributedFlag") && !Flag(l, "ReturnedFlag") && Long(l, "PeriodEndTimeStamp") < now));
+                case "ReturnedDateExpired": return orders.Where(o => anyItem(o, l => Flag(l, "DistributedFlag") && !Flag(l, "ReturnedFlag") && Long(l, "PeriodEndTimeStamp") < DateTime.Today.ToFileTime()));
                 case "NotDistributed": return orders.Where(o => anyItem(o, l => !Flag(l, "DistributedFlag")));
                 case "ReturnedRequestOrders": return orders.Where(o => anyItem(o, l => Flag(l, "ReturnedRequestFlag")));
                 case "PartnerOrders":
@@ -536,7 +537,7 @@ namespace NetHireServer
         }
 
         /// <summary>
-        /// A saved order (UpdateOrder, UpdateOrderShort): its period is that of its lines (earliest start, latest end) and it
+        /// A saved order (UpdateOrder, UpdateOrderShort): its period is that of its lines with one (earliest start, latest end) and it
         /// is made now where it has no time yet; the lines it returns are invoiced (the answer's InvoiceId), all its lines not
         /// invoiced yet once every item line is returned; a quotation accepted now (StatusType Accepted) makes an order of its
         /// lines, numbered as a new order is (the answer's GeneratedOrderId and GeneratedOrderNumber).
@@ -544,10 +545,11 @@ namespace NetHireServer
         private void OrderSaved(object order, object before, object answer)
         {
             var lines = Lines(order, "OrderLines").ToList();
-            if (lines.Count > 0)
+            var periods = lines.Where(l => Long(l, "PeriodStartTimeStamp") > 0).ToList();
+            if (periods.Count > 0)
             {
-                Write(order, "PeriodStartTimeStamp", lines.Min(l => Long(l, "PeriodStartTimeStamp")));
-                Write(order, "PeriodEndTimeStamp", lines.Max(l => Long(l, "PeriodEndTimeStamp")));
+                Write(order, "PeriodStartTimeStamp", periods.Min(l => Long(l, "PeriodStartTimeStamp")));
+                Write(order, "PeriodEndTimeStamp", periods.Max(l => Long(l, "PeriodEndTimeStamp")));
             }
             if (Long(order, "Created") == 0)
                 Write(order, "Created", DateTime.Now.ToFileTime());
@@ -1533,13 +1535,13 @@ namespace NetHireServer
             }
             // (or of its short name: a stored OrderShort's Type is its OrderType)
             Member m = Named(element, name);
+            // <Kind>Number is the element's own number (an invoice's InvoiceNumber, which its lines hold too).
+            if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
+                m = Member.Find(element, "ElementNumber");
             // A text the element lacks or leaves empty and its lines hold (an order's ItemObjectNumber) is looked for in its lines.
             Member lines = Member.Of(element.GetType()).Values.FirstOrDefault(x => x.Type.IsArray && x.Type.GetElementType().IsClass && x.Type != typeof(string[]) && Holds(x.Type.GetElementType(), name));
             if (value is string && lines != null && (m == null || m.Type == typeof(string) && string.IsNullOrEmpty((string)m.Get(element))))
                 return (lines.Get(element) as Array)?.Cast<object>().Any(l => l != null && Passes(l, name, value)) == true;
-            // <Kind>Number is the element's own number.
-            if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
-                m = Member.Find(element, "ElementNumber");
             if (value is string text)
             {
                 if (m != null && m.Type == typeof(string))

@@ -189,14 +189,17 @@ namespace NetHireServer
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
             new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
-            // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short record (RenterShort) from its Address.
+            // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short record (RenterShort) from its Address and its print colours.
             new[] { "PriceCost", "PrcCo" }, new[] { "ItemObjectId", "IOId" }, new[] { "DistributedFlag", "bDis" }, new[] { "DistributedTimeStamp", "DisT" }, new[] { "ReturnedFlag", "bRet" }, new[] { "ReturnedTimeStamp", "RetT" },
             new[] { "InvoicedFlag", "bInv" }, new[] { "ReturnedRequestFlag", "RRFlag" }, new[] { "Created", "Cre" }, new[] { "StatusType", "ST" }, new[] { "RenterPartnerId", "RenPartId" }, new[] { "PortalId", "PorId" },
             new[] { "TaxCodeId", "TCId" }, new[] { "TaxCodeValue", "TCVal" }, new[] { "TaxAmount", "Tax" }, new[] { "TotalAmountTax", "TotAT" }, new[] { "TotalAmount", "TotA" }, new[] { "RequisitionNumber", "Req" },
             new[] { "PaymentMethodId", "PayMId" }, new[] { "PaymentMethodTitle", "PayMTit" }, new[] { "RelatingOrderId", "OOId" }, new[] { "OrderTypeSub", "TypeSub" }, new[] { "TransportSupplierTitle", "TrnsSup" },
             new[] { "Address.Address1", "Adr1" }, new[] { "Address.Address2", "Adr2" }, new[] { "Address.AddressCity", "Cit" }, new[] { "Address.ZipCode.ElementId", "ZipId" }, new[] { "Address.ZipCode.ElementNumber", "Zip" },
             new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" },
-            new[] { "Address.Phone", "Pho" },
+            new[] { "Address.Phone", "Pho" }, new[] { "ExpiredTimeStamp", "ExpTS" },
+            new[] { "FormularSetting.PrintColorFillR", "CFillR" }, new[] { "FormularSetting.PrintColorFillG", "CFillG" }, new[] { "FormularSetting.PrintColorFillB", "CFillB" },
+            new[] { "FormularSetting.PrintColorFontR", "CFontR" }, new[] { "FormularSetting.PrintColorFontG", "CFontG" }, new[] { "FormularSetting.PrintColorFontB", "CFontB" },
+            new[] { "FormularSetting.PrintColorLineR", "CLineR" }, new[] { "FormularSetting.PrintColorLineG", "CLineG" }, new[] { "FormularSetting.PrintColorLineB", "CLineB" },
             new[] { "specificationType", "Type" }, new[] { "SpecificationTypes", "SpecificationSets" },
             new[] { "PeriodStartTimeStamp", "PeriodStart" }, new[] { "PeriodEndTimeStamp", "PeriodEnd" },
             new[] { "GeneralMaster", "ItemRent.GeneralMaster", "ItemSale.GeneralMaster" }

@@ -18,6 +18,11 @@ namespace NetHirePro.Tests.Finance
                 Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 3);
                 var list = session.Get<ListView>("_listViewContent");
                 Assert.Equal("700001", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                // Search in invoice number (2) lists it.
+                session.Get<ComboBox>("_comboBoxSearchIn").SelectedIndex = 2;
+                session.Get<TextBox>("_textBoxSearch").Text = "700001";
+                session.Call("ButtonSearchClick", null, EventArgs.Empty);
+                Assert.Equal("700001", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
 
                 int pages = Printing.PreviewPages(() => session.Launch<Form>(p => { p.WindowType = QuaraZo.NetHirePro.Enums.Client.EnumWindowTypes.InvoiceDetail; p.ElementId = 1; }));
                 Assert.True(pages == 1, pages + " " + string.Join("; ", session.Messages));

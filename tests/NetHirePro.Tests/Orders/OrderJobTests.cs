@@ -164,6 +164,11 @@ namespace NetHirePro.Tests.Orders
                 Assert.Equal("Builder Brown", order.CusTit);
                 Assert.Equal((int)QuaraZo.NetHirePro.Enums.Server.EnumQuotationOrderStatusTypes.Quotation, order.ST);
                 Assert.NotEqual(0, order.ExpTS);
+                // Printed from the quotation list, its terms end with the expiry date the window saved.
+                Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 5);
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single().Selected = true;
+                Assert.EndsWith(" " + DateTime.FromFileTime(order.ExpTS).ToShortDateString(), Finance.Printing.PrintedText(() => session.Call("PrintObjectFromListView")).TrimEnd());
 
                 var reopened = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = saved.Id; });
                 NoMessages(session);
@@ -185,18 +190,19 @@ namespace NetHirePro.Tests.Orders
             {
                 DateTime today = DateTime.Today;
                 Func<long, string, DateTime, DateTime, bool, long> order = (item, number, start, end, handedOut) => session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1,
-                    ol = new[] { new OrderLineShort { IOId = item, IONo = number, Tit = "Hired", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = start.ToFileTime(), End = end.ToFileTime(), bDis = handedOut, DisT = handedOut ? DateTime.Now.ToFileTime() : 0 } } },
+                    ol = new[] { new OrderLineShort { IOId = item, IONo = number, Tit = "Hired", Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = 1, Start = start.ToFileTime(), End = end.ToFileTime(), bDis = handedOut, DisT = handedOut ? DateTime.Now.ToFileTime() : 0 },
+                        new OrderLineShort { Typ = (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.InfoLine, Tit = "A text line", Qnt = 1, OLIndx = 2 } } },
                     false, true, session.Logon.UniqueHandle).OrderId;
-                long handed = order(3, "20001", today.AddDays(-1), today.AddDays(2), true), waiting = order(1, "10001", today.AddDays(1), today.AddDays(3), false);
+                long handed = order(3, "20001", today.AddDays(-1), today, true), waiting = order(1, "10001", today.AddDays(1), today.AddDays(3), false);
                 var folders = (TreeView)session.Main.Controls.Find("treeViewOrdersFolders", true).Single();
                 var list = session.Get<ListView>("_listViewContent");
                 Func<string[]> rows = () => list.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).OrderBy(n => n).ToArray();
                 string handedNo = session.Logon.WsNh.GetOrder(handed, false, session.Logon.UniqueHandle).ElementNumber, waitingNo = session.Logon.WsNh.GetOrder(waiting, false, session.Logon.UniqueHandle).ElementNumber;
                 Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 1);
                 Assert.Equal(new[] { handedNo, waitingNo }, rows());
-                // The list shows an order's period as its lines' (the earliest start, the latest end).
+                // The list shows an order's period as its lines' with one (the earliest start, the latest end; not the text line's 0).
                 var row = list.Items.Cast<ListViewItem>().Single(r => r.SubItems[2].Text == handedNo);
-                Assert.Equal(new[] { today.AddDays(-1).ToShortDateString(), today.AddDays(2).ToShortDateString() }, new[] { row.SubItems[7].Text, row.SubItems[8].Text });
+                Assert.Equal(new[] { today.AddDays(-1).ToShortDateString(), today.ToShortDateString() }, new[] { row.SubItems[7].Text, row.SubItems[8].Text });
                 // Fast searches: handed out today (5), not handed out (7); the closed orders (9): none.
                 var fast = session.Get<ComboBox>("_comboBoxFastSearch");
                 foreach (var search in new[] { new { Index = 5, Orders = new[] { handedNo } }, new { Index = 7, Orders = new[] { waitingNo } }, new { Index = 9, Orders = new string[0] } })
@@ -220,6 +226,11 @@ namespace NetHirePro.Tests.Orders
                 fast.SelectedIndex = 10;
                 session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
                 Assert.Equal(new[] { waitingNo }, rows());
+                // Return overdue (3) lists an order handed out from the day after its end: not the one ending today.
+                string lateNo = session.Logon.WsNh.GetOrder(order(2, "10002", today.AddDays(-3), today.AddDays(-1), true), false, session.Logon.UniqueHandle).ElementNumber;
+                fast.SelectedIndex = 3;
+                session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
+                Assert.Equal(new[] { lateNo }, rows());
             }
         }
     }
