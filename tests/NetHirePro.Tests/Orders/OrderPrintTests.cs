@@ -53,9 +53,11 @@ namespace NetHirePro.Tests.Orders
                 // The renter's documents (the seed's): the order letter, then the transport orders, once each.
                 var form = OrderLineTests.OpenOrder(session, out long id, handedOut: true);
                 OrderLineTests.AddTransportLine(session, form);
-                // The window prints with the renter's print colours, from its short record: the seed's grey fill.
-                var colours = ((DialogOrder)typeof(FormOrderDetail).GetField("_myDialogOrder", AnyMember).GetValue(form)).Renter.FormularSetting;
+                // The window prints with the renter's print colours and currency, from its short record: the seed's grey fill.
+                var renter = ((DialogOrder)typeof(FormOrderDetail).GetField("_myDialogOrder", AnyMember).GetValue(form)).Renter;
+                var colours = renter.FormularSetting;
                 Assert.Equal(new byte[] { 220, 220, 220 }, new[] { colours.PrintColorFillR, colours.PrintColorFillG, colours.PrintColorFillB });
+                Assert.Equal("Danish krone", renter.Currency.Title);
                 int before = Printing.PrintJobs().DefaultIfEmpty(0).Max();
                 // Saving an existing order asks whether to print it: yes; the print dialog proposes the new transport order too: Print.
                 Printing.AnswerYes(session, () =>
