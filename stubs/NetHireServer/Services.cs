@@ -311,8 +311,9 @@ namespace NetHireServer
             // A SearchItemObjectType of EnumSearchItemTypes (Rent 1, Sale 2; Both 0) asks for the item objects of that kind only.
             if (call.Arg(p => p.Name == "SearchItemObjectType") is int itemType && searchTypes != null && new[] { "Rent", "Sale" }.Contains(Enum.GetName(searchTypes, itemType)))
                 found.RemoveAll(a => !itemType.Equals(Member.Value(a, "ObjectType")));
-            // No franchise contract is a NoResult fault: the program's callers (the list, the logon, the new contract's check) take only that as "none".
-            if (found.Count == 0 && kind == "ContractFranchise")
+            // No franchise contract or item object is a NoResult fault: the program's callers (the list, the logon, the new contract's check; a new case's
+            // or order line's item number) take only that as "none".
+            if (found.Count == 0 && Regex.IsMatch(kind, "^(ContractFranchise|ItemObject(Rent|Sale)?)$"))
                 throw new FaultException("NoResult");
             Array array = Array.CreateInstance(elementType, found.Count);
             for (int i = 0; i < found.Count; i++)
@@ -357,6 +358,9 @@ namespace NetHireServer
             foreach (Member m in Member.Of(element.GetType()).Values.Where(x => !x.Type.IsArray && _store.Knows(x.Type.Name)).ToList())
                 if (m.Get(element) is object named && string.IsNullOrEmpty(Member.Value(named, "Title") as string) && _store.Find(m.Type.Name, Store.IdOf(named)) is object known)
                     m.Set(element, Store.Copy(known, m.Type));
+            // The zip code its Address names by id (the customer window sends only the zip's id and city) has that zip's number.
+            if (Member.Value(Member.Value(element, "Address"), "ZipCode") is object zip && _store.Find("ZipCode", Store.IdOf(zip)) is object code)
+                Member.Assign(zip, "ElementNumber", Member.Value(code, "ElementNumber"));
             id = _store.Put(kind, element);
             if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
                 _store.UnLock(kind, id);
@@ -1533,6 +1537,9 @@ namespace NetHireServer
             }
             // (or of its short name: a stored OrderShort's Type is its OrderType)
             Member m = Named(element, name);
+            // A customer's Phone, Contact, Address1, AddressCity and ZipCodeNumber (its zip's number) are those of its Address.
+            if (m == null && value is string && Member.Value(element, "Address") is object address && Holds(address.GetType(), Regex.Replace(name, "Number$", "")))
+                return (Path(address, name) as string ?? "").IndexOf((string)value, StringComparison.OrdinalIgnoreCase) >= 0;
             // A text the element lacks or leaves empty and its lines hold (an order's ItemObjectNumber) is looked for in its lines.
             Member lines = Member.Of(element.GetType()).Values.FirstOrDefault(x => x.Type.IsArray && x.Type.GetElementType().IsClass && x.Type != typeof(string[]) && Holds(x.Type.GetElementType(), name));
             if (value is string && lines != null && (m == null || m.Type == typeof(string) && string.IsNullOrEmpty((string)m.Get(element))))

@@ -125,6 +125,8 @@ namespace NetHireServer
             if (element == null)
                 return false;
             _live[kind].Remove(id);
+            // A deleted element says so (its DeletedFlag, or the short name bDl): the lists show it with the deleted icon.
+            _aliases.First(a => a[0] == "DeletedFlag").ToList().ForEach(n => Member.Assign(element, n, true));
             Table(_deleted, kind)[id] = element;
             return true;
         }
@@ -135,6 +137,7 @@ namespace NetHireServer
             if (element == null)
                 return false;
             _deleted[kind].Remove(id);
+            _aliases.First(a => a[0] == "DeletedFlag").ToList().ForEach(n => Member.Assign(element, n, false));
             Table(_live, kind)[id] = element;
             return true;
         }

@@ -64,6 +64,24 @@ namespace NetHirePro.Tests.Customers
             }
         }
 
+        // A new service case for an item number that matches nothing (NoResult) says so and opens no case.
+        [Fact]
+        public void ANewServiceCaseForAnUnknownItemNumberSaysSo()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.ServiceFlag = true; }))
+            {
+                using (new Modal().Then<FormDialogMessageCase>(dialog =>
+                {
+                    Modal.Field<TextBox>(dialog, "textBoxItemObjectNumberServiceCase").Text = "99999";
+                    Modal.Handler(dialog, "buttonNewServiceCase_Click");
+                }))
+                    Admin.AdminJobTests.Menu(session, "tbNewMessageCase");
+                Application.DoEvents();
+                Assert.Equal(new[] { "Ingen varer fundet: Der blev ikke fundet varer med dette varenummer!" }, session.Messages);
+                Assert.DoesNotContain(Application.OpenForms.OfType<FormMessageCaseDetail>(), f => f.Visible);
+            }
+        }
+
         // The closed folders list the cases closed as the program closes them (CloseMessageCase, or saved finished), the open folders the others.
         [Fact]
         public void TheClosedFoldersListTheClosedCasesOnly()

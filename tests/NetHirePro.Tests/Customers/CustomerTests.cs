@@ -52,6 +52,9 @@ namespace NetHirePro.Tests.Customers
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 Modal.Find(form, "textBoxNumber").Text = "6002";
                 Modal.Find(form, "textBoxTitle").Text = "Carpenter Clark";
+                object address = Modal.Field<object>(form, "userControlAddress1");
+                foreach (var typed in new object[][] { new object[] { "ZipcodeId", 1L }, new object[] { "Zipcode", "LS1" }, new object[] { "City", "Leeds" }, new object[] { "Phone", "0113 496 0002" } })
+                    address.GetType().GetProperty((string)typed[0]).SetValue(address, typed[1]);
                 using (new Modal().Then<FormList>(list => Modal.Pick(list, "Euro")))
                     form.ButtonClick(Modal.Find(form, "buttonCurrency"), System.EventArgs.Empty);
                 Modal.Handler(form, "buttonOk_Click");
@@ -60,10 +63,21 @@ namespace NetHirePro.Tests.Customers
                 Assert.Equal("Carpenter Clark", session.Logon.WsNh.GetCustomer(saved.Id, false, session.Logon.UniqueHandle).Title);
                 Assert.Equal("Builder Brown", session.Logon.WsNh.GetCustomer(1, false, session.Logon.UniqueHandle).Title);
 
+                // Searched in phone, found by the phone its address holds.
+                session.Get<ComboBox>("_comboBoxSearchIn").SelectedIndex = 3;
+                session.Get<TextBox>("_textBoxSearch").Text = "496 0002";
+                session.Call("ButtonSearchClick", null, EventArgs.Empty);
+                Assert.Equal(new[] { "6002" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
                 session.Call("DataDeleteCustomer", saved.Id);
                 Assert.DoesNotContain(session.Logon.WsNh.GetListOfCustomers(1, 1, "6002", "", "", "", "", "", "", 0, false, false, false, false, 1, false, 800, session.Logon.UniqueHandle), c => c.Id == saved.Id);
-                session.Call("DataRestoreCustomer", saved.Id);
-                Assert.Equal("Carpenter Clark", session.Logon.WsNh.GetCustomer(saved.Id, false, session.Logon.UniqueHandle).Title);
+                ClickFolder(session, "treeViewCustomersFolders", 4);
+                Items.ItemsPane.Restore(session, "_mnuContextMenuCustomers", 9, "6002");
+                ClickFolder(session, "treeViewCustomersFolders", 1);
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "6002");
+                // Reopened, the window shows the zip code of the zip it was saved with.
+                address = Modal.Field<object>(session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = saved.Id; }), "userControlAddress1");
+                Assert.Equal("LS1", address.GetType().GetProperty("Zipcode").GetValue(address));
                 Assert.Empty(session.Messages);
             }
         }

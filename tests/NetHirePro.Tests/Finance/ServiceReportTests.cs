@@ -64,6 +64,7 @@ namespace NetHirePro.Tests.Finance
                 string costs = report("240", 91);
                 Assert.Contains("Drum bearing", costs);
                 Assert.Contains("150", costs);
+                Assert.Contains("Oprettelsesdato: " + new DateTime(2025, 12, 1).ToShortDateString(), costs);
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
             }
         }

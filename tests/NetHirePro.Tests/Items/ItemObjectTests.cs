@@ -32,7 +32,7 @@ namespace NetHirePro.Tests.Items
                 Assert.DoesNotContain("10002", ItemsPane.Column(session, 1));
                 ItemsPane.ClickFolder(session, 6);
                 Assert.Equal(new[] { "10002" }, ItemsPane.Column(session, 1));
-                session.Call("DataRestoreItemObjectRent", 2L);
+                ItemsPane.Restore(session, "_mnuContextMenuItemObjects", 15, "10002");
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains("10002", ItemsPane.Column(session, 1));
                 Assert.Empty(session.Messages);

@@ -48,6 +48,16 @@ namespace NetHirePro.Tests.Items
             return timer;
         }
 
+        /// <summary>Restores the listed row of that number by its row menu's Restore (the entry at that index, enabled on a deleted row only), answering Yes.</summary>
+        public static void Restore(ProgramSession session, string menu, int entry, string number)
+        {
+            session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number).Selected = true;
+            var items = session.Get<ContextMenu>(menu);
+            session.Call("ContextMenuPopup", items, EventArgs.Empty);
+            Xunit.Assert.True(items.MenuItems[entry].Enabled, "Restore is offered on the deleted row");
+            Finance.Printing.AnswerYes(session, () => items.MenuItems[entry].PerformClick());
+        }
+
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
