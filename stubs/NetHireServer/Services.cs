@@ -572,8 +572,8 @@ namespace NetHireServer
 
         /// <summary>
         /// Invoices those lines of a stored order that are not invoiced yet: an Invoice of the order's renter
-        /// (BusinessPartnerType, BusinessPartnerId) to its customer, dated date, numbered as a new invoice is, whose lines
-        /// are the order's lines (their type, item, period, prices and tax) and whose amounts are their sums. The lines are
+        /// (BusinessPartnerType, BusinessPartnerId) to its customer, in the order's currency (else the renter's), dated date, numbered
+        /// as a new invoice is, whose lines are the order's lines (their type, item, period and number of periods, prices and tax) and whose amounts are their sums. The lines are
         /// invoiced from then on; an order whose lines are all invoiced and item lines all returned closes. Answers the invoice's id, 0 where none is made.
         /// </summary>
         private long Invoice(object order, List<object> lines, long date)
@@ -599,6 +599,8 @@ namespace NetHireServer
             Member.Assign(invoice, "BusinessPartnerType", Member.Value(renter, "BusinessPartnerType"));
             Member.Assign(invoice, "BusinessPartnerId", Long(order, "RenterId"));
             Member.Assign(invoice, "BusinessPartnerTitle", Member.Value(renter, "Title"));
+            if (Store.IdOf(Member.Value(invoice, "Currency")) == 0)
+                Member.Assign(invoice, "Currency", Member.Value(renter, "Currency"));
             Member.Assign(invoice, "OriginalOrderId", Store.IdOf(order));
             Member.Assign(invoice, "OriginalOrderNumber", Read(order, "ElementNumber"));
             Member.Assign(invoice, "ElementNumber", Number("Invoice"));
@@ -619,7 +621,7 @@ namespace NetHireServer
         /// <summary>
         /// StartPeriodInvoicingForRenter(RenterId, InvoiceDate), ...ForRenterOrganisation(RenterOrganisationId, RenterIds, InvoiceDate; no
         /// renters: those of the organisation): each order of those renters (not a quotation or transport order) is invoiced on the
-        /// invoice date for its lines that are due by the end of that day (returned, or their period ended), as a save invoices.
+        /// invoice date for its lines that are due by the end of that day (returned, or their period ended) and its credit lines, as a save invoices.
         /// </summary>
         private object PeriodInvoicing(CallInfo call)
         {
@@ -630,7 +632,7 @@ namespace NetHireServer
             else if (renters.Count == 0)
                 renters = _store.All("Renter").Where(r => Equals(Member.Value(r, "RenterOrganisationId"), call.Arg(p => p.Name == "RenterOrganisationId"))).Select(Store.IdOf).ToList();
             foreach (object order in _store.All("Order").Where(o => renters.Contains(Long(o, "RenterId")) && Long(o, "OrderType") <= EnumValue("EnumOrderTypes", "Order")))
-                Invoice(order, Lines(order, "OrderLines").Where(l => (Flag(l, "ReturnedFlag") ? Long(l, "ReturnedTimeStamp") : Long(l, "PeriodEndTimeStamp")) is long due
+                Invoice(order, Lines(order, "OrderLines").Where(l => Long(l, "OrderLineType") == EnumValue("EnumOrderLineTypes", "Credited") || (Flag(l, "ReturnedFlag") ? Long(l, "ReturnedTimeStamp") : Long(l, "PeriodEndTimeStamp")) is long due
                     && due > 0 && due < date + TimeSpan.TicksPerDay).ToList(), date);
             return Empty(call.Method.ReturnType);
         }

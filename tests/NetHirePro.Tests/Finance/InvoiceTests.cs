@@ -2,8 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Session;
+using QuaraZo.NetHirePro.Enums.Client;
+using QuaraZo.NetHirePro.Forms.Finance.PeriodInvoicingDetail;
+using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
 using Xunit;
 using static NetHirePro.Tests.Orders.OrderJobTests;
+using static NetHirePro.Tests.Orders.OrderLineTests;
 
 namespace NetHirePro.Tests.Finance
 {
@@ -49,6 +53,34 @@ namespace NetHirePro.Tests.Finance
                 var invoice = session.Logon.WsNh.GetListOfInvoicesPredefined(1, 1, 1, 0, 0, true, 100, session.Logon.UniqueHandle).Single(i => i.Number == row.SubItems[1].Text);
                 Assert.Equal(new object[] { id, 80m }, new object[] { invoice.OriginalOrderId, invoice.TotalAmount });
                 Assert.True(session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol.Single().bInv);
+            }
+        }
+
+        [Fact]
+        public void APeriodInvoiceOfAConcreteMixerOrderedInTheOrderWindowPrintsItsDaysItsTotalAndTheRentersCurrency()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; }))
+            {
+                AddItemAndSave(session, session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = 0; p.MiscId1 = 1; p.MiscType = (int)QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes.Customer; }), "10001");
+                using (WhenShown<FormPeriodInvoicingDetail>(dialog => Find<Button>(dialog, "buttonStart").PerformClick()))
+                    session.Call("LinkLabelFinanceShortCut3LinkClicked", null, null);
+                // Today's line: one day at 50, 62.5 with the tax, in the renter's kroner (the order has no currency).
+                string printed = Printing.PrintedText(() => session.Call("LinkLabelFinanceShortCut1LinkClicked", null, null));
+                Assert.Matches(@"10001 +Concrete mixer 120 l +1\.0 +1 +50 +50\.0", printed);
+                Assert.Contains("kr. 62.5", printed);
+            }
+        }
+
+        [Fact]
+        public void ACreditOfAnInvoicedLineIsOnTheOrdersNextPeriodInvoiceNegative()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; }))
+            {
+                // Two days at 40 credited on the invoiced line, today to tomorrow: a period not ended today.
+                CreditTodayToTomorrow(session, OpenOrder(session, out long id, handedOut: true, invoiced: true), id);
+                using (WhenShown<FormPeriodInvoicingDetail>(dialog => Find<Button>(dialog, "buttonStart").PerformClick()))
+                    session.Call("LinkLabelFinanceShortCut3LinkClicked", null, null);
+                Assert.Equal(-80m, session.Logon.WsNh.GetListOfInvoicesPredefined(1, 1, 1, 0, 0, true, 100, session.Logon.UniqueHandle).Single(i => i.OriginalOrderId == id).TotalAmount);
             }
         }
 

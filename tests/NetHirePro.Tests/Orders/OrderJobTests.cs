@@ -55,7 +55,7 @@ namespace NetHirePro.Tests.Orders
         internal static void NoMessages(ProgramSession session) => Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
 
         /// <summary>Adds the item object of that number with the add-item dialog, then saves and closes without printing (answering no where the save asks).</summary>
-        private static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber, params string[] asked)
+        internal static void AddItemAndSave(ProgramSession session, FormOrderDetail form, string itemNumber, params string[] asked)
         {
             using (WhenShown<FormOrderAddItem>(dialog =>
             {
