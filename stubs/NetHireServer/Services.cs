@@ -468,10 +468,10 @@ namespace NetHireServer
             return made.ToArray();
         }
 
-        /// <summary>One more than the highest numeric number (ElementNumber, or No) of the stored elements of a kind.</summary>
+        /// <summary>One more than the highest numeric number (ElementNumber, or No) of the stored elements of a kind (Item: of its masters, rent and sale).</summary>
         private string Number(string kind)
         {
-            return (1 + _store.All(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture);
+            return (1 + AllOf(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -1548,6 +1548,9 @@ namespace NetHireServer
                     return true;
                 return new[] { "Title", "ElementNumber", "Number", "Description" }.Any(n => (Member.Value(element, n) as string ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
             }
+            // <X>Id the element lacks is the id of the <X> it holds (an item object's ItemRent), as CopyInto resolves it.
+            if (m == null && name.EndsWith("Id") && Member.Find(element, name.Substring(0, name.Length - 2)) is Member held && held.Type.IsClass && held.Type != typeof(string))
+                return Store.IdOf(held.Get(element)) == Convert.ToInt64(value, CultureInfo.InvariantCulture);
             if (m == null)
                 return true;
             object own = m.Get(element);
@@ -1557,11 +1560,17 @@ namespace NetHireServer
         }
 
         /// <summary>The element as the declared type; a wrapping type (a dialog) also gets it in its member of the element's type.</summary>
-        private static object Answer(Type type, string kind, object element)
+        private object Answer(Type type, string kind, object element)
         {
             if (type == typeof(void))
                 return null;
             object answer = Store.Copy(element, type);
+            // NextAvailable<Kind>ElementNumber is the number a new element of that kind gets; NumberOf<X>s counts the stored <X>s that name the element by <kind>Id (an organisation's renters).
+            foreach (Member m in answer == null ? new List<Member>() : Member.Of(answer.GetType()).Values.ToList())
+                if (Regex.Match(m.Name, "^NextAvailable(.+)ElementNumber$") is Match next && next.Success && m.Type == typeof(string))
+                    m.Set(answer, Number(Stored(next.Groups[1].Value)));
+                else if (m.Name.StartsWith("NumberOf") && IsNumber(m.Type) && _store.All(Singular(m.Name.Substring(8))).Where(e => Member.Find(e, kind + "Id") != null).ToList() is var named && named.Count > 0)
+                    m.Set(answer, Store.Copy(named.Count(e => Store.IdOf(element).Equals(Member.Value(e, kind + "Id"))), m.Type));
             if (answer == null || answer.GetType() == element.GetType())
                 return answer;
             foreach (Member m in Member.Of(answer.GetType()).Values.Where(m => m.Type.Name == kind || m.Type.Name == element.GetType().Name))

@@ -189,7 +189,7 @@ namespace NetHireServer
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
             new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
-            // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short record (RenterShort) from its Address.
+            // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short records (RenterShort, RenterElement) from its Address.
             new[] { "PriceCost", "PrcCo" }, new[] { "ItemObjectId", "IOId" }, new[] { "DistributedFlag", "bDis" }, new[] { "DistributedTimeStamp", "DisT" }, new[] { "ReturnedFlag", "bRet" }, new[] { "ReturnedTimeStamp", "RetT" },
             new[] { "InvoicedFlag", "bInv" }, new[] { "ReturnedRequestFlag", "RRFlag" }, new[] { "Created", "Cre" }, new[] { "StatusType", "ST" }, new[] { "RenterPartnerId", "RenPartId" }, new[] { "PortalId", "PorId" },
             new[] { "TaxCodeId", "TCId" }, new[] { "TaxCodeValue", "TCVal" }, new[] { "TaxAmount", "Tax" }, new[] { "TotalAmountTax", "TotAT" }, new[] { "TotalAmount", "TotA" }, new[] { "RequisitionNumber", "Req" },
@@ -197,6 +197,7 @@ namespace NetHireServer
             new[] { "Address.Address1", "Adr1" }, new[] { "Address.Address2", "Adr2" }, new[] { "Address.AddressCity", "Cit" }, new[] { "Address.ZipCode.ElementId", "ZipId" }, new[] { "Address.ZipCode.ElementNumber", "Zip" },
             new[] { "Address.Country.ElementId", "CounId" }, new[] { "Address.Country.ElementNumber", "CounNo" }, new[] { "Address.Country.Title", "Coun" },
             new[] { "Address.Phone", "Pho" },
+            new[] { "Address.Address1", "Address1" }, new[] { "Address.ZipCode.ElementNumber", "ZipCodeNumber" }, new[] { "Address.ZipCode.Title", "ZipCodeTitle" }, new[] { "Address.Phone", "Phone" },
             new[] { "specificationType", "Type" }, new[] { "SpecificationTypes", "SpecificationSets" },
             new[] { "PeriodStartTimeStamp", "PeriodStart" }, new[] { "PeriodEndTimeStamp", "PeriodEnd" },
             new[] { "GeneralMaster", "ItemRent.GeneralMaster", "ItemSale.GeneralMaster" }

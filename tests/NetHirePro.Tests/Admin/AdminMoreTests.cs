@@ -86,9 +86,9 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J55: system info shows the store's counts (as many renters as the renters list holds).
+        // J55: system info shows the store's counts (as many renters as the renters list holds) and each next number under its own label.
         [Fact]
-        public void SystemInfoCountsTheRenters()
+        public void SystemInfoCountsTheRentersAndShowsTheNextNumbers()
         {
             using (var session = LogOn("system"))
             {
@@ -109,6 +109,24 @@ namespace NetHirePro.Tests.Admin
                 Assert.True(renters > 0);
                 Assert.Equal(renters.ToString(), shown["labelNumberOfRenters"]);
                 Assert.Equal(new[] { "Danish krone", "English", "Machines" }, new[] { shown["labelCurrency"], shown["labelLanguage"], shown["labelTreeNodeRootIdForItems"] });
+                Assert.Equal(new[] { "1", "90002", "3", "11", "1" }, new[] { "Item", "ItemObject", "TreeNode", "ItemGroup", "ContractItemHolder" }.Select(k => shown["labelNextAvailable" + k + "ElementNumber"]));
+            }
+        }
+
+        // J48, J49: the renters list shows a renter's address, zip and phone; the organisations list how many renters each has.
+        [Fact]
+        public void TheRentersListShowsTheirAddressesAndAnOrganisationItsRenters()
+        {
+            using (var session = LogOn("system"))
+            {
+                var renter = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle);
+                renter.Address.Phone = "0113 496 0003";
+                renter.Address.ZipCode = new QuaraZo.NetHirePro.WebReferenceNetHire.ZipCode { ElementId = 1, ElementNumber = "LS1", Title = "Leeds" };
+                session.Logon.WsNh.UpdateRenter(renter, session.Logon.UniqueHandle);
+                var row = OpenFolder(session, "PartnerRenters").Items.Cast<ListViewItem>().Single(i => 1L.Equals(i.Tag));
+                Assert.Equal(new[] { "3 Mill Lane", "LS1", "Leeds", "0113 496 0003" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(4).Select(c => c.Text));
+                Assert.Equal("1", OpenFolder(session, "PartnerRenterOrganisations").Items.Cast<ListViewItem>().Single(i => 1L.Equals(i.Tag)).SubItems[2].Text);
+                Assert.Empty(session.Messages);
             }
         }
 

@@ -94,23 +94,28 @@ namespace NetHirePro.Tests.Items
             }
         }
 
-        // An unknown tag is given an item object by its group and master: choosing the group lists its masters.
+        // An unknown tag is given an item object by its group and master: choosing the group lists its masters, the master its own objects.
         [Fact]
-        public void ChoosingAnItemGroupListsItsMasters()
+        public void ChoosingAnItemGroupListsItsMastersAndAMasterItsObjects()
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
             {
-                string[] masters = null;
+                string[] masters = null, objects = null;
                 using (ItemsPane.OnDialog<FormCheckItemStatus>(form =>
                 {
                     form.GetType().GetMethod("DataGetListOfItemGroups", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
                     var groups = ItemsPane.Field<ComboBox>(form, "comboBoxItemGroups");
                     groups.SelectedIndex = groups.Items.IndexOf("Mixers");
                     form.ComboBoxItemGroupsSelectedIndexChanged(groups, EventArgs.Empty);
-                    masters = ItemsPane.Field<ComboBox>(form, "comboBoxItemMasters").Items.Cast<string>().ToArray();
+                    var master = ItemsPane.Field<ComboBox>(form, "comboBoxItemMasters");
+                    masters = master.Items.Cast<string>().ToArray();
+                    master.SelectedIndex = 0;
+                    form.ComboBoxItemMastersSelectedIndexChanged(master, EventArgs.Empty);
+                    objects = ItemsPane.Field<ComboBox>(form, "comboBoxItemObjects").Items.Cast<string>().ToArray();
                 }))
                     session.Call("LinkLabelItemsShortCut4LinkClicked", null, null);
                 Assert.Equal(new[] { "Concrete mixer 120 l" }, masters);
+                Assert.Equal(new[] { "10001, Concrete mixer 120 l", "10002, Concrete mixer 120 l", "20001, Plate compactor" }, objects);
                 Assert.Empty(session.Messages);
             }
         }

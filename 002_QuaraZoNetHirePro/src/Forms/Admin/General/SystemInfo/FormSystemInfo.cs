@@ -123,7 +123,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.SystemInfo
 						else if (curControl.Name == "labelNextAvailableTreeNodeElementNumber")
 							curControl.Text = mySystemInfo.NextAvailableTreeNodeElementNumber;
 						else if (curControl.Name == "labelNextAvailableItemGroupElementNumber")
-							curControl.Text = mySystemInfo.NextAvailableItemObjectElementNumber;
+							curControl.Text = mySystemInfo.NextAvailableItemGroupElementNumber;
 						else if (curControl.Name == "labelNextAvailableContractItemHolderElementNumber")
 							curControl.Text = mySystemInfo.NextAvailableContractItemHolderElementNumber;
 						else if (curControl.Name == "labelSystemClosed")
