@@ -399,6 +399,9 @@ namespace NetHireServer
 
         private static bool Flag(object element, string name) => true.Equals(Read(element, name));
 
+        /// <summary>A line that hires an item object out (not the credit of one, which holds its item object too and is never returned).</summary>
+        private bool ItemLine(object line) => Long(line, "ItemObjectId") > 0 && Long(line, "OrderLineType") != EnumValue("EnumOrderLineTypes", "Credited");
+
         /// <summary>The elements of a list member (an order's OrderLines, or its short name ol).</summary>
         private static IEnumerable<object> Lines(object element, string name) => (Read(element, name) as Array)?.Cast<object>().Where(l => l != null) ?? new object[0];
 
@@ -505,7 +508,7 @@ namespace NetHireServer
                 return AllOf(kind, deleted);
             int orderType = Convert.ToInt32(call.Arg(p => p.Name == "OrderType") ?? 0, CultureInfo.InvariantCulture);
             var orders = AllOf(kind, deleted || search == "DeletedOrders").Where(o => orderType > EnumValue("EnumOrderTypes", "Order") || Long(o, "OrderType") <= EnumValue("EnumOrderTypes", "Order"));
-            Func<object, Func<object, bool>, bool> anyItem = (o, rule) => Lines(o, "OrderLines").Any(l => Long(l, "ItemObjectId") > 0 && rule(l));
+            Func<object, Func<object, bool>, bool> anyItem = (o, rule) => Lines(o, "OrderLines").Any(l => ItemLine(l) && rule(l));
             switch (search)
             {
                 case "ActiveOrders": return orders.Where(o => !Flag(o, "ClosedFlag"));
@@ -558,7 +561,7 @@ namespace NetHireServer
             if (Long(order, "Created") == 0)
                 Write(order, "Created", DateTime.Now.ToFileTime());
             // (returned by this save: the stored order had the line, at its index, not returned)
-            var items = lines.Where(l => Long(l, "ItemObjectId") > 0).ToList();
+            var items = lines.Where(ItemLine).ToList();
             var was = before == null || before == order ? new List<object>() : Lines(before, "OrderLines").Where(w => !Flag(w, "ReturnedFlag")).ToList();
             var returned = items.Where(l => Flag(l, "ReturnedFlag") && was.Any(w => Long(w, "OrderLineIndex") == Long(l, "OrderLineIndex"))).ToList();
             Write(answer, "InvoiceId", Invoice(order, returned.Count > 0 && items.All(l => Flag(l, "ReturnedFlag")) ? lines : returned, DateTime.Now.ToFileTime()));
@@ -619,7 +622,7 @@ namespace NetHireServer
             foreach (object line in lines)
                 Write(line, "InvoicedFlag", true);
             var all = Lines(order, "OrderLines").ToList();
-            if (all.All(l => Flag(l, "InvoicedFlag")) && all.Where(l => Long(l, "ItemObjectId") > 0).All(l => Flag(l, "ReturnedFlag")))
+            if (all.All(l => Flag(l, "InvoicedFlag")) && all.Where(ItemLine).All(l => Flag(l, "ReturnedFlag")))
                 Write(order, "ClosedFlag", true);
             return _store.Put("Invoice", Whole(invoice, 0));
         }

@@ -90,6 +90,20 @@ namespace NetHirePro.Tests.Finance
         }
 
         [Fact]
+        public void AnOrderWithACreditIsInvoicedAndClosedWhenItsItemIsReturned()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; }))
+            {
+                // The credit line holds the item object too, and is never returned: the item line's return is the last one.
+                var order = CreditTodayToTomorrow(session, OpenOrder(session, out long id, handedOut: true, invoiced: true), id);
+                order.ol[0].bRet = true;
+                order.ol[0].RetT = DateTime.Now.ToFileTime();
+                Assert.Equal(-80m, session.Logon.WsNh.GetInvoice(session.Logon.WsNh.UpdateOrderShort(order, false, true, session.Logon.UniqueHandle).InvoiceId, session.Logon.UniqueHandle).TotalAmount);
+                Assert.True(session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).ClosedFlag);
+            }
+        }
+
+        [Fact]
         public void PrintListShowsTheCurrentListInAPreview()
         {
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; }))
