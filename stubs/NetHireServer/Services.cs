@@ -110,7 +110,10 @@ namespace NetHireServer
                 if (name == "CloseMessageCase")
                     return CloseMessageCase(call);
                 if (name == "GetListOfMessageCases")
+                {
+                    CaseParties();
                     return CaseNames((Array)List(call, "MessageCase"));
+                }
                 if (name == "UpdateMessageTask")
                     return CaseTotals(call, Update(call, "MessageTask"));
                 if (name == "GetServiceStatForItemObjectRent")
@@ -334,10 +337,10 @@ namespace NetHireServer
                 throw new FaultException("ObjectLocked");
             object stored = _store.Find(kind, id);
             object element = Store.Copy(sent, sent.GetType());
-            // A new element sent with no number gets the next number of its kind.
+            // A new element sent with no number gets the next number of its kind (a renter's order or invoice: of the renter's series).
             Member number = Member.Find(element, "ElementNumber") ?? Member.Find(element, "No");
             if (id == 0 && number != null && number.Type == typeof(string) && string.IsNullOrEmpty((string)number.Get(element)))
-                number.Set(element, Number(kind));
+                number.Set(element, Series(kind, element, out long renter) is string series ? Number(kind, renter, series) : Number(kind));
             if (stored != null && stored.GetType() != element.GetType())
             {
                 Store.CopyInto(stored, element);
@@ -459,7 +462,7 @@ namespace NetHireServer
                     Member.Assign(transport, "PeriodStartTimeStamp", Member.Value(sent, "PeriodStartTimeStamp"));
                     Member.Assign(transport, "PeriodEndTimeStamp", Member.Value(sent, "PeriodEndTimeStamp"));
                     // numbered as a saved order is, of the line's transport type (EnumTransportTypes as the sub type), its supplier and addresses
-                    Member.Assign(transport, "ElementNumber", Number("Order"));
+                    Member.Assign(transport, "ElementNumber", Number("Order", Long(full, "RenterId"), "TransportOrder"));
                     Member.Assign(transport, "OrderTypeSub", Member.Value(sent, "OrderLineTypeSub"));
                     Member.Assign(transport, "TransportSupplierTitle", Member.Value(_store.Find("TransportSupplier", Convert.ToInt64(Member.Value(sent, "TransportSupplierId"), CultureInfo.InvariantCulture)), "Title"));
                     Member.Assign(transport, "TransportAddress", Member.Value(sent, "TransportAddressDelivery"));
@@ -479,6 +482,29 @@ namespace NetHireServer
         private string Number(string kind)
         {
             return (1 + AllOf(kind).Select(e => long.TryParse((Member.Value(e, "ElementNumber") ?? Member.Value(e, "No")) as string, out long n) ? n : 0).DefaultIfEmpty(0).Max()).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The number a new element of a renter's series (Order, QuotationOrder, TransportOrder, Invoice) gets: one above the highest
+        /// number of the renter's elements of that series, and at least the renter's &lt;series&gt;ElementNumberStart + 1; where the
+        /// renter has no start number for it, the kind's next number.
+        /// </summary>
+        private string Number(string kind, long renterId, string series)
+        {
+            if (!long.TryParse(Member.Value(_store.Find("Renter", renterId), series + "ElementNumberStart") as string, out long start))
+                return Number(kind);
+            return (1 + AllOf(kind).Where(e => Series(kind, e, out long renter) == series && renter == renterId)
+                .Select(e => long.TryParse(Read(e, "ElementNumber") as string, out long n) ? n : 0).Concat(new[] { start }).Max()).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The renter's series an order (by its OrderType: QuotationOrder, TransportOrder, else Order) or an invoice of a renter belongs to, with the renter's id; null for another kind.</summary>
+        private string Series(string kind, object element, out long renter)
+        {
+            renter = kind != "Invoice" ? Long(element, "RenterId") : Long(element, "BusinessPartnerType") == EnumValue("EnumBusinessPartnerTypes", "Renter") ? Long(element, "BusinessPartnerId") : 0;
+            if (kind != "Order")
+                return kind == "Invoice" ? "Invoice" : null;
+            long type = Long(element, "OrderType");
+            return type == EnumValue("EnumOrderTypes", "Quotation") ? "QuotationOrder" : type == EnumValue("EnumOrderTypes", "Transport") ? "TransportOrder" : "Order";
         }
 
         /// <summary>
@@ -570,7 +596,7 @@ namespace NetHireServer
                 return;
             object made = Store.Copy(order, order.GetType());
             Write(made, "ElementId", 0);
-            Write(made, "ElementNumber", Number("Order"));
+            Write(made, "ElementNumber", Number("Order", Long(order, "RenterId"), "Order"));
             Write(made, "ExternalNumber", Read(order, "ElementNumber"));
             Write(made, "OrderType", EnumValue("EnumOrderTypes", "Default"));
             Write(made, "StatusType", 0);
@@ -612,7 +638,7 @@ namespace NetHireServer
                 Member.Assign(invoice, "Currency", Member.Value(renter, "Currency"));
             Member.Assign(invoice, "OriginalOrderId", Store.IdOf(order));
             Member.Assign(invoice, "OriginalOrderNumber", Read(order, "ElementNumber"));
-            Member.Assign(invoice, "ElementNumber", Number("Invoice"));
+            Member.Assign(invoice, "ElementNumber", Number("Invoice", Long(order, "RenterId"), "Invoice"));
             Member.Assign(invoice, "Date", date);
             Member.Assign(invoice, "InvoiceLines", made);
             Member.Assign(invoice, "TotalAmount", made.Sum(l => Dec(l, "PriceTotal")));
@@ -939,7 +965,7 @@ namespace NetHireServer
 
         /// <summary>
         /// GetListUpForService...: a line for each service control status the item objects hold (ServiceControlPeriodStatuses,
-        /// ServiceControlUseStatuses) of the call's owners (RenterId: the item's Renter) and ServiceGroupIds (none or 0: all), of the
+        /// ServiceControlUseStatuses) of the call's owners (RenterId: the item's Renter; ServiceSupplierId: the supplier whose service it is) and ServiceGroupIds (none or 0: all), of the
         /// ServiceControlType asked for (the program's EnumServiceControlTypes: Period, Use, another: both): a period one whose NextDate lies in the period asked for
         /// (none: any), with the date one period between services later as the estimated next date; a use one whose item's
         /// UsageCounter has gone at least LimitReachedPercentage of the way from the last service (NextValue less LimitValue) to NextValue.
@@ -961,8 +987,9 @@ namespace NetHireServer
                         bool period = control.EndsWith("Period");
                         long group = Convert.ToInt64(Member.Value(status, "ServiceGroupId"), CultureInfo.InvariantCulture);
                         object rule = _store.Find(control, Convert.ToInt64(Member.Value(status, "ServiceControlId"), CultureInfo.InvariantCulture));
+                        long supplier = ServiceSupplierOf(item, status, control);
                         if ((type == periodType || type == useType) && type != (period ? periodType : useType) || groups.Count > 0 && !groups.Contains(group) || rule == null
-                            || owners.Any(p => (held(item, p.Name.Substring(0, p.Name.Length - 2)) ?? held(status, p.Name.Substring(0, p.Name.Length - 2)) ?? Long(p.Name)) != Long(p.Name)))
+                            || owners.Any(p => (p.Name == "ServiceSupplierId" ? supplier : held(item, p.Name.Substring(0, p.Name.Length - 2)) ?? held(status, p.Name.Substring(0, p.Name.Length - 2)) ?? Long(p.Name)) != Long(p.Name)))
                             continue;
                         object line = Activator.CreateInstance(call.Method.ReturnType.GetElementType());
                         if (period)
@@ -988,7 +1015,7 @@ namespace NetHireServer
                         Member.Assign(line, "LastRunTimeStamp", Member.Value(status, "LastRunTimeStamp"));
                         Member.Assign(line, "InternalFlag", Member.Value(status, "InternalFlag"));
                         var parts = new Dictionary<string, object> { { "ServiceControlStatus", status }, { "ServiceControl", rule }, { "ItemObjectRent", item }, { "ItemRent", Member.Value(item, "ItemRent") },
-                            { "ServiceGroup", _store.Find("ServiceGroup", group) }, { "ServiceType", _store.Find("ServiceType", Convert.ToInt64(Member.Value(rule, "ServiceTypeId"), CultureInfo.InvariantCulture)) } };
+                            { "ServiceSupplier", _store.Find("ServiceSupplier", supplier) }, { "ServiceGroup", _store.Find("ServiceGroup", group) }, { "ServiceType", _store.Find("ServiceType", Convert.ToInt64(Member.Value(rule, "ServiceTypeId"), CultureInfo.InvariantCulture)) } };
                         foreach (var part in parts.Where(x => x.Value != null))
                         {
                             Member.Assign(line, part.Key + "Id", Store.IdOf(part.Value));
@@ -998,6 +1025,19 @@ namespace NetHireServer
                         lines.Add(line);
                     }
             return Store.Copy(lines, call.Method.ReturnType);
+        }
+
+        /// <summary>
+        /// Whose service an item object's service control status is: the service supplier responsible for an open (not Finished) external case
+        /// of the item, else the one the status names, else the one the item's local service control of it names (ServiceControlId); 0: none.
+        /// </summary>
+        private long ServiceSupplierOf(object item, object status, string control)
+        {
+            object open = _store.All("MessageCase").FirstOrDefault(c => Long(c, "ObjectType") == 0 && Long(c, "ObjectId") == Store.IdOf(item) && Long(c, "Status") != 1
+                && !Flag(c, "InternalFlag") && Long(c, "ResponsibleBusinessPartnerType") == EnumValue("EnumBusinessPartnerTypes", "ServiceSupplier"));
+            if (open != null || Long(status, "ServiceSupplierId") > 0)
+                return open != null ? Long(open, "ResponsibleBusinessPartnerId") : Long(status, "ServiceSupplierId");
+            return Lines(item, "Local" + control + "s").Where(l => Store.IdOf(l) == Long(status, "ServiceControlId")).Select(l => Long(l, "ServiceSupplierId")).FirstOrDefault();
         }
 
         /// <summary>
@@ -1083,6 +1123,23 @@ namespace NetHireServer
                 }
             }
             return cases;
+        }
+
+        /// <summary>
+        /// The item holder and service supplier of each case (GetListOfMessageCases' ItemHolderId, ServiceSupplierId): its ItemHolderId is the holder
+        /// of its item object (ObjectId), its ServiceSupplierId the partner responsible where that is a service supplier, none where another
+        /// partner is (as GetServiceStatForItemObjectRent reads it); a case with no item object or no partner responsible keeps its own.
+        /// </summary>
+        private void CaseParties()
+        {
+            int supplier = EnumValue("EnumBusinessPartnerTypes", "ServiceSupplier");
+            foreach (object stored in _store.All("MessageCase"))
+            {
+                if (Long(stored, "ObjectType") == 0 && _store.Find("ItemObjectRent", Long(stored, "ObjectId")) is object item)
+                    Write(stored, "ItemHolderId", Store.IdOf(Member.Value(item, "ItemHolder")));
+                if (Long(stored, "ResponsibleBusinessPartnerId") > 0)
+                    Write(stored, "ServiceSupplierId", Long(stored, "ResponsibleBusinessPartnerType") == supplier ? Long(stored, "ResponsibleBusinessPartnerId") : 0);
+            }
         }
 
         /// <summary>UpdateMessageTask: the task is stored, and its case's time used and amount are the sums of the case's tasks.</summary>
@@ -1573,22 +1630,22 @@ namespace NetHireServer
                 || own is Enum && IsNumber(value.GetType()) && Convert.ToInt64(own, CultureInfo.InvariantCulture) == Convert.ToInt64(value, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The element as the declared type; a wrapping type (a dialog) also gets it in its member of the element's type.</summary>
+        /// <summary>The element as the declared type; a wrapping type (a dialog) also gets it, so answered, in its member of the element's type.</summary>
         private object Answer(Type type, string kind, object element)
         {
             if (type == typeof(void))
                 return null;
             object answer = Store.Copy(element, type);
-            // NextAvailable<Kind>ElementNumber is the number a new element of that kind gets; NumberOf<X>s counts the stored <X>s that name the element by <kind>Id (an organisation's renters).
+            // NextAvailable<Kind>ElementNumber is the number a new element of that kind gets (a renter's: of its own series); NumberOf<X>s counts the stored <X>s that name the element by <kind>Id (an organisation's renters).
             foreach (Member m in answer == null ? new List<Member>() : Member.Of(answer.GetType()).Values.ToList())
                 if (Regex.Match(m.Name, "^NextAvailable(.+)ElementNumber$") is Match next && next.Success && m.Type == typeof(string))
-                    m.Set(answer, Number(Stored(next.Groups[1].Value)));
+                    m.Set(answer, Number(Stored(next.Groups[1].Value), kind == "Renter" ? Store.IdOf(element) : 0, next.Groups[1].Value));
                 else if (m.Name.StartsWith("NumberOf") && IsNumber(m.Type) && _store.All(Singular(m.Name.Substring(8))).Where(e => Member.Find(e, kind + "Id") != null).ToList() is var named && named.Count > 0)
                     m.Set(answer, Store.Copy(named.Count(e => Store.IdOf(element).Equals(Member.Value(e, kind + "Id"))), m.Type));
             if (answer == null || answer.GetType() == element.GetType())
                 return answer;
             foreach (Member m in Member.Of(answer.GetType()).Values.Where(m => m.Type.Name == kind || m.Type.Name == element.GetType().Name))
-                m.Set(answer, Store.Copy(element, m.Type));
+                m.Set(answer, Answer(m.Type, kind, element));
             Member id = Member.Find(answer, kind + "Id");
             if (id != null && IsNumber(id.Type))
                 id.Set(answer, Store.Copy(Store.IdOf(element), id.Type));
