@@ -101,6 +101,8 @@ namespace NetHireServer
                     return PeriodInvoicing(call);
                 if (name == "GetRenterStatistics")
                     return RenterStatistics(call);
+                if (name == "GetRenterStatisticsGeneralRent")
+                    return GeneralRentStatistics(call);
                 if (name.StartsWith("SimulateTurnover"))
                     return SimulateTurnover(call);
                 if (name.StartsWith("GetListUpForService") && method.ReturnType.IsArray)
@@ -303,6 +305,8 @@ namespace NetHireServer
                 object answer = Answer(elementType, kind, e);
                 if (kind == "Order")
                     OrderRow(e, answer);
+                if (true.Equals(call.Arg(p => p.Name == "GetStatisticsFlag")))
+                    ItemStatistics(call, e, answer);
                 string sub = e.GetType().Name.StartsWith(kind) ? e.GetType().Name.Substring(kind.Length) : "";
                 if (sub.Length > 0 && searchTypes != null && Enum.IsDefined(searchTypes, sub))
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
@@ -672,6 +676,44 @@ namespace NetHireServer
                 sum?.Set(statistics, (decimal)sum.Get(statistics) + Dec(line, "PriceTotal"));
             }
             return Whole(statistics, 0);
+        }
+
+        /// <summary>The invoice lines that hire an item out (of a type of EnumInvoiceLineTypes ...Rent), each with the date of its invoice.</summary>
+        private IEnumerable<KeyValuePair<long, object>> RentLines(IEnumerable<object> invoices)
+        {
+            Type lineTypes = _program.GetTypes().First(t => t.IsEnum && t.Name == "EnumInvoiceLineTypes");
+            return invoices.SelectMany(i => Lines(i, "InvoiceLines").Select(l => new KeyValuePair<long, object>(Long(i, "Date"), l)))
+                .Where(l => (Enum.GetName(lineTypes, (int)Long(l.Value, "InvoiceLineType")) ?? "").EndsWith("Rent"));
+        }
+
+        /// <summary>
+        /// GetListOfItemObjectRents with GetStatisticsFlag: a row's StatDP and StatAP are the days (PeriodDays) and amount (PriceTotal) of the
+        /// object's rent lines on invoices dated within StatisticsPeriodStartTimeStamp..StatisticsPeriodEndTimeStamp, StatD12M and StatA12M
+        /// those of the 12 months up to its end, StatDAT and StatAAT those of all time.
+        /// </summary>
+        private void ItemStatistics(CallInfo call, object item, object row)
+        {
+            long start = Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodStartTimeStamp"), CultureInfo.InvariantCulture), end = Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodEndTimeStamp"), CultureInfo.InvariantCulture);
+            var lines = RentLines(_store.All("Invoice")).Where(l => Long(l.Value, "ItemObjectId") == Store.IdOf(item)).ToList();
+            foreach (var sum in new[] { Tuple.Create("P", start, end), Tuple.Create("12M", DateTime.FromFileTime(end).AddYears(-1).ToFileTime(), end), Tuple.Create("AT", long.MinValue, long.MaxValue) })
+            {
+                var within = lines.Where(l => l.Key >= sum.Item2 && l.Key <= sum.Item3).ToList();
+                Member.Assign(row, "StatD" + sum.Item1, within.Sum(l => Long(l.Value, "PeriodDays")));
+                Member.Assign(row, "StatA" + sum.Item1, within.Sum(l => Dec(l.Value, "PriceTotal")));
+            }
+        }
+
+        /// <summary>
+        /// GetRenterStatisticsGeneralRent(RenterId, StatisticsPeriodStartTimeStamp, StatisticsPeriodEndTimeStamp): the rent lines of general items
+        /// (GeneralItemRent, or of an item object whose master is a GeneralMaster) on the renter's invoices dated in the period, one struct each.
+        /// </summary>
+        private object GeneralRentStatistics(CallInfo call)
+        {
+            var invoices = RenterInvoices(Convert.ToInt64(call.Arg(p => p.Name == "RenterId"), CultureInfo.InvariantCulture), Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodStartTimeStamp"), CultureInfo.InvariantCulture),
+                Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodEndTimeStamp"), CultureInfo.InvariantCulture));
+            var general = RentLines(invoices).Select(l => l.Value).Where(l => Long(l, "InvoiceLineType") == EnumValue("EnumInvoiceLineTypes", "GeneralItemRent")
+                || Flag(_store.Find("ItemRent", Store.IdOf(Member.Value(_store.Find("ItemObjectRent", Long(l, "ItemObjectId")), "ItemRent"))), "GeneralMaster"));
+            return Store.Copy(general.ToList(), call.Method.ReturnType);
         }
 
         /// <summary>
@@ -1506,10 +1548,10 @@ namespace NetHireServer
                 .Select(f => new KeyValuePair<string, object>(f.Key.Substring(6), true)).ToList());
             // A 0 is a real value where the program's enum of that name (EnumMessageCaseTypes for a case's Type or CaseType) counts its "all" below 0.
             var zeros = filters.Where(f => 0.Equals(f.Value) && RealZero(kind, f.Key)).ToList();
-            // Search kinds, sort orders, list sizes and the period a rental item is to be free in are how to search, not values to match.
+            // Search kinds, sort orders, list sizes, the period a rental item is to be free in and the period of its statistics are how to search, not values to match.
             filters.RemoveAll(f => f.Value == null || f.Value is bool || "".Equals(f.Value) || f.Value is Array
                 || IsNumber(f.Value.GetType()) && Convert.ToDecimal(f.Value, CultureInfo.InvariantCulture) <= 0 || f.Key.EndsWith("Specified")
-                || !(f.Value is string) && Regex.IsMatch(f.Key, "^(Search|PredefinedSearch|OrderBy|MaxElements|Period(Start|End)TimeStamp$)", RegexOptions.IgnoreCase));
+                || !(f.Value is string) && Regex.IsMatch(f.Key, "^(Search|PredefinedSearch|OrderBy|MaxElements|(Statistics)?Period(Start|End)TimeStamp$)", RegexOptions.IgnoreCase));
             filters.AddRange(flags);
             filters.AddRange(zeros);
             return ActiveOrClosed(call, elements).Where(e => filters.All(f => Passes(e, f.Key, f.Value)));

@@ -191,6 +191,7 @@ namespace NetHireServer
             new[] { "TransportOrderId", "TOrdId" }, new[] { "TransportSupplierId", "TrnsId" }, new[] { "TransportAddressCollection", "TAC" }, new[] { "TransportAddressDelivery", "TAD" },
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "PeriodQuantity", "DQnt" }, new[] { "PeriodQuantityType", "DQntT" },
+            new[] { "PeriodDays", "Days" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
             new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
             // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short records (RenterShort, RenterElement) from its Address and its print colours.
