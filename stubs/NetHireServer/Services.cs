@@ -402,6 +402,31 @@ namespace NetHireServer
         /// <summary>A line that hires an item object out (not the credit of one, which holds its item object too and is never returned).</summary>
         private bool ItemLine(object line) => Long(line, "ItemObjectId") > 0 && Long(line, "OrderLineType") != EnumValue("EnumOrderLineTypes", "Credited");
 
+        /// <summary>
+        /// The bookings of an item object (its BookingStructs, a list row's BStr): the lines that hold it (Rent, Amount and AccessoryRent lines; sale lines
+        /// hold sale objects) and are not returned, of the stored orders not closed and quotations not yet accepted or declined, with the line's period;
+        /// StatusType of EnumBookingTypes (Rent, a quotation's Temporary), SType of LegalStatusEnum (keUdlejet for a line out, else keAfmeldt).
+        /// </summary>
+        private object Bookings(long itemObjectId, Type type)
+        {
+            var types = new[] { "Rent", "Amount", "AccessoryRent" }.Select(n => (long)EnumValue("EnumOrderLineTypes", n)).ToList();
+            long quotation = EnumValue("EnumOrderTypes", "Quotation");
+            var made = _store.All("Order").Where(o => !Flag(o, "ClosedFlag") && (Long(o, "OrderType") != quotation || Long(o, "StatusType") < EnumValue("EnumQuotationOrderStatusTypes", "Accepted")))
+                .SelectMany(o => Lines(o, "OrderLines").Where(l => Long(l, "ItemObjectId") == itemObjectId && types.Contains(Long(l, "OrderLineType")) && !Flag(l, "ReturnedFlag")).Select(l =>
+                {
+                    object booking = Activator.CreateInstance(type.GetElementType());
+                    Write(booking, "PeriodStartTimeStamp", Read(l, "PeriodStartTimeStamp"));
+                    Write(booking, "PeriodEndTimeStamp", Read(l, "PeriodEndTimeStamp"));
+                    Member.Assign(booking, "StatusType", EnumValue("EnumBookingTypes", Long(o, "OrderType") == quotation ? "Temporary" : "Rent"));
+                    Member.Assign(booking, "SType", EnumValue("LegalStatusEnum", Flag(l, "DistributedFlag") ? "keUdlejet" : "keAfmeldt"));
+                    Member.Assign(booking, "IORId", itemObjectId);
+                    Member.Assign(booking, "OId", Store.IdOf(o));
+                    Member.Assign(booking, "ONo", Read(o, "ElementNumber"));
+                    return booking;
+                })).ToList();
+            return Store.Copy(made, type);
+        }
+
         /// <summary>The elements of a list member (an order's OrderLines, or its short name ol).</summary>
         private static IEnumerable<object> Lines(object element, string name) => (Read(element, name) as Array)?.Cast<object>().Where(l => l != null) ?? new object[0];
 
@@ -1585,6 +1610,9 @@ namespace NetHireServer
                     m.Set(answer, Number(Stored(next.Groups[1].Value)));
                 else if (m.Name.StartsWith("NumberOf") && IsNumber(m.Type) && _store.All(Singular(m.Name.Substring(8))).Where(e => Member.Find(e, kind + "Id") != null).ToList() is var named && named.Count > 0)
                     m.Set(answer, Store.Copy(named.Count(e => Store.IdOf(element).Equals(Member.Value(e, kind + "Id"))), m.Type));
+                // An item object's bookings (BookingStructs, a list row's BStr) are the stored order lines that hold it.
+                else if (Regex.IsMatch(m.Name, "^(BookingStructs|BStr)$") && m.Type.IsArray)
+                    m.Set(answer, Bookings(Store.IdOf(element), m.Type));
             if (answer == null || answer.GetType() == element.GetType())
                 return answer;
             foreach (Member m in Member.Of(answer.GetType()).Values.Where(m => m.Type.Name == kind || m.Type.Name == element.GetType().Name))

@@ -192,6 +192,8 @@ namespace NetHireServer
             new[] { "OrderLineIndexesForTransport", "OLIFT" }, new[] { "PeriodStartTimeStamp", "Start" }, new[] { "PeriodEndTimeStamp", "End" }, new[] { "NumberOfItems", "Qnt" },
             new[] { "PeriodQuantity", "DQnt" }, new[] { "PeriodQuantityType", "DQntT" },
             new[] { "Price", "Prc" }, new[] { "PriceActual", "PrcAc" }, new[] { "PriceTotal", "PrcTo" }, new[] { "ItemObjectNumber", "IONo" }, new[] { "ItemTransportCodeId", "ITCId" },
+            // (an item object's list row, ItemObjectRentElement or ItemObjectSaleElement: its price is the object's own rent or sale price)
+            new[] { "PriceRent", "Prc" }, new[] { "PriceSale", "Prc" },
             new[] { "Address1", "Adr1" }, new[] { "Address2", "Adr2" }, new[] { "AddressCity", "Cit" }, new[] { "ZipCode", "ZipId" }, new[] { "Country", "CounId" },
             // Orders and their lines (OrderShort, OrderLineShort, OrderElement); a renter's short records (RenterShort, RenterElement) from its Address and its print colours.
             new[] { "PriceCost", "PrcCo" }, new[] { "ItemObjectId", "IOId" }, new[] { "DistributedFlag", "bDis" }, new[] { "DistributedTimeStamp", "DisT" }, new[] { "ReturnedFlag", "bRet" }, new[] { "ReturnedTimeStamp", "RetT" },
