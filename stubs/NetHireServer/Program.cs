@@ -168,8 +168,9 @@ namespace NetHireServer
             if (!_services.TryGetValue(service, out List<WebMethod> methods))
                 throw new FaultException("Error", "No such service: " + service);
             var body = new XmlDocument();
+            string text;
             using (var input = new StreamReader(request.InputStream, Encoding.UTF8))
-                body.LoadXml(input.ReadToEnd());
+                body.LoadXml(text = input.ReadToEnd());
             XmlElement call = body.DocumentElement?["Body", SoapNs]?.ChildNodes.OfType<XmlElement>().FirstOrDefault()
                 ?? throw new FaultException("Error", "No SOAP body.");
 
@@ -191,9 +192,11 @@ namespace NetHireServer
             ParameterInfo[] parameters = webMethod.Method.GetParameters();
             object[] args = new object[parameters.Length];
             object[] sent;
-            using (var reader = new XmlNodeReader(call))
+            // Read from the request's text: the serializer compares an xsi:type's namespace with its own by reference, and an XmlNodeReader's
+            // strings are not its reader's (a derived type sent, an item object's ContractItemHolder, was unknown).
+            using (var reader = XmlReader.Create(new StringReader(text)))
             {
-                reader.MoveToContent();
+                reader.ReadToFollowing(call.LocalName, call.NamespaceURI);
                 sent = (object[])webMethod.Request.Deserialize(reader);
             }
             for (int i = 0; i < webMethod.InParameters.Length; i++)

@@ -171,12 +171,15 @@ namespace NetHireServer
             return plural.EndsWith("s") ? plural.Substring(0, plural.Length - 1) : plural;
         }
 
-        /// <summary>The stored kind a name means: itself, or without a leading word ("CurrentSecurityLevel"), unless a proxy type has that name (a ContractPortal is no Portal).</summary>
+        /// <summary>The stored kind a name means: itself, or without a leading word ("CurrentSecurityLevel"), unless a proxy type has that name (a ContractPortal is no Portal);
+        /// &lt;Kind&gt;Object is the stored kind itself, whole (GetListOfOrderObjects lists Orders).</summary>
         private string Stored(string kind)
         {
             for (string k = kind; k.Length > 0; k = Regex.Replace(k, "^[A-Z][a-z0-9]*", ""))
                 if (_store.Knows(k) || k == kind && _store.TypeFor(k)?.Name == k)
                     return k;
+            if (kind.EndsWith("Object") && _store.Knows(kind.Substring(0, kind.Length - 6)))
+                return kind.Substring(0, kind.Length - 6);
             return kind;
         }
 
@@ -216,18 +219,51 @@ namespace NetHireServer
             return dialog ? Dialog(call, kind, element) : Answer(call.Method.ReturnType, kind, element) is object answer ? Whole(Children(answer, kind, Store.IdOf(element)), 0) : null;
         }
 
-        /// <summary>A list member of a kind stored on its own (a case's MessageTasks) holds the stored elements that name the element.</summary>
+        /// <summary>
+        /// A list member of a kind stored on its own (a case's MessageTasks), or of an abstract type stored kinds extend (an item object's Contracts:
+        /// its ContractItemHolders), holds the stored elements that name the element. Its current contract of a kind (an item object's
+        /// CurrentItemHolderContractId) is the one of them in force now: started, not ended (EndDate 0 has no end), the latest started.
+        /// </summary>
         private object Children(object answer, string kind, long id)
         {
-            foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type.IsArray && _store.Knows(x.Type.GetElementType().Name)))
+            foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type.IsArray && (_store.Knows(x.Type.GetElementType().Name) || x.Type.GetElementType().IsAbstract)))
             {
-                // The child names it by <kind>Id or a shorter tail of it (a MessageTask's CaseId).
-                var children = _store.All(m.Type.GetElementType().Name).Where(e => id != 0 && Member.Of(e.GetType()).Values.Any(x => x.Name.Length > 2 && x.Name.EndsWith("Id")
-                    && (kind + "Id").EndsWith(x.Name) && id.Equals(x.Get(e)))).ToList();
+                // The child names it by <kind>Id or a shorter tail of it (a MessageTask's CaseId); one of an abstract type by the id of the type the element extends (ItemObjectId).
+                string extended = m.Type.GetElementType().IsAbstract ? answer.GetType().BaseType.Name + "Id" : null;
+                var children = AllOf(m.Type.GetElementType().Name).Where(e => id != 0 && Member.Of(e.GetType()).Values.Any(x => x.Name.Length > 2 && x.Name.EndsWith("Id")
+                    && ((kind + "Id").EndsWith(x.Name) || x.Name == extended) && id.Equals(x.Get(e)))).ToList();
                 if (children.Count > 0)
                     m.Set(answer, Store.Copy(children, m.Type));
             }
+            long now = DateTime.Now.ToFileTime();
+            foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type == typeof(long) && Regex.IsMatch(x.Name, "^Current.+ContractId$")).ToList())
+            {
+                string contract = "Contract" + Regex.Replace(m.Name, "^Current|ContractId$", "");
+                m.Set(answer, Lines(answer, "Contracts").Where(c => c.GetType().Name == contract && Long(c, "StartDate") <= now && (Long(c, "EndDate") == 0 || Long(c, "EndDate") + TimeSpan.TicksPerDay > now))
+                    .OrderBy(c => Long(c, "StartDate")).Select(Store.IdOf).LastOrDefault());
+            }
             return answer;
+        }
+
+        /// <summary>
+        /// What an element is sent with in a list member of an abstract type (an item object's Contracts) is stored on its own, as the kind its type
+        /// names (ContractItemHolder), naming the element by the id of the type the element extends (ItemObjectId), a new one numbered as a new
+        /// element is; the element keeps none of it: Children finds it.
+        /// </summary>
+        private void StoreHeld(object element, long id)
+        {
+            foreach (Member m in Member.Of(element.GetType()).Values.Where(x => x.Type.IsArray && x.Type.GetElementType().IsAbstract).ToList())
+            {
+                foreach (object held in Lines(element, m.Name).ToList())
+                {
+                    string kind = Stored(held.GetType().Name);
+                    Member.Assign(held, element.GetType().BaseType.Name + "Id", id);
+                    if (Store.IdOf(held) == 0 && string.IsNullOrEmpty(Member.Value(held, "ElementNumber") as string))
+                        Member.Assign(held, "ElementNumber", Number(kind));
+                    _store.Put(kind, held);
+                }
+                m.Set(element, Empty(m.Type));
+            }
         }
 
         /// <summary>
@@ -289,6 +325,8 @@ namespace NetHireServer
 
         private object List(CallInfo call, string kind)
         {
+            // A list of whole <Kind>Objects (GetListOfOrderObjects) has, as Get answers one, no text, list or structure missing.
+            bool whole = Stored(kind) + "Object" == kind;
             kind = Stored(kind);
             Type type = call.Method.ReturnType;
             Type elementType = type.IsArray ? type.GetElementType() : type;
@@ -306,7 +344,7 @@ namespace NetHireServer
                 string sub = e.GetType().Name.StartsWith(kind) ? e.GetType().Name.Substring(kind.Length) : "";
                 if (sub.Length > 0 && searchTypes != null && Enum.IsDefined(searchTypes, sub))
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
-                return answer;
+                return whole ? Whole(answer, 0) : answer;
             }).ToList();
             // A SearchItemObjectType of EnumSearchItemTypes (Rent 1, Sale 2; Both 0) asks for the item objects of that kind only.
             if (call.Arg(p => p.Name == "SearchItemObjectType") is int itemType && searchTypes != null && new[] { "Rent", "Sale" }.Contains(Enum.GetName(searchTypes, itemType)))
@@ -362,6 +400,7 @@ namespace NetHireServer
             if (Member.Value(Member.Value(element, "Address"), "ZipCode") is object zip && _store.Find("ZipCode", Store.IdOf(zip)) is object code)
                 Member.Assign(zip, "ElementNumber", Member.Value(code, "ElementNumber"));
             id = _store.Put(kind, element);
+            StoreHeld(element, id);
             if (true.Equals(call.Arg(x => x.Name.Contains("UnLock"))))
                 _store.UnLock(kind, id);
             Type result = call.Method.ReturnType;
@@ -1547,9 +1586,13 @@ namespace NetHireServer
             // <Kind>Number is the element's own number (an invoice's InvoiceNumber, which its lines hold too).
             if (m == null && name.EndsWith("Number") && element.GetType().Name.StartsWith(name.Substring(0, name.Length - 6)))
                 m = Member.Find(element, "ElementNumber");
-            // A customer's Phone, Contact, Address1, AddressCity and ZipCodeNumber (its zip's number) are those of its Address.
+            // A customer's Phone, Contact, Address1, AddressCity and ZipCodeNumber (its zip's number) are those of its Address; its city, where
+            // AddressCity is empty, its zip's title (the customer window keeps the city there).
             if (m == null && value is string && Member.Value(element, "Address") is object address && Holds(address.GetType(), Regex.Replace(name, "Number$", "")))
-                return (Path(address, name) as string ?? "").IndexOf((string)value, StringComparison.OrdinalIgnoreCase) >= 0;
+            {
+                string part = Path(address, name) as string;
+                return ((string.IsNullOrEmpty(part) && name == "AddressCity" ? Path(address, "ZipCodeTitle") : part) as string ?? "").IndexOf((string)value, StringComparison.OrdinalIgnoreCase) >= 0;
+            }
             // A text the element lacks or leaves empty and its lines hold (an order's ItemObjectNumber) is looked for in its lines.
             Member lines = Member.Of(element.GetType()).Values.FirstOrDefault(x => x.Type.IsArray && x.Type.GetElementType().IsClass && x.Type != typeof(string[]) && Holds(x.Type.GetElementType(), name));
             if (value is string && lines != null && (m == null || m.Type == typeof(string) && string.IsNullOrEmpty((string)m.Get(element))))
