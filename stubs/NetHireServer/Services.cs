@@ -341,13 +341,15 @@ namespace NetHireServer
             // Listed from the kinds that extend the kind (ItemObject: ItemObjectRent, ItemObjectSale), an element says in its
             // ObjectType which one it is, as the program's EnumSearchItemTypes counts them (Rent 1, Sale 2).
             Type searchTypes = _program.GetTypes().FirstOrDefault(t => t.IsEnum && t.Name == "EnumSearchItemTypes");
+            // (with GetStatisticsFlag, the stored invoices' rent lines the rows' statistics are summed from)
+            var rentLines = true.Equals(call.Arg(p => p.Name == "GetStatisticsFlag")) ? RentLines(_store.All("Invoice")).ToList() : null;
             var found = Matching(call, kind, Predefined(call, kind, deleted)).Select(e =>
             {
                 object answer = Answer(elementType, kind, e);
                 if (kind == "Order")
                     OrderRow(e, answer);
-                if (true.Equals(call.Arg(p => p.Name == "GetStatisticsFlag")))
-                    ItemStatistics(call, e, answer);
+                if (rentLines != null)
+                    ItemStatistics(call, rentLines, e, answer);
                 string sub = e.GetType().Name.StartsWith(kind) ? e.GetType().Name.Substring(kind.Length) : "";
                 if (sub.Length > 0 && searchTypes != null && Enum.IsDefined(searchTypes, sub))
                     Member.Assign(answer, "ObjectType", Convert.ToInt32(Enum.Parse(searchTypes, sub), CultureInfo.InvariantCulture));
@@ -779,12 +781,12 @@ namespace NetHireServer
         /// <summary>
         /// GetListOfItemObjectRents with GetStatisticsFlag: a row's StatDP and StatAP are the days (PeriodDays) and amount (PriceTotal) of the
         /// object's rent lines on invoices dated within StatisticsPeriodStartTimeStamp..StatisticsPeriodEndTimeStamp, StatD12M and StatA12M
-        /// those of the 12 months up to its end, StatDAT and StatAAT those of all time.
+        /// those of the 12 months up to its end, StatDAT and StatAAT those of all time (rentLines: RentLines of the stored invoices).
         /// </summary>
-        private void ItemStatistics(CallInfo call, object item, object row)
+        private void ItemStatistics(CallInfo call, List<KeyValuePair<long, object>> rentLines, object item, object row)
         {
             long start = Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodStartTimeStamp"), CultureInfo.InvariantCulture), end = Convert.ToInt64(call.Arg(p => p.Name == "StatisticsPeriodEndTimeStamp"), CultureInfo.InvariantCulture);
-            var lines = RentLines(_store.All("Invoice")).Where(l => Long(l.Value, "ItemObjectId") == Store.IdOf(item)).ToList();
+            var lines = rentLines.Where(l => Long(l.Value, "ItemObjectId") == Store.IdOf(item)).ToList();
             foreach (var sum in new[] { Tuple.Create("P", start, end), Tuple.Create("12M", DateTime.FromFileTime(end).AddYears(-1).ToFileTime(), end), Tuple.Create("AT", long.MinValue, long.MaxValue) })
             {
                 var within = lines.Where(l => l.Key >= sum.Item2 && l.Key <= sum.Item3).ToList();
