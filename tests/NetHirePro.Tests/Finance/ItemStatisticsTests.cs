@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Enums.Client;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
@@ -29,9 +28,7 @@ namespace NetHirePro.Tests.Finance
 
         private static string Report(ProgramSession session, string number, EnumReportPeriodTypes period)
         {
-            Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
-            var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number);
-            var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false, 0, period);
+            var viewer = Printing.RunCatalogueReport(session, number, 0, period);
             Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
             return Printing.PageText(viewer);
         }

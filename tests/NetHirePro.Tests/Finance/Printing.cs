@@ -51,6 +51,14 @@ namespace NetHirePro.Tests.Finance
             return Application.OpenForms.OfType<FormReportViewer>().LastOrDefault();
         }
 
+        /// <summary>Runs the report of that number in the catalogue (the Finance pane's report folder) into the preview, as RunReport does.</summary>
+        public static FormReportViewer RunCatalogueReport(ProgramSession session, string number, long id = 0, EnumReportPeriodTypes period = EnumReportPeriodTypes.UserPeriod)
+        {
+            ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
+            var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number);
+            return RunReport(session, Convert.ToInt64(entry.Tag), false, id, period);
+        }
+
         /// <summary>The ids of the default printer's CUPS jobs (printer-n), done or not: Print hands each document to CUPS before it returns.</summary>
         public static int[] PrintJobs()
         {

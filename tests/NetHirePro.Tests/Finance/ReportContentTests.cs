@@ -28,9 +28,7 @@ namespace NetHirePro.Tests.Finance
                     line.bRet = site.Req == "Site C";
                     session.Logon.WsNh.UpdateOrderShort(order, false, true, session.Logon.UniqueHandle);
                 }
-                Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
-                var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "100");
-                string text = Printing.PageText(Printing.RunReport(session, Convert.ToInt64(entry.Tag), false));
+                string text = Printing.PageText(Printing.RunCatalogueReport(session, "100"));
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 Assert.All(new[] { "Site A", "20001", "Site B", "10001" }, shown => Assert.Contains(shown, text));
                 Assert.DoesNotContain("Site C", text);

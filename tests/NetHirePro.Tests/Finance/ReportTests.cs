@@ -69,11 +69,8 @@ namespace NetHirePro.Tests.Finance
                 // This month: a hire returned today (invoiced, 40) and one running (50, not invoiced yet).
                 HireAndReturn(session, 40, true);
                 HireAndReturn(session, 50, false);
-                Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
-                var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "550");
-
                 // The viewer sends this report's period as the selection gives it.
-                var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false, 0, EnumReportPeriodTypes.Month);
+                var viewer = Printing.RunCatalogueReport(session, "550", 0, EnumReportPeriodTypes.Month);
                 Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
                 var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 Assert.Equal(first, DateTime.FromFileTime(viewer.PeriodStart));

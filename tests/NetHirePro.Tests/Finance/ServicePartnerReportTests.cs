@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using NetHirePro.Tests.Customers;
 using NetHirePro.Tests.Session;
@@ -30,9 +29,7 @@ namespace NetHirePro.Tests.Finance
 
         private static string Report(ProgramSession session, string number)
         {
-            Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
-            var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == number);
-            var viewer = Printing.RunReport(session, Convert.ToInt64(entry.Tag), false);
+            var viewer = Printing.RunCatalogueReport(session, number);
             string text = Printing.PageText(viewer);
             viewer.Close();
             Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));

@@ -110,9 +110,7 @@ namespace NetHirePro.Tests.Orders
                 // 20001 is out on a running order; 10001 is only booked ahead.
                 Finance.ReportTests.HireAndReturn(session, 40, false);
                 Book10001(session);
-                Finance.Printing.ClickFolder(session, "treeViewFinanceFolders", "TreeViewFinanceFoldersMouseUp", 10);
-                var entry = session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "200");
-                var viewer = Finance.Printing.RunReport(session, Convert.ToInt64(entry.Tag), false);
+                var viewer = Finance.Printing.RunCatalogueReport(session, "200");
                 NoMessages(session);
                 string text = Finance.Printing.PageText(viewer);
                 Assert.Matches(@"20001 Plate compactor\s+Udlejet", text);
