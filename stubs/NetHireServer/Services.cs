@@ -405,6 +405,16 @@ namespace NetHireServer
             foreach (Member m in Member.Of(element.GetType()).Values.Where(x => !x.Type.IsArray && _store.Knows(x.Type.Name)).ToList())
                 if (m.Get(element) is object named && string.IsNullOrEmpty(Member.Value(named, "Title") as string) && _store.Find(m.Type.Name, Store.IdOf(named)) is object known)
                     m.Set(element, Store.Copy(known, m.Type));
+            // A new item object with no price of its own takes its master's default (PriceRent from the ItemRent's DefaultPriceRent, PriceSale from the
+            // ItemSale's DefaultPriceSale); a new rent object with no period is hired by the day (EnumPeriodTypes Days, 1), as the stored ones are.
+            string sort = id == 0 ? Regex.Match(element.GetType().Name, "^ItemObject(Rent|Sale)$").Groups[1].Value : "";
+            if (sort.Length > 0 && Dec(element, "Price" + sort) == 0)
+                Write(element, "Price" + sort, Read(Read(element, "Item" + sort), "DefaultPrice" + sort));
+            if (sort == "Rent" && Long(element, "PeriodType") == 0 && Long(element, "PeriodValue") == 0)
+            {
+                Write(element, "PeriodType", EnumValue("EnumPeriodTypes", "Days"));
+                Write(element, "PeriodValue", 1);
+            }
             // The zip code its Address names by id (the customer window sends only the zip's id and city) has that zip's number.
             if (Member.Value(Member.Value(element, "Address"), "ZipCode") is object zip && _store.Find("ZipCode", Store.IdOf(zip)) is object code)
                 Member.Assign(zip, "ElementNumber", Member.Value(code, "ElementNumber"));

@@ -7,6 +7,8 @@ using QuaraZo.NetHirePro.Forms.Common.List;
 using QuaraZo.NetHirePro.Forms.Items.DeletedStatus;
 using QuaraZo.NetHirePro.Enums.Server;
 using QuaraZo.NetHirePro.Forms.Items.ItemObjectDetail;
+using QuaraZo.NetHirePro.Forms.Orders.OrderDetail;
+using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Xunit;
 
 namespace NetHirePro.Tests.Items
@@ -84,6 +86,10 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal(new[] { 1L, session.Logon.BusinessPartnerId }, new[] { made.ItemRent.ElementId, made.Renter.ElementId });
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains(made.ElementNumber, ItemsPane.Column(session, 1));
+                // It hires out at its master's price by the day (J07): a line of it for three days totals 150.
+                var order = Orders.ItemBookingTests.NewOrder(session);
+                Orders.ItemBookingTests.AddItem(order, made.ElementNumber, 1, 3);
+                Assert.Equal(150m, ((List<OrderLine>)typeof(FormOrderDetail).GetField("workOrderLines", Orders.OrderJobTests.AnyMember).GetValue(order)).Single().PriceTotal);
             }
         }
     }

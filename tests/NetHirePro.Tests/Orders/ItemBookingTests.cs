@@ -24,11 +24,11 @@ namespace NetHirePro.Tests.Orders
             session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, ol = new[] { line } }, false, true, session.Logon.UniqueHandle);
         }
 
-        private static FormOrderDetail NewOrder(ProgramSession session) =>
+        internal static FormOrderDetail NewOrder(ProgramSession session) =>
             session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = 0; p.MiscId1 = 1; p.MiscType = (int)EnumObjectTypes.Customer; });
 
         /// <summary>In the add-item dialog: the period from and to those days from today, Search for the number; picks the first row where asked (else cancels) and answers the rows (number and price).</summary>
-        private static string[] AddItem(FormOrderDetail form, string number, int fromDay, int toDay, bool pick = true)
+        internal static string[] AddItem(FormOrderDetail form, string number, int fromDay, int toDay, bool pick = true)
         {
             string[] rows = null;
             using (WhenShown<FormOrderAddItem>(dialog =>
