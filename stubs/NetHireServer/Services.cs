@@ -54,6 +54,7 @@ namespace NetHireServer
                     if (!_sessions.ContainsKey(call.Handle) && !(logon != null && _store.All("AdmUser").Any(u => logon.Equals(Member.Value(u, "Logon")) && password == (string)Member.Value(u, "Password"))))
                         throw new FaultException("NotLoggedOn");
                 }
+                KeepItemObjects();
                 string name = method.Name;
                 Match verb = Regex.Match(name, "^(GetListOf|Update|Insert|Save|Get|Delete|Restore|UnLock|Lock)(.+)$");
                 if (name.StartsWith("PerformLogon"))
@@ -244,10 +245,40 @@ namespace NetHireServer
             foreach (Member m in Member.Of(answer.GetType()).Values.Where(x => x.Type == typeof(long) && Regex.IsMatch(x.Name, "^Current.+ContractId$")).ToList())
             {
                 string contract = "Contract" + Regex.Replace(m.Name, "^Current|ContractId$", "");
-                m.Set(answer, Lines(answer, "Contracts").Where(c => c.GetType().Name == contract && Long(c, "StartDate") <= now && (Long(c, "EndDate") == 0 || Long(c, "EndDate") + TimeSpan.TicksPerDay > now))
-                    .OrderBy(c => Long(c, "StartDate")).Select(Store.IdOf).LastOrDefault());
+                m.Set(answer, Lines(answer, "Contracts").Where(c => c.GetType().Name == contract && InForce(c, now)).OrderBy(c => Long(c, "StartDate")).Select(Store.IdOf).LastOrDefault());
             }
             return answer;
+        }
+
+        /// <summary>A contract in force now: started, not ended (EndDate 0 has no end; its end day is in).</summary>
+        private static bool InForce(object contract, long now) => Long(contract, "StartDate") <= now && (Long(contract, "EndDate") == 0 || Long(contract, "EndDate") + TimeSpan.TicksPerDay > now);
+
+        /// <summary>
+        /// What the back end keeps on the stored item objects, before a call reads them: an item object's ItemHolder is the item holder (Part1Id)
+        /// of its item-holder contract in force (a ContractItemHolder naming it by ItemObjectId; the latest started), where it has one; it holds a
+        /// service status (ServiceControlPeriodStatuses) of each period control of its master's service groups, one it lacks due on the control's
+        /// Date, else one period between services after the object was made.
+        /// </summary>
+        private void KeepItemObjects()
+        {
+            long now = DateTime.Now.ToFileTime();
+            foreach (object contract in _store.All("ContractItemHolder").Where(c => InForce(c, now)).OrderBy(c => Long(c, "StartDate")))
+                Write(_store.Find("ItemObjectRent", Long(contract, "ItemObjectId")), "ItemHolder", _store.Find("ItemHolder", Long(contract, "Part1Id")));
+            foreach (object item in _store.All("ItemObjectRent"))
+                foreach (object group in Lines(_store.Find("ItemRent", Store.IdOf(Read(item, "ItemRent"))), "ServiceGroups").Select(g => _store.Find("ServiceGroup", Store.IdOf(g))).ToList())
+                    foreach (object rule in Lines(group, "ServiceControlPeriods").Select(c => _store.Find("ServiceControlPeriod", Store.IdOf(c))).Where(c => c != null).ToList())
+                        if (Member.Find(item, "ServiceControlPeriodStatuses") is Member statuses && !Lines(item, statuses.Name).Any(s => Long(s, "ServiceControlId") == Store.IdOf(rule)))
+                        {
+                            object status = Activator.CreateInstance(statuses.Type.GetElementType());
+                            Write(status, "ElementId", 1 + _store.All("ItemObjectRent").SelectMany(i => Lines(i, statuses.Name)).Select(Store.IdOf).DefaultIfEmpty(0).Max());
+                            Write(status, "Title", Read(rule, "Title"));
+                            Write(status, "ServiceControlId", Store.IdOf(rule));
+                            Write(status, "ServiceGroupId", Store.IdOf(group));
+                            Write(status, "ItemObjectRentId", Store.IdOf(item));
+                            Write(status, "NextDate", Long(rule, "Date") > 0 ? Long(rule, "Date")
+                                : Long(item, "Created") + Period((int)Long(rule, "PeriodBetweenServicesValueTimeType"), Dec(rule, "PeriodBetweenServicesValue")).Ticks);
+                            statuses.Set(item, Store.Copy(Lines(item, statuses.Name).Concat(new[] { status }).ToList(), statuses.Type));
+                        }
         }
 
         /// <summary>

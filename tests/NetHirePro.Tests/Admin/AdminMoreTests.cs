@@ -109,7 +109,7 @@ namespace NetHirePro.Tests.Admin
                 Assert.True(renters > 0);
                 Assert.Equal(renters.ToString(), shown["labelNumberOfRenters"]);
                 Assert.Equal(new[] { "Danish krone", "English", "Machines" }, new[] { shown["labelCurrency"], shown["labelLanguage"], shown["labelTreeNodeRootIdForItems"] });
-                Assert.Equal(new[] { "1", "90002", "3", "11", "1" }, new[] { "Item", "ItemObject", "TreeNode", "ItemGroup", "ContractItemHolder" }.Select(k => shown["labelNextAvailable" + k + "ElementNumber"]));
+                Assert.Equal(new[] { "1", "90002", "3", "11", "2" }, new[] { "Item", "ItemObject", "TreeNode", "ItemGroup", "ContractItemHolder" }.Select(k => shown["labelNextAvailable" + k + "ElementNumber"]));
             }
         }
 
@@ -219,6 +219,7 @@ namespace NetHirePro.Tests.Admin
                 var giver = session.Logon.WsNh.GetFranchiseGiver(session.Logon.BusinessPartnerId, handle);
                 giver.Royalty.RoyaltyValueObjectSale = 5;
                 session.Logon.WsNh.UpdateFranchiseGiver(giver, handle);
+                session.Logon.WsNh.DeleteContractFranchise(1, handle); // the seed's contract of the renter: the renter has none
                 ListView list = OpenFolder(session, "ContractFranchiseGivers");
                 Ok(Menu(session, "tbNew"));
                 Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));

@@ -171,7 +171,7 @@ namespace NetHirePro.Tests.Customers
             DateTime due = DateTime.Today.AddDays(10);
             using (var session = Due(due))
             {
-                Assert.StartsWith("|90001|Site mixer 300 l||Mixer service|Yearly inspection|" + due.ToShortDateString() + "|", FastSearch(session, 0).Single());
+                Assert.StartsWith("|90001|Site mixer 300 l|Safety inspection|Mixer service|Yearly inspection|" + due.ToShortDateString() + "|", FastSearch(session, 0).Single());
                 session.Get<ListView>("_listViewContent").Items[0].Selected = true;
                 using (var modal = new Modal().Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
                 {

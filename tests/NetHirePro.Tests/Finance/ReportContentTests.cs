@@ -62,7 +62,7 @@ namespace NetHirePro.Tests.Finance
                 // Administration, item-holder contracts: a double click on a row prints its item's contract.
                 CustomerTests.SelectAdministration(session, "ContractItemHolders");
                 var list = session.Get<ListView>("_listViewContent");
-                Assert.Equal(2, list.Items.Count);
+                Assert.Equal(3, list.Items.Count); // and the seed's contract on 90001
                 foreach (var printed in new[] { new { Id = 2L, No = "10002", Other = "10001", Share = "30 %" }, new { Id = 1L, No = "10001", Other = "10002", Share = "45 %" } })
                 {
                     list.Items.Cast<ListViewItem>().Single(i => (long)i.Tag == printed.Id).Selected = true;

@@ -72,6 +72,18 @@ namespace NetHirePro.Tests.Finance
             }
         }
 
+        // 221: the items due for service of the holder: 90001, held under the seed's contract, due a year after it was made.
+        [Fact]
+        public void AnItemHoldersDueItemsAreThoseHeHoldsUnderAContract()
+        {
+            using (var session = LogOn("itemholder"))
+            {
+                string text = Report(session, "221");
+                Assert.Contains("90001", text);
+                Assert.Contains(new DateTime(2026, 12, 1).ToShortDateString(), text);
+            }
+        }
+
         // 222: the items due for service whose open external case is the supplier's.
         [Fact]
         public void AServiceSuppliersDueItemsAreThoseOfHisCases()
