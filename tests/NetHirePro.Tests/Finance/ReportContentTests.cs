@@ -42,8 +42,6 @@ namespace NetHirePro.Tests.Finance
             using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
             {
                 string handle = session.Logon.UniqueHandle;
-                // The renter's franchise contract names the giver whose contract text the print carries.
-                session.Logon.WsNh.UpdateContractFranchise(new ContractFranchise { Title = "Leeds franchise", Part1Id = 1, Part2Id = 1 }, handle);
                 // Contracts of Machine Owners Ltd on 10002 (a share of 30 %) and 10001 (45 %), made in the contract window, saved with their item object.
                 foreach (var made in new[] { new { Item = 2L, Share = "30" }, new { Item = 1L, Share = "45" } })
                 {
