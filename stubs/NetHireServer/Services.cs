@@ -1662,6 +1662,9 @@ namespace NetHireServer
                 else
                     filters.Add(new KeyValuePair<string, object>(p.Name, value));
             }
+            // An order (a quotation, a transport order) holds its renter in RenterId: a renter's BusinessPartnerId is matched there.
+            if (kind == "Order" && EnumValue("EnumBusinessPartnerTypes", "Renter").Equals(call.Arg(p => p.Name == "BusinessPartnerType")))
+                filters = filters.Select(f => f.Key == "BusinessPartnerId" ? new KeyValuePair<string, object>("RenterId", f.Value) : f).ToList();
             // A true Search<X>Flag asks for the elements whose <X>Flag has the value sent (deleted ones have their own table).
             var flags = filters.Where(f => true.Equals(f.Value) && f.Key.StartsWith("Search") && !f.Key.Contains("Deleted"))
                 .SelectMany(f => filters.Where(x => x.Value is bool && x.Key == f.Key.Substring(6))).ToList();

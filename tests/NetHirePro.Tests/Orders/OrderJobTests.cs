@@ -88,6 +88,61 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
+        public void J06ASecondRentersUserListsOnlyItsOwnOrdersInTheFolderAndTheTextSearch()
+        {
+            using (var session = LogOn())
+            {
+                // The system user makes a second renter and its user with the renter and user windows.
+                Assert.True((bool)session.Call("PerformLogon", "system", "system", ""));
+                using (new Admin.Dialogs())
+                {
+                    var renter = session.Launch<QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterDetail.FormRenterDetail>(p => { p.WindowType = EnumWindowTypes.RenterDetail; p.ElementId = 0; });
+                    Admin.AdminJobTests.Fill(renter, "Tool Hire York");
+                    Admin.AdminJobTests.Ok(renter);
+                }
+                Func<string, Action<Form>> pick = title => list =>
+                {
+                    Finance.Printing.Field<ListView>(list, "_listViewList").Items.Cast<ListViewItem>().First(i => i.Text == title).Selected = true;
+                    Admin.AdminJobTests.Ok(list);
+                };
+                using (var dialogs = new Admin.Dialogs().Then("FormList", pick("Renter")).Then("FormList", pick("Tool Hire York")).Then("FormAdmUserDetail", user =>
+                {
+                    Admin.AdminJobTests.Input(user, "textBoxTitle").Text = "Yves York";
+                    Admin.AdminJobTests.Input(user, "textBoxLogon").Text = "york";
+                    Admin.AdminJobTests.Input(user, "textBoxPassword").Text = "york";
+                    Admin.AdminJobTests.Ok(user);
+                }))
+                {
+                    var launcher = session.Get<QuaraZo.NetHirePro.Helpers.LaunchWindowParameters>("_formLauncher");
+                    launcher.WindowType = EnumWindowTypes.AdmUserDetail;
+                    launcher.ElementId = 0;
+                    session.Call("LaunchWindow");
+                    Assert.True(dialogs.Unexpected.Count == 0, string.Join("; ", dialogs.Unexpected));
+                }
+                session.Messages.Clear(); // the renter window asks to take the organisation's settings
+                var list = session.Get<ListView>("_listViewContent");
+                // The Order 1 folder, then the search for "First" in the requisition numbers.
+                Func<string[]> rows = () =>
+                {
+                    Finance.Printing.ClickFolder(session, "treeViewOrdersFolders", "TreeViewOrdersFoldersMouseUp", 1);
+                    var folder = list.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToList();
+                    session.Get<ComboBox>("_comboBoxSearchIn").SelectedIndex = 4;
+                    session.Get<ComboBox>("_comboBoxSearchAmong").SelectedIndex = 0;
+                    session.Get<TextBox>("_textBoxSearch").Text = "First";
+                    session.Call("ButtonSearchClick", null, EventArgs.Empty);
+                    NoMessages(session);
+                    return folder.Concat(list.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text)).ToArray();
+                };
+                Assert.True((bool)session.Call("PerformLogon", "renter", "renter", ""));
+                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Req = "First" }, false, true, session.Logon.UniqueHandle).OrderId;
+                string number = session.Logon.WsNh.GetOrder(id, false, session.Logon.UniqueHandle).ElementNumber;
+                Assert.Equal(new[] { number, number }, rows());
+                Assert.True((bool)session.Call("PerformLogon", "york", "york", ""));
+                Assert.Empty(rows());
+            }
+        }
+
+        [Fact]
         public void J07ANewOrderForACustomerWithAnItemIsSavedWithItsTotalsAndReopensWithItsLine()
         {
             using (var session = LogOn())
