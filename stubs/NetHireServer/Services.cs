@@ -276,7 +276,7 @@ namespace NetHireServer
                             Write(status, "ServiceGroupId", Store.IdOf(group));
                             Write(status, "ItemObjectRentId", Store.IdOf(item));
                             Write(status, "NextDate", Long(rule, "Date") > 0 ? Long(rule, "Date")
-                                : Long(item, "Created") + Period((int)Long(rule, "PeriodBetweenServicesValueTimeType"), Dec(rule, "PeriodBetweenServicesValue")).Ticks);
+                                : Later(Long(item, "Created"), (int)Long(rule, "PeriodBetweenServicesValueTimeType"), Dec(rule, "PeriodBetweenServicesValue")));
                             statuses.Set(item, Store.Copy(Lines(item, statuses.Name).Concat(new[] { status }).ToList(), statuses.Type));
                         }
         }
@@ -968,6 +968,14 @@ namespace NetHireServer
             return TimeSpan.FromMinutes(type >= 0 && type < minutes.Length ? minutes[type] * (double)value : 0);
         }
 
+        /// <summary>A date (a file time) a period of EnumPeriodTypes later: months and years by the calendar (the same day a month or a year on), the others as Period counts them.</summary>
+        private long Later(long time, int type, decimal value)
+        {
+            DateTime date = DateTime.FromFileTime(time);
+            return type == EnumValue("EnumPeriodTypes", "Months") ? date.AddMonths((int)value).ToFileTime()
+                : type == EnumValue("EnumPeriodTypes", "Years") ? date.AddYears((int)value).ToFileTime() : time + Period(type, value).Ticks;
+        }
+
         /// <summary>
         /// Move&lt;Kind&gt;[s][From&lt;X&gt;To&lt;X&gt;]: the element &lt;Kind&gt;Id names, or else every element of the kind
         /// whose &lt;X&gt; is the From&lt;X&gt;Id one, gets the To&lt;X&gt;Id element as its &lt;X&gt;. An &lt;Y&gt;Type argument
@@ -1118,6 +1126,7 @@ namespace NetHireServer
         /// ServiceControlType asked for (the program's EnumServiceControlTypes: Period, Use, another: both): a period one whose NextDate lies in the period asked for
         /// (none: any), with the date one period between services later as the estimated next date; a use one whose item's
         /// UsageCounter has gone at least LimitReachedPercentage of the way from the last service (NextValue less LimitValue) to NextValue.
+        /// Each line names its parts: the status, control, item object and master, supplier, group, type, and the item object's renter and item holder.
         /// </summary>
         private object UpForService(CallInfo call)
         {
@@ -1148,7 +1157,7 @@ namespace NetHireServer
                                 continue;
                             Member.Assign(line, "ServiceControlPeriodNextDate", next);
                             Member.Assign(line, "NextDate", next);
-                            Member.Assign(line, "ServiceControlPeriodEstimatedNextDate", next + Period((int)Member.Value(rule, "PeriodBetweenServicesValueTimeType"), (decimal)Member.Value(rule, "PeriodBetweenServicesValue")).Ticks);
+                            Member.Assign(line, "ServiceControlPeriodEstimatedNextDate", Later(next, (int)Member.Value(rule, "PeriodBetweenServicesValueTimeType"), (decimal)Member.Value(rule, "PeriodBetweenServicesValue")));
                         }
                         else
                         {
@@ -1164,6 +1173,7 @@ namespace NetHireServer
                         Member.Assign(line, "LastRunTimeStamp", Member.Value(status, "LastRunTimeStamp"));
                         Member.Assign(line, "InternalFlag", Member.Value(status, "InternalFlag"));
                         var parts = new Dictionary<string, object> { { "ServiceControlStatus", status }, { "ServiceControl", rule }, { "ItemObjectRent", item }, { "ItemRent", Member.Value(item, "ItemRent") },
+                            { "Renter", _store.Find("Renter", Store.IdOf(Member.Value(item, "Renter"))) }, { "ItemHolder", _store.Find("ItemHolder", Store.IdOf(Member.Value(item, "ItemHolder"))) },
                             { "ServiceSupplier", _store.Find("ServiceSupplier", supplier) }, { "ServiceGroup", _store.Find("ServiceGroup", group) }, { "ServiceType", _store.Find("ServiceType", Convert.ToInt64(Member.Value(rule, "ServiceTypeId"), CultureInfo.InvariantCulture)) } };
                         foreach (var part in parts.Where(x => x.Value != null))
                         {

@@ -129,17 +129,14 @@ namespace NetHirePro.Tests.Customers
         }
 
         /// <summary>
-        /// Logs on as the renter and makes item object 90001's yearly inspection (every year) due on the date given,
+        /// Logs on as the renter and makes item object 90001's yearly inspection (every year, or every so many months) due on the date given,
         /// and, with a usage given, its oil change (every 100 hours) due at 100 hours of use, with that many used.
         /// </summary>
-        private static ProgramSession Due(DateTime date, decimal usage = 0)
+        private static ProgramSession Due(DateTime date, decimal usage = 0, int months = 0)
         {
             var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.ServiceFlag = true; });
             string handle = session.Logon.UniqueHandle;
-            ServiceControlPeriod yearly = session.Logon.WsItem.GetServiceControlPeriod(91, handle);
-            yearly.PeriodBetweenServicesValue = 1;
-            yearly.PeriodBetweenServicesValueTimeType = 5; // years
-            session.Logon.WsItem.UpdateServiceControlPeriod(yearly, handle);
+            Every(session, months);
             long oilChange = session.Logon.WsItem.UpdateServiceControlUse(new ServiceControlUse { Title = "Oil change", LimitValue = 100 }, handle);
             ItemObjectRent item = session.Logon.WsItem.GetItemObjectRent(91, 0, 0, false, 0, handle);
             item.ServiceControlPeriodStatuses = new[] { new ServiceControlPeriodStatus { ElementId = 1, ServiceControlId = 91, ServiceGroupId = 91, NextDate = date.ToFileTime() } };
@@ -157,6 +154,15 @@ namespace NetHirePro.Tests.Customers
             session.Get<ComboBox>("_comboBoxFastSearch").SelectedIndex = choice;
             session.Call("ButtonFastSearchClick", null, EventArgs.Empty);
             return session.Get<ListView>("_listViewContent").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToArray();
+        }
+
+        /// <summary>Sets the yearly inspection's period: every so many months, or none: every year.</summary>
+        private static void Every(ProgramSession session, int months)
+        {
+            ServiceControlPeriod yearly = session.Logon.WsItem.GetServiceControlPeriod(91, session.Logon.UniqueHandle);
+            yearly.PeriodBetweenServicesValue = months > 0 ? months : 1;
+            yearly.PeriodBetweenServicesValueTimeType = months > 0 ? 4 : 5; // months, years
+            session.Logon.WsItem.UpdateServiceControlPeriod(yearly, session.Logon.UniqueHandle);
         }
 
         private static QuaraZo.NetHirePro.WebReferenceNetHire.MessageCaseElement[] Cases(ProgramSession session) =>
@@ -181,34 +187,46 @@ namespace NetHirePro.Tests.Customers
                 Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "open the case?"
                 var saved = session.Logon.WsNh.GetMessageCase(Cases(session).Single().Id, session.Logon.UniqueHandle);
                 Assert.Equal(new object[] { 91L, 91L, (int)EnumMessageCaseStatus.Started }, new object[] { saved.ObjectId, saved.ServiceControlId, saved.Status });
-                Assert.Equal(due.AddDays(365), NextDate(session));
+                Assert.Equal(due.AddYears(1), NextDate(session));
             }
         }
 
+        // Done at once, a service every 3 months due 1 June 2027 is next due on 1 September (not 30 August); made yearly, it then
+        // moves to 1 September 2028 (not 31 August, across 29 February): months and years go by the calendar.
         [Fact]
-        public void AServiceDoneAtOnceIsAFinishedCaseWithItsTimeAndCost()
+        public void AServiceDoneAtOnceIsAFinishedCaseWithItsTimeAndCostAndMovesOnByTheCalendar()
         {
-            using (var session = Due(DateTime.Today.AddDays(10)))
+            using (var session = Due(new DateTime(2027, 6, 1), months: 3))
             {
-                FastSearch(session, 0);
-                session.Get<ListView>("_listViewContent").Items[0].Selected = true;
-                using (var modal = new Modal()
-                    .Then<FormDialogMessageCaseUpcommingCosts>(costs =>
-                    {
-                        Modal.Find(costs, "textBoxUsedTime").Text = "2";
-                        Modal.Find(costs, "textBoxPriceCost").Text = "150";
-                        Modal.Find(costs, "textBoxPriceCostText").Text = "Inspection fee";
-                        Modal.Handler(costs, "buttonOk_Click");
-                    })
-                    .Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
-                {
-                    session.Call("ContextMenuCaseUpcommingCreateCloseClick", null, EventArgs.Empty);
-                    Assert.True(modal.Finished);
-                }
+                DoneAtOnce(session);
                 Assert.True(session.Messages.Count == 1, string.Join("; ", session.Messages)); // "made and closed"
                 var saved = Cases(session).Single();
                 var task = session.Logon.WsNh.GetMessageCase(saved.Id, session.Logon.UniqueHandle).MessageTasks.Single();
                 Assert.Equal(new object[] { (int)EnumMessageCaseStatus.Finished, 2m, 150m, "Inspection fee" }, new object[] { saved.Status, task.UsedTime, task.UsedAmount, task.Title });
+                Assert.Equal(new DateTime(2027, 9, 1), NextDate(session));
+                Every(session, 0);
+                DoneAtOnce(session);
+                Assert.Equal(new DateTime(2028, 9, 1), NextDate(session));
+            }
+        }
+
+        /// <summary>Lists all period services and makes and closes a case for the first, its time 2, cost 150, "Inspection fee".</summary>
+        private static void DoneAtOnce(ProgramSession session)
+        {
+            FastSearch(session, 6);
+            session.Get<ListView>("_listViewContent").Items[0].Selected = true;
+            using (var modal = new Modal()
+                .Then<FormDialogMessageCaseUpcommingCosts>(costs =>
+                {
+                    Modal.Find(costs, "textBoxUsedTime").Text = "2";
+                    Modal.Find(costs, "textBoxPriceCost").Text = "150";
+                    Modal.Find(costs, "textBoxPriceCostText").Text = "Inspection fee";
+                    Modal.Handler(costs, "buttonOk_Click");
+                })
+                .Then<FormItemObjectServiceSupplier>(supplier => Modal.Handler(supplier, "ButtonOkClick")))
+            {
+                session.Call("ContextMenuCaseUpcommingCreateCloseClick", null, EventArgs.Empty);
+                Assert.True(modal.Finished);
             }
         }
 

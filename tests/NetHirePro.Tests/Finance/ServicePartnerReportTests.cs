@@ -72,7 +72,7 @@ namespace NetHirePro.Tests.Finance
             }
         }
 
-        // 221: the items due for service of the holder: 90001, held under the seed's contract, due a year after it was made.
+        // 221: the items due for service of the holder: 90001, held under the seed's contract, due a year after it was made, with its shop and holder.
         [Fact]
         public void AnItemHoldersDueItemsAreThoseHeHoldsUnderAContract()
         {
@@ -81,6 +81,7 @@ namespace NetHirePro.Tests.Finance
                 string text = Report(session, "221");
                 Assert.Contains("90001", text);
                 Assert.Contains(new DateTime(2026, 12, 1).ToShortDateString(), text);
+                Assert.Contains("Tool Hire Leeds Machine Owners Ltd", text); // its row's shop and item holder
             }
         }
 
