@@ -216,6 +216,11 @@ namespace FenveRix {
 		/// <returns>R¸ckgabe, ob Versuch zum ˆffnen der Ethernet-Verbindung erfolgreich war</returns>
 		public bool OpenSocket(string IPAdd,int port) {
 			try {
+                if(m_EthCom == null) {
+                    m_EthCom = new IPCom();
+                    m_EthCom.OnConnect += new IPCom.bConnect(OnConnect);
+                    m_EthCom.OnRxBuff += new IPCom.bRecorded(OnEthReceive);
+                }
                 if(m_EthCom != null) {
                     // IPAddress.Parse throws on a malformed address, which ends in the catch and
                     // returns false. True only means OpenPort returned; SocketConnected changes
@@ -237,9 +242,8 @@ namespace FenveRix {
 			try {
                 if(m_EthCom != null) {
                     m_EthCom.ClosePort();
-                    // DestroySocket nulls m_EthCom, and no code here creates another IPCom. After
-                    // this, OpenSocket and SendSocket return false for the rest of this instance's
-                    // life.
+                    // DestroySocket nulls m_EthCom; OpenSocket creates a new IPCom when it is
+                    // called again.
                     DestroySocket();
                     return true;
                 } else {
@@ -485,9 +489,15 @@ namespace FenveRix {
 						string lenStr = string.Empty;
 						lenStr = lenStr + (char)m_rs232recbuff[(m_rs232sb + 1) % cRBUFFLEN];//1
 						lenStr = lenStr + (char)m_rs232recbuff[(m_rs232sb + 2) % cRBUFFLEN];//2
-						// Two hex digits give a payload length of 0 to 255. Non-hex digits throw,
-						// and the frame is reported as incomplete.
-						int recMsgLen = System.Convert.ToInt32(lenStr,16);
+						// Two hex digits give a payload length of 0 to 255. Non-hex digits throw;
+						// the 'S' is then skipped and the search continues.
+						int recMsgLen;
+						try {
+							recMsgLen = System.Convert.ToInt32(lenStr,16);
+						} catch {
+							m_rs232sb = (m_rs232sb + 1) % cRBUFFLEN;
+							return checkRS232MsgComplete();
+						}
 						// An incomplete frame stays in place, and the next chunk retries from the
 						// same 'S'.
 						if(rcvbuffLen >= (recMsgLen+8)) {//-1 Startmarkierung & 3 Protokollrahmen & 4 Pr¸fwort & 2 IndexByte H.L.
@@ -681,6 +691,7 @@ namespace FenveRix {
 			// a thread-pool thread, so timeout errors can arrive on a different thread than
 			// received frames.
 			m_T1.Stop();
+			m_rs232sb = m_rs232eb;
 			//Ereignis OnRS232MsgErr ausl√∂sen
 			OnRS232MsgErr(this,cTIMEERR);
 		}
