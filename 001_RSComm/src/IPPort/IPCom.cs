@@ -88,7 +88,7 @@ namespace IPPort
             Close();
             
             // Transmit event for Interface
-            m_ConnectHandler(this, false);
+            if (m_ConnectHandler != null) m_ConnectHandler(this, false);
             
             if (m_NetStr != null)
                 m_NetStr.Close();
@@ -123,9 +123,10 @@ namespace IPPort
                     
                     while (Active)
                     {                
-                        // Read blocks until data arrives or the stream closes; a return of 0 just
-                        // repeats the loop while Active stays true.
+                        // Read blocks until data arrives or the stream closes; a return of 0 means
+                        // the peer closed and ends the loop.
                         nLen = m_NetStr.Read(tsBuff, 0, 300);
+                        if (nLen == 0) { if (m_ConnectHandler != null) m_ConnectHandler(this, false); break; }
     
                         // exclusion mutuelle
                         lock (this)
@@ -145,7 +146,7 @@ namespace IPPort
                                 
                                 // Handlers run on the receive thread inside the lock, and len is
                                 // only this chunk's size, not the total unread.
-                                m_RxBuffHandler(this, nLen);
+                                if (m_RxBuffHandler != null) m_RxBuffHandler(this, nLen);
                                 sT.Enabled = true; 
                             }
                         } // fin de la zone protegé                        
