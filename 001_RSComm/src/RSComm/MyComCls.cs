@@ -55,7 +55,7 @@ namespace RSComm
 
 		/// <summary>
 		/// Runs once no byte has arrived for CTIMER ms, since every received byte restarts the
-		/// timer, and hands all stored bytes on as one block.
+		/// timer, or when the ring is full, and hands all stored bytes on as one block.
 		/// </summary>
 		private void OnsT(object source, ElapsedEventArgs e)
 		{
@@ -179,6 +179,10 @@ namespace RSComm
 		{
 			//カウンタ止め
 			sT.Enabled = false;
+
+			// Hands the stored bytes on at once when the ring is full.
+			if((eP + 1) % CRXLEN == sP)
+				OnsT(this, null);
 
 			lock(rxBuff)	//明示的な実行はこの行のみ
 			{				//このブロックが終るまでほかへ移らない
