@@ -577,10 +577,10 @@ namespace QuaraZo.NetHirePro
 				clmn1.Text = this._myResourceManager.GetString("contentListDataIntegrationAdapterCol1");
 				clmn1.Width = 20;
 				this._listViewContent.Columns.Add(clmn1);
-				clmn2.Text = this._myResourceManager.GetString("contentListDataIntegrationAdapterCol1");
+				clmn2.Text = this._myResourceManager.GetString("contentListDataIntegrationAdapterCol2");
 				clmn2.Width = 200;
 				this._listViewContent.Columns.Add(clmn2);
-				clmn3.Text = this._myResourceManager.GetString("contentListDataIntegrationAdapterCol1");
+				clmn3.Text = this._myResourceManager.GetString("contentListDataIntegrationAdapterCol3");
 				clmn3.Width = 570;
 				this._listViewContent.Columns.Add(clmn3);
 				this.ListViewContentResizeColumns();
