@@ -285,7 +285,7 @@ namespace QuaraZo.NetHirePro
                     }
 
                     if ((_currentLogonInfo.BusinessPartnerType == EnumBusinessPartnerTypes.Renter) ||
-                        (_currentLogonInfo.BusinessPartnerType == EnumBusinessPartnerTypes.Unknown))
+                        (_currentLogonInfo.BusinessPartnerType == EnumBusinessPartnerTypes.RenterOrganisation))
                     {
                         panelFinanceShortCut.Controls.Add(linkLabelFinanceShortCut3);
                     }
