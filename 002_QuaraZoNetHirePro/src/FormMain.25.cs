@@ -170,6 +170,10 @@ namespace QuaraZo.NetHirePro
                 _panelAdvancedSearchOrders.Size = new Size(_groupBoxAdvancedSearch.Width - 4, _groupBoxAdvancedSearch.Height - ConstMaxNumberOfRecent);
                 // Drops the controls from any earlier build, so the named controls below exist
                 // only once.
+                while (_panelAdvancedSearchOrders.Controls.Count > 0)
+                {
+                    _panelAdvancedSearchOrders.Controls[0].Dispose();
+                }
                 _panelAdvancedSearchOrders.Controls.Clear();
 
                 // Rows are 24 px apart, starting 8 px from the top. Each label sits 3 px lower
@@ -416,6 +420,10 @@ namespace QuaraZo.NetHirePro
                 _groupBoxAdvancedSearch.Size = new Size(_groupBoxSearch.Width, 248);
                 _panelAdvancedSearchCustomers.Location = new Point(2, 16);
                 _panelAdvancedSearchCustomers.Size = new Size(_groupBoxAdvancedSearch.Width - 4, _groupBoxAdvancedSearch.Height - ConstMaxNumberOfRecent);
+                while (_panelAdvancedSearchCustomers.Controls.Count > 0)
+                {
+                    _panelAdvancedSearchCustomers.Controls[0].Dispose();
+                }
                 _panelAdvancedSearchCustomers.Controls.Clear();
 
                 // Same layout as orders: rows 24 px apart from y 8, with labels 3 px lower than
