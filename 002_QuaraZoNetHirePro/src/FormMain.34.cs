@@ -37,6 +37,7 @@ namespace QuaraZo.NetHirePro {
 					#region Updating User Profile
 					AdmUser aUser = _currentLogonInfo.WsNh.GetAdmUser(_currentLogonInfo.LogonId, -1, 0L, _currentLogonInfo.UniqueHandle);
 					int numberOfRecent = 0;
+					int recentIndex = 0;
 					// A WindowType of -1 marks an unused slot, so only occupied slots are counted
 					// and sent to the server.
 					for(int i = 0; i < ConstMaxNumberOfRecent; i++) {
@@ -57,7 +58,7 @@ namespace QuaraZo.NetHirePro {
 									ReadOnly = _myRecentList[i].ReadOnly,
 									Title = _myRecentList[i].Title
 								};
-							aUser.RecentList[i] = anAdmUserRecentEntry;
+							aUser.RecentList[recentIndex++] = anAdmUserRecentEntry;
 						}
 					}
 
