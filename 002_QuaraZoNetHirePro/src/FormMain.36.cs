@@ -209,9 +209,9 @@ namespace QuaraZo.NetHirePro {
 
                     #region Verleihbetriebe der Systemebene ermitteln.
 
-                    // Each level is fetched in its own try with a bare catch, so a failure in one
-                    // level, including a SOAP fault, never reaches the SoapException handler
-                    // below. The other level still loads and the count reflects only what arrived.
+                    // Each level is fetched in its own try. A level without entries (NoResult) is
+                    // skipped; any other failure, including another SOAP fault, is passed on to
+                    // the handlers below.
                     bool retryToGetAuthentication = false;
                     try {
                         // Parent id 0 requests the system-level suppliers. Their rows are labelled
@@ -234,7 +234,10 @@ namespace QuaraZo.NetHirePro {
                         // plus 2 parent entries gives 5 and the plural title.
                         entryCount += entrySystem.Length;
                     }
-                    catch {
+                    catch (SoapException soapException) {
+                        if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") {
+                            throw;
+                        }
                         retryToGetAuthentication = true;
                     }
 
@@ -263,7 +266,10 @@ namespace QuaraZo.NetHirePro {
 
                             entryCount += entryFather.Length;
                         }
-                        catch {
+                        catch (SoapException soapException) {
+                            if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") {
+                                throw;
+                            }
                             retryToGetAuthentication = true;
                         }
                     }
@@ -531,7 +537,10 @@ namespace QuaraZo.NetHirePro {
 
                             entryCount += entrySystem.Length;
                         }
-                        catch {
+                        catch (SoapException soapException) {
+                            if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") {
+                                throw;
+                            }
                             retryToGetAuthentication = true;
                         }
                     }
@@ -541,8 +550,7 @@ namespace QuaraZo.NetHirePro {
                     #region Zu bearbeitenden Verleihbetrieb einlesen.
 
                     // A service supplier gets its own single record with an empty level column. If
-                    // the call fails, it is silently skipped and the count stays 0, which produces
-                    // "none found".
+                    // the call fails, the error is passed on to the handlers below.
                     if (_currentLogonInfo.BusinessPartnerType == EnumBusinessPartnerTypes.ServiceSupplier) {
                         try {
                             ServiceSupplier entrySingle = _currentLogonInfo.WsNh.GetServiceSupplier(_currentLogonInfo.BusinessPartnerId, _currentLogonInfo.UniqueHandle);
@@ -556,6 +564,7 @@ namespace QuaraZo.NetHirePro {
                             entryCount++;
                         }
                         catch {
+                            throw;
                         }
                     }
 
@@ -584,7 +593,10 @@ namespace QuaraZo.NetHirePro {
 
                             entryCount += entryFather.Length;
                         }
-                        catch {
+                        catch (SoapException soapException) {
+                            if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") {
+                                throw;
+                            }
                             retryToGetAuthentication = true;
                         }
                     }
