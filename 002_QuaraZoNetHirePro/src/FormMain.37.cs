@@ -62,8 +62,10 @@ namespace QuaraZo.NetHirePro
                         }
                         numberOfItems += transportSuppliers.Length;
                     }
-                    catch
+                    catch (Exception exception)
                     {
+                        SoapException soapException = exception as SoapException;
+                        if (soapException == null || soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
                         failedGlobal = true;
                     }
 
@@ -85,8 +87,10 @@ namespace QuaraZo.NetHirePro
                             }
                             numberOfItems += transportSuppliers.Length;
                         }
-                        catch
+                        catch (Exception exception)
                         {
+                            SoapException soapException = exception as SoapException;
+                            if (soapException == null || soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
                             failedOwn = true;
                         }
                     }
