@@ -681,8 +681,13 @@ namespace QuaraZo.NetHirePro
                         // nothing to the count.
                         numberOfServiceControls = numberOfServiceControls + listOfServiceControlPeriods.Length;
                     }
-                    catch
+                    catch (SoapException exception)
                     {
+                        var periodSubCodeNode = exception.Detail["Message"];
+                        if (periodSubCodeNode == null || periodSubCodeNode.InnerText != "NoResult")
+                        {
+                            throw;
+                        }
                         exceptionServiceControlPeriod = true;
                     }
 
@@ -708,8 +713,13 @@ namespace QuaraZo.NetHirePro
 
                         numberOfServiceControls = numberOfServiceControls + listOfServiceControlUses.Length;
                     }
-                    catch
+                    catch (SoapException exception)
                     {
+                        var useSubCodeNode = exception.Detail["Message"];
+                        if (useSubCodeNode == null || useSubCodeNode.InnerText != "NoResult")
+                        {
+                            throw;
+                        }
                         exceptionServiceControlUse = true;
                     }
 
@@ -777,7 +787,7 @@ namespace QuaraZo.NetHirePro
                                     MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
                             // This case is reached only for a SoapException that escapes the two
-                            // inner catches. Those catches take everything, so the fetches above
+                            // inner catches. Those catches keep NoResult, so the fetches above
                             // never end up here.
                             case "NoResult":
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"),
