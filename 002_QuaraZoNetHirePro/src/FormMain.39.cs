@@ -129,10 +129,11 @@ namespace QuaraZo.NetHirePro
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
 
-                            // On NoResult the list view is left untouched, so entries from the
-                            // previous query stay visible and one of them is reselected below.
+                            // On NoResult the list view is cleared, so no entries from the
+                            // previous query remain to be reselected below.
                             // Only the status bar reports that nothing was found.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -253,6 +254,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -363,6 +365,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -505,6 +508,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -622,6 +626,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -748,6 +753,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
