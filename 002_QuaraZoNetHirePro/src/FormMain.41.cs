@@ -471,6 +471,7 @@ namespace QuaraZo.NetHirePro
                 else
                 {
                   // User cancelled the selecting
+                  foundItemRenterId = 0;
                   foundRenter = true;
                 }
               }
