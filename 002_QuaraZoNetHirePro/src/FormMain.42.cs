@@ -116,10 +116,11 @@ namespace QuaraZo.NetHirePro
                         // The dialog is modal. The delete does not start until the user closes it.
                         frm.ShowDialog();
                         // The chosen status string is only used when the user confirmed with OK.
-                        // If the dialog is closed any other way, the empty string set above is
-                        // sent with the delete.
+                        // If the dialog is closed any other way, nothing is deleted.
                         if (frm.SelectedOkFlag)
                             strot = frm.DeletedStatusString; 
+                        else
+                            return;
                     }
 
                     // The wait cursor is set after the dialog closes, so the dialog itself shows
