@@ -437,13 +437,13 @@ namespace QuaraZo.NetHirePro
                 {
                     BeginGroup = true
                 });
-                // Logoff is bound to Ctrl+X, the same shortcut that Cut gets in the Edit menu
-                // below.
+                // Logoff is bound to Ctrl+L, so it does not clash with Cut (Ctrl+X) in the Edit
+                // menu below.
                 item.SubItems.Add(subItem = new ButtonItem("mbLogoff", _myResourceManager.GetString("menuBarLogoff"))
                 {
                     BeginGroup = true
                 });
-                subItem.Shortcuts.Add(eShortcut.CtrlX);
+                subItem.Shortcuts.Add(eShortcut.CtrlL);
                 // Logoff starts disabled, so it cannot be chosen until something else in the form
                 // enables it.
                 subItem.Enabled = false;
@@ -466,8 +466,7 @@ namespace QuaraZo.NetHirePro
                     ButtonStyle = eButtonStyle.ImageAndText,
                     ImageIndex = 9
                 });
-                // Ctrl+X is added here as well as on Logoff, so the same key combination is
-                // registered on two menu items.
+                // Ctrl+X is registered only on Cut.
                 subItem.Shortcuts.Add(eShortcut.CtrlX);
                 item.SubItems.Add(subItem = new ButtonItem("mbCopy", _myResourceManager.GetString("menuBarCopy"))
                 {

@@ -18,6 +18,7 @@ namespace DevComponents.DotNetBar
         CtrlC = Keys.Control | Keys.C,
         CtrlF = Keys.Control | Keys.F,
         CtrlH = Keys.Control | Keys.H,
+        CtrlL = Keys.Control | Keys.L,
         CtrlN = Keys.Control | Keys.N,
         CtrlO = Keys.Control | Keys.O,
         CtrlP = Keys.Control | Keys.P,
