@@ -519,6 +519,7 @@ namespace QuaraZo.NetHirePro
                             _formLauncher.LaunchString = "";
                             _formLauncher.ReadOnly = false;
                             _formLauncher.ModalFlag = true;
+                            _formLauncher.CopyFlag = true;
                             LaunchWindow();
                         }
                         break;
