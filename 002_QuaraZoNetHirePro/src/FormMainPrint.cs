@@ -74,7 +74,7 @@ namespace QuaraZo.NetHirePro
                                             // tray stays in place.
                                             if (paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1)
                                             {
-                                                printMessageMail.DefaultPageSettings.PaperSource = paperSource;
+                                                settings.PaperSource = paperSource;
                                             }
                                         }
                                     }
@@ -275,7 +275,7 @@ namespace QuaraZo.NetHirePro
                             // ggf. Papierschacht setzen
                             foreach (var paperSource in printContractFranchise.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                             {
-                                printContractFranchise.DefaultPageSettings.PaperSource = paperSource;
+                                settings.PaperSource = paperSource;
                             }
                         }
                         else
@@ -509,7 +509,7 @@ namespace QuaraZo.NetHirePro
                             // ggf. Papierschacht setzen
                             foreach (var paperSource in printList.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                             {
-                                printList.DefaultPageSettings.PaperSource = paperSource;
+                                settings.PaperSource = paperSource;
                             }
                         }
                         else
