@@ -1407,7 +1407,7 @@ namespace QuaraZo.NetHirePro
                         // The guard compares the combo position with st.Length. When it does not
                         // pass, selectedServiceGroupIndex stays 0 and the first group in st is
                         // searched.
-                        if (st != null && st.Length >= _comboBoxSearchIn.SelectedIndex)
+                        if (st != null && _comboBoxSearchIn.SelectedIndex >= 0 && st.Length > _comboBoxSearchIn.SelectedIndex)
                         {
                             // The Search in combo position is used directly as an index into st.
                             // The combo must therefore list the service groups in the same order
@@ -1416,9 +1416,10 @@ namespace QuaraZo.NetHirePro
                             selectedServiceGroupIndex = _comboBoxSearchIn.SelectedIndex;
                         }
                         // The request always carries exactly one group Id. When st is null, that
-                        // single element keeps the long default of 0 and is sent that way.
+                        // single element keeps the long default of 0 and is sent that way, and
+                        // the same holds when st is empty.
                         long[] serviceGroupIds = new long[1];
-                        if (st != null)
+                        if (st != null && st.Length > 0)
                         {
                             // The server receives the group's Id, not its position. Reordering st
                             // changes the Id sent for a given combo position.
