@@ -224,7 +224,7 @@ namespace QuaraZo.NetHirePro
                             // matches, the printer's default paper source stays in place.
                             foreach (PaperSource paperSource in from PaperSource paperSource in printInvoice.PrinterSettings.PaperSources where paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1 select paperSource)
                             {
-                                printInvoice.DefaultPageSettings.PaperSource = paperSource;
+                                pageSettings.PaperSource = paperSource;
                             }
                         }
                         else
@@ -303,7 +303,7 @@ namespace QuaraZo.NetHirePro
                                                     printInvoiceCopy.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                                                     foreach (PaperSource paperSource in from PaperSource paperSource in printInvoiceCopy.PrinterSettings.PaperSources where paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1 select paperSource)
                                                     {
-                                                        printInvoiceCopy.DefaultPageSettings.PaperSource = paperSource;
+                                                        pageSettings.PaperSource = paperSource;
                                                     }
                                                 }
                                                 else
@@ -434,7 +434,7 @@ namespace QuaraZo.NetHirePro
                                         printMessageCase.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                                         foreach (PaperSource paperSource in from PaperSource paperSource in printMessageCase.PrinterSettings.PaperSources where paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1 select paperSource)
                                         {
-                                            printMessageCase.DefaultPageSettings.PaperSource = paperSource;
+                                            pageSettings.PaperSource = paperSource;
                                         }
                                     }
                                     else
@@ -545,7 +545,7 @@ namespace QuaraZo.NetHirePro
                                         printMessageTask.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                                         foreach (PaperSource paperSource in from PaperSource paperSource in printMessageTask.PrinterSettings.PaperSources where paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1 select paperSource)
                                         {
-                                            printMessageTask.DefaultPageSettings.PaperSource = paperSource;
+                                            pageSettings.PaperSource = paperSource;
                                         }
                                     }
                                     else
