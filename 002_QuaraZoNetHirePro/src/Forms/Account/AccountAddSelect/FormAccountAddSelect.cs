@@ -239,7 +239,7 @@ namespace QuaraZo.NetHirePro.Forms.Account.AccountAddSelect {
 				ServiceStat DynamicWebService = new ServiceStat { Url = this.CurrentLogonInfo.WebServiceNames[3] };
 				this.AccountArray = DynamicWebService.GetListOfAccounts("", "", this.CurrentLogonInfo.BusinessPartnerId,
 				(int)ClientUtility.GetObjectTypeFromBusinessPartnerType_Logon(this.CurrentLogonInfo.BusinessPartnerType), false, this.CurrentLogonInfo.Logon, this.CurrentLogonInfo.Password, "");
-			} catch (Exception Excep) {
+			} catch (Exception Excep) when (!(Excep is SoapException)) {
 				MessageBox.Show("Der opstod en fejl: (236005): '" + Excep.Message + "'", "Fejl!",
 				MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
