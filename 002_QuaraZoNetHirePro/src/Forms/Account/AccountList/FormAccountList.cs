@@ -961,12 +961,13 @@ namespace QuaraZo.NetHirePro.Forms.Account.AccountList
 					this.Cursor = Cursors.Default;
 
 					// The object needs both an income account (type 0) and an expense account
-					// (type 1). If either is missing the form closes, but this method keeps
-					// running into the GetAccount calls below with an id of 0.
+					// (type 1). If either is missing the form closes and this method returns
+					// before the GetAccount calls below.
 					if (accountMain1to == 0 || accountMain2for == 0)
 					{
 						MessageBox.Show("Der opstod en fejl. Objektet har ingen konti!");
 						this.Close();
+						return;
 					}
 				}
 				catch (System.Web.Services.Protocols.SoapException ex)
@@ -993,9 +994,10 @@ namespace QuaraZo.NetHirePro.Forms.Account.AccountList
 						default:
 							break;
 					}
-					// Close does not end this method, so the income and expense requests below
-					// still run after a SOAP failure here.
+					// After a SOAP failure here the form closes and the income and expense
+					// requests below are skipped.
 					this.Close();
+					return;
 				}
 
 
