@@ -31,6 +31,7 @@ namespace QuaraZo.NetHirePro.Forms.Account.AddToCashRegisterAccount
 		private QuaraZo.NetHirePro.WebReferenceNetHire.TaxCodeElement[] TaxCodeArray;
 
 		private bool ModifiedFlag = false;
+		private string lastAmountText = "";
 		
 		private long _CashRegisterAccountId = 0;
 
@@ -392,13 +393,14 @@ namespace QuaraZo.NetHirePro.Forms.Account.AddToCashRegisterAccount
 		#region Feltet 'textBoxAmount' er ændret
 
 		/// <summary>
-		/// Rejects input that decimal.Parse cannot read in the current culture. Setting Text here
-		/// raises this event again, so the shortened text is checked once more.
+		/// Rejects input that decimal.Parse cannot read in the current culture, apart from a lone
+		/// negative sign that starts a negative amount. Setting Text here
+		/// raises this event again, so the restored text is checked once more.
 		/// </summary>
 		private void textBoxAmount_TextChanged(object sender, System.EventArgs e)
 		{
 			ModifiedFlag = true;
-			if (this.textBoxAmount.Text.Length > 0)
+			if (this.textBoxAmount.Text.Length > 0 && this.textBoxAmount.Text != System.Globalization.NumberFormatInfo.CurrentInfo.NegativeSign)
 			{
 				try
 				{
@@ -406,21 +408,22 @@ namespace QuaraZo.NetHirePro.Forms.Account.AddToCashRegisterAccount
 				}
 				catch (System.Exception)
 				{
-					// This assumes the rejected character is the last one. A character pasted or
-					// typed in the middle still causes the last character to be removed.
-					this.textBoxAmount.Text = this.textBoxAmount.Text.Remove(this.textBoxAmount.Text.Length -1, 1);
+					// The last text that parsed is restored, wherever the bad character was
+					// typed or pasted.
+					this.textBoxAmount.Text = lastAmountText;
 					System.Windows.Forms.MessageBox.Show("Du må kun skrive tal her!");
 					this.textBoxAmount.Focus();
 				}
 			}
+			lastAmountText = this.textBoxAmount.Text;
 		}
 		#endregion
 
 		#region Knappen 'buttonOk' er ændret
 		/// <summary>
-		/// Posts the amount without VAT to the cash register account. The dialog closes after any
-		/// SOAP reply, including a fault. Other exceptions keep the dialog open and are shown with
-		/// code 219003.
+		/// Posts the amount without VAT to the cash register account. The dialog closes after a
+		/// successful post; a SOAP fault keeps it open. Other exceptions keep the dialog open and
+		/// are shown with code 219003.
 		/// </summary>
 		private void buttonOk_Click(object sender, System.EventArgs e)
 		{
@@ -493,6 +496,7 @@ namespace QuaraZo.NetHirePro.Forms.Account.AddToCashRegisterAccount
 								System.Windows.Forms.MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								break;
 						}
+						return;
 					}
 					this.Cursor = System.Windows.Forms.Cursors.Default;
 				
