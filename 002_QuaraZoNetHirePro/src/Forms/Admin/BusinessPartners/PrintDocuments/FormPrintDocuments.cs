@@ -620,6 +620,15 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PrintDocuments
                 int myDocumentPosition = this.gridControlData.CurrentCell.RowIndex - 1;
                 if (myDocumentPosition > 0)
                 {
+                    for (int myRowCounter = 0; myRowCounter < this.ListOfPrintDocuments.Count; myRowCounter++)
+                    {
+                        int myQuantity;
+                        if (System.Int32.TryParse(Convert.ToString(this.gridControlData[myRowCounter + 1, 3].CellValue), out myQuantity))
+                        {
+                            this.ListOfPrintDocuments[myRowCounter].Quantity = myQuantity;
+                        }
+                    }
+
                     QuaraZo.NetHirePro.WebReferenceNetHire.PrintDocumentsSortOrderJoin myTemp = this.ListOfPrintDocuments[myDocumentPosition];
                     this.ListOfPrintDocuments.RemoveAt(myDocumentPosition);
                     this.ListOfPrintDocuments.Insert(myDocumentPosition - 1, myTemp);
@@ -651,6 +660,15 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PrintDocuments
                 int myDocumentPosition = this.gridControlData.CurrentCell.RowIndex - 1;
                 if ((myDocumentPosition >= 0) && (myDocumentPosition < this.ListOfPrintDocuments.Count - 1))
                 {
+                    for (int myRowCounter = 0; myRowCounter < this.ListOfPrintDocuments.Count; myRowCounter++)
+                    {
+                        int myQuantity;
+                        if (System.Int32.TryParse(Convert.ToString(this.gridControlData[myRowCounter + 1, 3].CellValue), out myQuantity))
+                        {
+                            this.ListOfPrintDocuments[myRowCounter].Quantity = myQuantity;
+                        }
+                    }
+
                     QuaraZo.NetHirePro.WebReferenceNetHire.PrintDocumentsSortOrderJoin myTemp = this.ListOfPrintDocuments[myDocumentPosition];
                     this.ListOfPrintDocuments.RemoveAt(myDocumentPosition);
                     this.ListOfPrintDocuments.Insert(myDocumentPosition + 1, myTemp);
@@ -659,8 +677,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PrintDocuments
                     this.ListOfSelectedPrintDocuments.RemoveAt(myDocumentPosition);
                     this.ListOfSelectedPrintDocuments.Insert(myDocumentPosition + 1, myTempFlag);
 
-                    // The refill rebuilds the grid, so any copies typed into column 3 are replaced
-                    // by each entry's stored Quantity.
+                    // The refill rebuilds the grid from each entry's Quantity, which now holds the
+                    // copies read back from column 3 above.
                     this.FillInDataToDataGrid();
                     this.gridControlData.CurrentCell.MoveDown(1);
                 }
