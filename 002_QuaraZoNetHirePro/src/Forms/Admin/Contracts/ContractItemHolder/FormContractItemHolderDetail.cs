@@ -94,6 +94,14 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 		/// used directly in this array.
 		/// </summary>
 		private QuaraZo.NetHirePro.WebReferenceNetHire.PaymentMethodElement[] PaymentMethodList;
+		private string _LastPurchasePriceText = "";
+		private string _LastSoldPriceText = "";
+		private string _LastPriceNewText = "";
+		private string _LastDepreciationMonthText = "";
+		private string _LastSharePart1ValueText = "";
+		private string _LastSharePart1PercentText = "";
+		private string _LastShareServiceText = "";
+		private string _LastMaxServicePriceText = "";
 		/// <summary>
 		/// Asks before a Cancel discards edits. It is set by the change handlers and cleared at the
 		/// end of Load.
@@ -180,6 +188,9 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// The designer gives the button the Cancel result, which would close the dialog even
+			// when the save chosen in its handler is refused; the handler calls Close itself.
+			buttonCancel.DialogResult = DialogResult.None;
 		}
 
 		/// <summary>
@@ -1250,8 +1261,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 		}
 
 		/// <summary>
-		/// A failed parse assumes the last typed character is at fault and removes it, e.g. "12a"
-		/// becomes "12". Setting Text re-enters this handler with the shorter text. Decimal.Parse
+		/// A failed parse restores the last text that parsed, wherever the bad character was typed,
+		/// e.g. "1a2" becomes "12". Setting Text re-enters this handler with that text. Decimal.Parse
 		/// follows the current culture and accepts a leading minus.
 		/// </summary>
 		private void textBoxPurchasePrice_TextChanged(object sender, System.EventArgs e) {
@@ -1260,11 +1271,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 				try {
 					Decimal.Parse(textBoxPurchasePrice.Text);
 				} catch(Exception) {
-					textBoxPurchasePrice.Text = textBoxPurchasePrice.Text.Remove(textBoxPurchasePrice.Text.Length - 1, 1);
+					textBoxPurchasePrice.Text = _LastPurchasePriceText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxPurchasePrice.Focus();
 				}
 			}
+			_LastPurchasePriceText = textBoxPurchasePrice.Text;
 		}
 
 		private void dateTimePickerSold_ValueChanged(object sender, System.EventArgs e) {
@@ -1277,11 +1289,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 				try {
 					Decimal.Parse(textBoxSoldPrice.Text);
 				} catch(Exception) {
-					textBoxSoldPrice.Text = textBoxSoldPrice.Text.Remove(textBoxSoldPrice.Text.Length - 1, 1);
+					textBoxSoldPrice.Text = _LastSoldPriceText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxSoldPrice.Focus();
 				}
 			}
+			_LastSoldPriceText = textBoxSoldPrice.Text;
 		}
 
 		private void textBoxPriceNew_TextChanged(object sender, System.EventArgs e) {
@@ -1290,11 +1303,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 				try {
 					Decimal.Parse(textBoxPriceNew.Text);
 				} catch(Exception) {
-					textBoxPriceNew.Text = textBoxPriceNew.Text.Remove(textBoxPriceNew.Text.Length - 1, 1);
+					textBoxPriceNew.Text = _LastPriceNewText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxPriceNew.Focus();
 				}
 			}
+			_LastPriceNewText = textBoxPriceNew.Text;
 		}
 
 		#endregion
@@ -1340,15 +1354,15 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 			ModifiedFlag = true;
 			if(textBoxDepreciationMonth.Text.Trim().Length > 0) {
 				try {
-					// Only whole numbers pass. "1.5" is cut to "1." and then, on the re-entered
-					// call, to "1".
+					// Only whole numbers pass. Typing "." after "1" restores "1".
 					decimal Tmp = int.Parse(textBoxDepreciationMonth.Text);
 				} catch(Exception) {
-					textBoxDepreciationMonth.Text = textBoxDepreciationMonth.Text.Remove(textBoxDepreciationMonth.Text.Length - 1, 1);
+					textBoxDepreciationMonth.Text = _LastDepreciationMonthText;
 					MessageBox.Show("Du må kun skrive hele tal her!");
 					textBoxDepreciationMonth.Focus();
 				}
 			}
+			_LastDepreciationMonthText = textBoxDepreciationMonth.Text;
 		}
 
 		private void textBoxSharePart1Value_TextChanged(object sender, System.EventArgs e) {
@@ -1357,11 +1371,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 				try {
 					Decimal.Parse(textBoxSharePart1Value.Text);
 				} catch(Exception) {
-					textBoxSharePart1Value.Text = textBoxSharePart1Value.Text.Remove(textBoxSharePart1Value.Text.Length - 1, 1);
+					textBoxSharePart1Value.Text = _LastSharePart1ValueText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxSharePart1Value.Focus();
 				}
 			}
+			_LastSharePart1ValueText = textBoxSharePart1Value.Text;
 		}
 
 		private void textBoxSharePart1Percent_TextChanged(object sender, System.EventArgs e) {
@@ -1375,11 +1390,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 						MessageBox.Show("Skriv en procentsats mellem 0 og 100");
 					}
 				} catch(Exception) {
-					textBoxSharePart1Percent.Text = textBoxSharePart1Percent.Text.Remove(textBoxSharePart1Percent.Text.Length - 1, 1);
+					textBoxSharePart1Percent.Text = _LastSharePart1PercentText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxSharePart1Percent.Focus();
 				}
 			}
+			_LastSharePart1PercentText = textBoxSharePart1Percent.Text;
 		}
 
 		private void textBoxShareService_TextChanged(object sender, System.EventArgs e) {
@@ -1392,11 +1408,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 						MessageBox.Show("Skriv en procentsats mellem 0 og 100");
 					}
 				} catch(Exception) {
-					textBoxShareService.Text = textBoxShareService.Text.Remove(textBoxShareService.Text.Length - 1, 1);
+					textBoxShareService.Text = _LastShareServiceText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxShareService.Focus();
 				}
 			}
+			_LastShareServiceText = textBoxShareService.Text;
 		}
 
 		private void textBoxMaxServicePrice_TextChanged(object sender, System.EventArgs e) {
@@ -1405,11 +1422,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder {
 				try {
 					Decimal.Parse(textBoxMaxServicePrice.Text);
 				} catch(Exception) {
-					textBoxMaxServicePrice.Text = textBoxMaxServicePrice.Text.Remove(textBoxMaxServicePrice.Text.Length - 1, 1);
+					textBoxMaxServicePrice.Text = _LastMaxServicePriceText;
 					MessageBox.Show("Du må kun skrive tal her!");
 					textBoxMaxServicePrice.Focus();
 				}
 			}
+			_LastMaxServicePriceText = textBoxMaxServicePrice.Text;
 		}
 		#endregion
 
