@@ -104,6 +104,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractPortalDetail
          //
 
          InitializeComponent();
+         this.checkBoxEndDateUnknown.CheckedChanged += new System.EventHandler(this.checkBoxEndDateUnknown_CheckedChanged);
+         }
+
+      private void checkBoxEndDateUnknown_CheckedChanged(object sender, System.EventArgs e)
+         {
+         this.dateTimePickerEnd.Enabled = !this.checkBoxEndDateUnknown.Checked;
          }
 
       #endregion Constructors 
@@ -619,6 +625,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractPortalDetail
                            System.Windows.Forms.MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                            break;
                         }
+                     return;
                      }
                   // Attachments need the contract id as their ObjectId, so they are saved only
                   // once an id exists.
@@ -884,7 +891,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractPortalDetail
             }
          }
       /// <summary>
-      /// Set to true only by the Ok path once a save has been attempted. Cancel and a read-only Ok
+      /// Set to true only by the Ok path once a save has succeeded. Cancel and a read-only Ok
       /// set it to false.
       /// </summary>
       public bool SelectedOk
