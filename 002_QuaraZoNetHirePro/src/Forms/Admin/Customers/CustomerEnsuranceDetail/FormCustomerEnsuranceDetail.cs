@@ -19,6 +19,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerEnsuranceDetail
 		#region Variables
 		
 		private CustomerEnsurance myCustomerEnsurance;
+		private string myLastValueText = "";
 		private System.ComponentModel.IContainer components;
 
 		#endregion
@@ -225,6 +226,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerEnsuranceDetail
                             // what Decimal.Parse and Convert.ToDecimal accept when the text is
                             // edited and saved.
                             myControl.Text = myCustomerEnsurance.Value.ToString();
+                            myLastValueText = myControl.Text;
                         }
                         else if (myControl.Name == "textBoxExternalNumber")
                         {
@@ -388,14 +390,15 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerEnsuranceDetail
 								}
 								catch (System.Exception)
 								{
-									// When the text no longer parses, only the last character is
-									// removed, for example "12a" becomes "12". Setting Text raises
-									// this handler again, which checks the shortened text.
-									myControl.Text = myControl.Text.Remove(myControl.Text.Length - 1, 1);
+									// When the text no longer parses, the last text that parsed is
+									// restored, for example "1a2" becomes "12". Setting Text raises
+									// this handler again, which checks the restored text.
+									myControl.Text = myLastValueText;
 									MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									myControl.Focus();
 								}
 							}
+							myLastValueText = myControl.Text;
 							break;
 						default:
 							ModifiedFlag = true;
@@ -491,6 +494,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerEnsuranceDetail
 								if (SaveData() == false)
 								{
 									Close();
+									return;
 								}
 
 								// CurrentLanguageId changes only after the save, because SaveData
