@@ -378,12 +378,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerGroupDetail
                             if (MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageChangeLanguageText, CurrentLogonInfo.GeneralResources.MessageChangeLanguageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 // The current language is saved first so edits are not lost; the
-                                // form then reloads in the new language. If saving fails, Close is
-                                // called but the code continues, so CurrentLanguageId is still
-                                // changed and LoadData still runs.
+                                // form then reloads in the new language. If saving fails, the form
+                                // closes without changing CurrentLanguageId or running LoadData.
                                 if (SaveData() == false)
                                 {
                                     this.Close();
+                                    return;
                                 }
                                 CurrentLanguageId = LE.Id;
                                 if (LoadData() == false)
@@ -419,14 +419,13 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerGroupDetail
 		{
 			try
 			{
-                // Close is also called when SaveData returns false, so a failed save or failed
-                // validation closes the dialog once the error message has been shown.
+                // Close is called only when SaveData returns true, so a failed save or failed
+                // validation keeps the dialog open once the error message has been shown.
                 if (SaveData() == true)
                 {
                     this.Close();
                 }
 				this.Cursor = Cursors.Default;
-                this.Close();
 			}
 			catch(Exception ex) 
 			{
