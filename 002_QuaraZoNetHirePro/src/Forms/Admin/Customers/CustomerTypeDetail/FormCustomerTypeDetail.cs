@@ -657,6 +657,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerTypeDetail
                                 if(SaveData() == false)
                                 {
                                     Close();
+                                    return;
                                 }
 
                                 // For a new template, the save has already written the
@@ -701,6 +702,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Customers.CustomerTypeDetail
                 if (SaveData() == true)
                 {
                     Close();
+                }
+                else
+                {
+                    Cursor = System.Windows.Forms.Cursors.Default;
+                    return;
                 }
 
                 Cursor = System.Windows.Forms.Cursors.Default;
