@@ -25,6 +25,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 		
 		//Worker fields
 		private QuaraZo.NetHirePro.WebReferenceNetHire.Currency myCurrency;
+		private string myLastValueText = "";
 
 
 		/// <summary>
@@ -127,10 +128,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 							} 
 							else if (c.Name == "textBoxValue") 
 							{
-								// The value is shown rounded to two places in the current culture,
-								// so 1.23456 is shown as "1.23". Saving reads this text back, so a
-								// record opened and saved stores the rounded value.
-								c.Text = Decimal.Round(this.myCurrency.Value, 2).ToString();
+								// The value is shown with its full precision in the current culture,
+								// so 1.23456 is shown as "1.23456". Saving reads this text back, so a
+								// record opened and saved keeps its value.
+								c.Text = this.myCurrency.Value.ToString();
+								this.myLastValueText = c.Text;
 							} 
 							else if (c.Name == "textBoxISOAlphabetic") 
 							{
@@ -339,16 +341,16 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 								} 
 								catch (Exception) 
 								{
-									// When the text no longer parses as a decimal, the last
-									// character is dropped on the assumption that it was the one
-									// just typed. Setting Text raises this handler again, so the
-									// shortened text is checked again, and characters keep being
-									// removed until the text parses or is empty.
-									tb.Text = tb.Text.Remove(tb.Text.Length - 1, 1);
+									// When the text no longer parses as a decimal, the last text
+									// that parsed is restored, wherever the bad character was
+									// typed. Setting Text raises this handler again, so the
+									// restored text is checked again.
+									tb.Text = this.myLastValueText;
 									MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									tb.Focus();
 								}
 							}
+							this.myLastValueText = tb.Text;
 							break;
 
 						default:
@@ -509,11 +511,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.CurrencyDetail
 								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 						}
+						return;
 					}
 					this.Cursor = Cursors.Default;
-					// The dialog closes after the save attempt, including after a service error,
-					// once its message has been shown. When the check fails it stays open for
-					// correction.
+					// The dialog closes after a successful save. After a service error or a failed
+					// check it stays open for correction.
 					this.Close();
 				}
 				this.Cursor = Cursors.Default;
