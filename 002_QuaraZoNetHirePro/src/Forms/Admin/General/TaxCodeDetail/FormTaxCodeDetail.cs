@@ -20,6 +20,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.TaxCodeDetail
 	{
         // Local Member Variables
         private WebReferenceNetHire.TaxCode myTaxCode;
+        private string myLastValueText = "";
 
 
 		//Designer 
@@ -196,6 +197,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.TaxCodeDetail
                             // SaveData rounds the same way, so an unchanged value goes back
                             // unchanged.
                             ctrl.Text = decimal.Round(myTaxCode.Value, 2).ToString();
+                            this.myLastValueText = ctrl.Text;
                         }//end if
                         else if (ctrl.Name == "textBoxExternalNumber")
                         {
@@ -349,15 +351,16 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.TaxCodeDetail
                                 }//end try
                                 catch (Exception)
                                 {
-                                    // This drops only the last character. Setting Text fires this
-                                    // handler again, so the shorter text is checked in turn until
-                                    // it parses or becomes empty.
-                                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                    // This restores the last text that parsed, wherever the bad
+                                    // character was typed. Setting Text fires this handler again,
+                                    // so the restored text is checked in turn.
+                                    textBox.Text = this.myLastValueText;
                                     MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     //Finally set focus to control
                                     textBox.Focus();	
                                 }//end catch
                             }//end if                     
+                            this.myLastValueText = textBox.Text;
                             break;
                         default:
                             // Set modified flag
@@ -438,6 +441,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.TaxCodeDetail
                                 {
                                     //Close
                                     this.Close();
+                                    return;
                                 }//end if
 
                                 //Change language
@@ -478,12 +482,18 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.TaxCodeDetail
 		{
 			try
 			{
-                // After a successful save the form closes here. The Close below also runs after a
-                // failed save, so the dialog ends either way.
+                // After a successful save the form closes here. After a failed save the dialog
+                // stays open so the entries can be corrected.
                 if (this.SaveData())
                 {
                     this.Close();
                 }//end if           
+                else
+                {
+                    //Restore cursor
+                    this.Cursor = Cursors.Default;
+                    return;
+                }//end if
 
 				//Restore cursor
 				this.Cursor = Cursors.Default;
