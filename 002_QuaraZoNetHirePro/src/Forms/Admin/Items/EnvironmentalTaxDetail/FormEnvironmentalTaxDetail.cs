@@ -16,6 +16,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
     public class FormEnvironmentalTaxDetail : FormBase
     {
         private EnvironmentalTax _myEnvironmentalTax;
+        private string _lastValidValueText = "";
         private System.ComponentModel.IContainer components = null;
 
 
@@ -219,6 +220,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
                         else if (control.Name == "textBoxValue")
                         {
                             control.Text = _myEnvironmentalTax.Value.ToString();
+                            _lastValidValueText = control.Text;
                         }
                         else if (control.Name == "textBoxExternalNumber")
                         {
@@ -394,14 +396,14 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
                             }
                             catch (Exception)
                             {
-                                // Drops the last character, on the assumption that it was the one
-                                // just typed. Setting Text raises this handler again, which
-                                // re-checks the shortened text. The text is never empty at this
-                                // point, because Parse only runs on non-empty text.
-                                textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                // Restores the last text that parsed, wherever the bad input was
+                                // typed or pasted. Setting Text raises this handler again, which
+                                // re-checks the restored text.
+                                textBox.Text = _lastValidValueText;
                                 MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                 textBox.Focus();
                             }
+                            _lastValidValueText = textBox.Text;
                             break;
                         default:
                             ModifiedFlag = true;
@@ -501,6 +503,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
                                 if (!SaveData())
                                 {
                                     Close();
+                                    return;
                                 }
 
                                 // set languageId and load data
@@ -540,11 +543,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.EnvironmentalTaxDetail
         {
             try
             {
-                // The dialog is closed whether or not the save succeeded. A failed save has
+                // The dialog is closed only when the save succeeded. A failed save has
                 // already shown its own message.
-                if (SaveData())
+                if (!SaveData())
                 {
-                    Close();
+                    Cursor = Cursors.Default;
+                    return;
                 }
 
                 Cursor = Cursors.Default;
