@@ -468,9 +468,14 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ItemObjectFinanceAccountDetail
                   break;
               }
             }
+            else
+            {
+              MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            return;
           }
-          // The dialog closes after a save attempt even when the SOAP call failed and a message
-          // was shown, so the user's edits are lost.
+          // The dialog closes after a successful save; if the SOAP call failed, it stays open
+          // with the user's edits.
           this.Cursor = Cursors.Default;
           this.Close();
         }
