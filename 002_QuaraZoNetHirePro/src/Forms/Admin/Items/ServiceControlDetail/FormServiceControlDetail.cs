@@ -23,6 +23,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail
         private WebItem.ServiceControlUse myServiceControlUse;
         private WebItem.ServiceTypeElement[] myServiceTypes;
         private bool _ShowOnlyLocalInstructions;
+        private Dictionary<string, string> myLastValidTexts = new Dictionary<string, string>();
         public WebItem.ServiceInstruction[] LocalServiceInstructions;
 
         //===========================================================================
@@ -1146,18 +1147,15 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail
                             try
                             {
                                 // This parses only to test the text, and the result is discarded.
-                                // On failure the last character is removed, on the assumption that
-                                // the keystroke just typed broke the number. Removing the
-                                // character sets Text again and re-enters this handler, which
-                                // parses the shorter text. An empty box is accepted, and on save
-                                // an empty box becomes 0.
+                                // On failure the box's last text that parsed is restored, wherever
+                                // the bad input was typed or pasted. Restoring sets Text again and
+                                // re-enters this handler, which parses the restored text. An empty
+                                // box is accepted, and on save an empty box becomes 0.
                                 decimal myDecimal = decimal.Parse(textBox.Text);
                             }
                             catch (System.Exception)
                             {
-                                // For a pasted invalid value this removes only one character.
-                                // Re-entry repeats the message until the text parses or is empty.
-                                textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                textBox.Text = this.myLastValidTexts.ContainsKey(textBox.Name) ? this.myLastValidTexts[textBox.Name] : "";
                                 MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                 textBox.Focus();
                             }
@@ -1168,6 +1166,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail
                         this.ModifiedFlag = true;
                     }
                 }
+                // Kept for every box, also while loading, as the text to restore above.
+                this.myLastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
             }
             catch (System.Exception ex)
             {
@@ -1757,6 +1757,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceControlDetail
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     break;
                             }
+
+                            return;
                         }
 
                         this.Cursor = System.Windows.Forms.Cursors.Default;
