@@ -597,6 +597,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceGroupDetail
 														MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 														break;
 												}
+												return;
 										}
 										Cursor = Cursors.Default;
 										Close();
