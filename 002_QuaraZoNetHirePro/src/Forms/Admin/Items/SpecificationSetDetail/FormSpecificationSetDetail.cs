@@ -673,6 +673,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.SpecificationSetDetail
 								if (!SaveData())
 								{
 									Close();
+									return;
 								}
 
 								CurrentLanguageId = LanguageElementLocal.Id;
@@ -713,7 +714,6 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.SpecificationSetDetail
 					Close();
 				}
 				Cursor = Cursors.Default;
-				Close();
 			}
 			catch (Exception ex)
 			{
