@@ -478,6 +478,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.TransportCodeDetail
                             if (SaveData() == false)
                             {
                                 this.Close();
+                                return;
                             }
 
                             // The order matters. SaveData still has to run under the old language
