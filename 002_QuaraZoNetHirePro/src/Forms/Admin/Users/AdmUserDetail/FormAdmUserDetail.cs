@@ -97,6 +97,9 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
 
                 BuildForm();
                 UpdateForm();
+                // CancelButton gives the button the Cancel result, which would close the dialog
+                // even when the save chosen in its handler is refused; the handler closes itself.
+                ButtonCancel.DialogResult=DialogResult.None;
 
                 try
                     {
@@ -1516,8 +1519,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
                                 case "InvalidLogon":
                                     MessageBox.Show(LocalResourceManager.GetString("messageErrorInvalidLogon"),  this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     // Rule and logon errors return with the dialog still open so
-                                    // the entry can be corrected; the other errors fall through
-                                    // and the dialog closes.
+                                    // the entry can be corrected; the other errors also leave the
+                                    // dialog open.
                                     return;
                                    
                                 case "UpdateNotAllowedException":
@@ -1561,10 +1564,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
                                     break;
                                 }
                             }
+                        return;
                         }
 
-                    // Reached after a SOAP error without a return as well, so the dialog closes
-                    // even when that save failed.
+                    // Reached only after a successful save or when the caller saves, so the
+                    // dialog closes reporting OK.
                     SelectedOkFlag = true;
                     Cursor=Cursors.Default;
                     Close();
