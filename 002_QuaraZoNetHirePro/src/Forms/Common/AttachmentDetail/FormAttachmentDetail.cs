@@ -66,6 +66,9 @@ namespace QuaraZo.NetHirePro.Forms.Common.AttachmentDetail
         public FormAttachmentDetail()
 		{
             InitializeComponent();
+            // CancelButton gives the button the Cancel result, which would close the dialog even
+            // when the save chosen in its handler is refused; the handler calls Close itself.
+            buttonCancel.DialogResult = DialogResult.None;
         }
 
         protected override void Dispose(bool disposing)
