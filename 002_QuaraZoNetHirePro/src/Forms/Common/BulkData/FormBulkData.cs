@@ -920,9 +920,10 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                                         }
                                         else
                                         {
-                                            // A percentage within range leaves the amount columns
-                                            // unchanged.
+                                            // A percentage within range zeroes the amount columns.
                                             this._gridControlData[activeDataGridRowIndex, activeDataGridColIndex].CellValue = valueDecimal;
+                                            this._gridControlData[activeDataGridRowIndex, activeDataGridColIndex + 1].CellValue = 0.00M;
+                                            this._gridControlData[activeDataGridRowIndex, activeDataGridColIndex + 2].CellValue = 0.00M;
                                         }
                                     }
                                     catch (Exception)
@@ -1202,7 +1203,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                             // used.
                             foreach (PaperSource myPaperSource in myPaperSources.Where(paperSource => paperSource.SourceName == this.CurrentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                             {
-                                myPrintBulkData.DefaultPageSettings.PaperSource = myPaperSource;
+                                myPageSettings.PaperSource = myPaperSource;
                                 break;
                             }
                         }
@@ -2080,10 +2081,10 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                                 break;
                         }
                     }
+                    return false;
                 }
                 this.Cursor = Cursors.Default;
-                // The form is closed here on every path that reaches this line, including after a
-                // reported service fault.
+                // The form is closed here once the update has succeeded.
                 this.Close();
                 return true;
             }
