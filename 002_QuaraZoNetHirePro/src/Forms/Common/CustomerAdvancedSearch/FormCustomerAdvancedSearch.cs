@@ -479,14 +479,14 @@ namespace QuaraZo.NetHirePro.Forms.Common.CustomerAdvancedSearch
                     if (_PredefinedSearchCustomerNumber.Length > 0)
                     {
                         textBoxCustomerNumber.Text = _PredefinedSearchCustomerNumber;
-                        // PerformClick runs the search during Load, so results are present when
+                        // The search handler is called directly during Load, so results are present when
                         // the dialog first appears.
-                        buttonSearch.PerformClick();
+                        buttonSearch_Click(buttonSearch, EventArgs.Empty);
                     }
                     else if (_PredefinedSearchCustomerTitle.Length > 0)
                     {
                         textBoxCustomerTitle.Text = _PredefinedSearchCustomerTitle;
-                        buttonSearch.PerformClick();
+                        buttonSearch_Click(buttonSearch, EventArgs.Empty);
                     }
 					BuildContextMenus();
 				}
