@@ -3336,6 +3336,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                                     break;
                             }
                         }
+                        return;
                     }
 
                     this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -3357,8 +3358,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
 
 		/// <summary>
 		/// Closes at once if nothing changed. Otherwise Yes saves, No discards and Cancel keeps the
-		/// form open. ModifiedFlag is cleared before Close so the Closing handler does not ask a
-		/// second time.
+		/// form open. ModifiedFlag is cleared before Close, on Yes by SaveAndClose once the case is
+		/// saved, so the Closing handler does not ask a second time.
 		/// </summary>
 		private void Cancel()
 		{
@@ -3375,7 +3376,6 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
 						MessageBoxIcon.Question))
 					{
 						case System.Windows.Forms.DialogResult.Yes:
-							ModifiedFlag = false;
 							SaveAndClose();
 							break;
 						case System.Windows.Forms.DialogResult.No:
@@ -3419,6 +3419,11 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
 						case System.Windows.Forms.DialogResult.Yes:
 							ModifiedFlag = false;
 							SaveAndClose();
+							if (!SelectedOkFlag)
+							{
+								ModifiedFlag = true;
+								e.Cancel = true;
+							}
 							break;
 						case System.Windows.Forms.DialogResult.No:
 							ModifiedFlag = false;
@@ -3663,6 +3668,11 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                     new QuaraZo.NetHirePro.Print.MessageCase.PrintMessageCase(myMessageCase, myRenter, CurrentLogonInfo.Logon, 
                         CurrentLogonInfo))
                 {
+                    // Margins and orientation from SetupPrinterSettings or PrintSettings take
+                    // effect here, on a copy that the paper source chosen below is set on.
+                    if (myPageSettings != null)
+                        myPrintMessageCase.DefaultPageSettings = (System.Drawing.Printing.PageSettings)myPageSettings.Clone();
+
                     // An empty printer name keeps the system default. A configured printer that is
                     // not valid brings up the timed message: Cancel aborts the print, and any
                     // other answer prints on the default printer.
@@ -3690,11 +3700,6 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                             }
                         }
                     }
-                    // Margins and orientation from SetupPrinterSettings or PrintSettings take
-                    // effect here.
-                    if (myPageSettings != null)
-                        myPrintMessageCase.DefaultPageSettings = myPageSettings;
-
                     // The window caption ("NetHire - Sag nr. " plus the case number) becomes the
                     // spooler's document name.
                     myPrintMessageCase.DocumentName = this.Text;
@@ -3739,6 +3744,9 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                 using (QuaraZo.NetHirePro.Print.MessageCase.PrintMessageCase myPrintMessageCase =
                     new QuaraZo.NetHirePro.Print.MessageCase.PrintMessageCase(myMessageCase, myRenter, CurrentLogonInfo.Logon, CurrentLogonInfo))
                 {
+                    if (myPageSettings != null)
+                        myPrintMessageCase.DefaultPageSettings = (System.Drawing.Printing.PageSettings)myPageSettings.Clone();
+
                     if (CurrentLogonInfo.UserFormularSetting.PrinterName.Length > 0 &&
                         Print.PrintHelper.IsPrinterValid(CurrentLogonInfo.UserFormularSetting.PrinterName))
                     {
@@ -3749,8 +3757,6 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageCaseDetail
                             myPrintMessageCase.DefaultPageSettings.PaperSource = paperSource;
                         }
                     }
-                    if (myPageSettings != null)
-                        myPrintMessageCase.DefaultPageSettings = myPageSettings;
 
                     myPrintMessageCase.DocumentName = this.Text;
 
