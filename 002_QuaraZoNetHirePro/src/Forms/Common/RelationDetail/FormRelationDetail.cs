@@ -311,10 +311,16 @@ namespace QuaraZo.NetHirePro.Forms.Common.RelationDetail
                                 QuaraZo.NetHirePro.WebReferenceNetHire.EnumBusinessPartnerTypes selectedType = (QuaraZo.NetHirePro.WebReferenceNetHire.EnumBusinessPartnerTypes) 
                                     System.Convert.ToInt32(fl.ElementId);
                         
-                                // Changing the type leaves SecondaryObjectId and its title as they
-                                // were, so a previously chosen record can remain until the user
-                                // picks again.
-                                this.myRelation.SecondaryObjectType = (int)QuaraZo.NetHirePro.Helpers.ClientUtility.GetObjectTypeFromBusinessPartnerType_NetHire(selectedType);
+                                // Changing the type clears SecondaryObjectId and its title, so a
+                                // record of the new type must be picked again.
+                                int newSecondaryType = (int)QuaraZo.NetHirePro.Helpers.ClientUtility.GetObjectTypeFromBusinessPartnerType_NetHire(selectedType);
+                                if (newSecondaryType != this.myRelation.SecondaryObjectType)
+                                {
+                                    this.myRelation.SecondaryObjectId = 0;
+                                    this.myRelation.SecondaryObjectNumber = "";
+                                    this.myRelation.SecondaryObjectTitle = "";
+                                }
+                                this.myRelation.SecondaryObjectType = newSecondaryType;
 
                                 foreach (Control c in this.TabControlMain.TabPages[0].Controls)
                                 {
@@ -322,6 +328,10 @@ namespace QuaraZo.NetHirePro.Forms.Common.RelationDetail
                                     {
                                         c.Text = QuaraZo.NetHirePro.Helpers.ClientUtility.GetObjectTitle((QuaraZo.NetHirePro.Enums.Server.EnumObjectTypes)this.myRelation.SecondaryObjectType,
                                                                                             true, base.CurrentLogonInfo.GeneralResources);
+                                    }
+                                    else if (c.Name == "labelSecondaryTitle")
+                                    {
+                                        c.Text = this.myRelation.SecondaryObjectTitle;
                                     }
                                 }
                             }
