@@ -445,6 +445,7 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerActivityDetail
 					myCustomerActivity.Address.Address1 = this.userControlAddress1.Address1;
 					myCustomerActivity.Address.Address2 = this.userControlAddress1.Address2;
 					myCustomerActivity.Address.ZipCode.ElementId = this.userControlAddress1.ZipcodeId;
+					myCustomerActivity.Address.ZipCode.ElementNumber = this.userControlAddress1.Zipcode;
 					myCustomerActivity.Address.ZipCode.Title = this.userControlAddress1.City;
 					myCustomerActivity.Address.Country.ElementId = this.userControlAddress1.CountryId;
 					myCustomerActivity.Address.Phone = this.userControlAddress1.Phone;
