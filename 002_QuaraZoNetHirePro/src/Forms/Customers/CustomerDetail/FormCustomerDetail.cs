@@ -26,6 +26,7 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
         private readonly UserControlBankAccount userControlBankAccount1 = new UserControlBankAccount();
         private readonly UserControlRelation userControlRelation1 = new UserControlRelation();
         private bool CustomerNumberChanged;
+        private readonly Dictionary<string, string> lastValidTexts = new Dictionary<string, string>();
 
         #endregion Fields
 
@@ -515,12 +516,11 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
                                         Convert.ToDecimal(thisControl.Text);
                                     }
                                     catch (Exception ) {
-                                        // On a parse failure the last character is dropped, on the
-                                        // assumption that it is the keystroke that broke the
-                                        // number. For example "12a" becomes "12". Setting Text
-                                        // raises TextChanged again, and the new text is checked
-                                        // once more.
-                                        thisControl.Text = thisControl.Text.Remove(thisControl.Text.Length - 1, 1);
+                                        // On a parse failure the box's last text that parsed is
+                                        // restored. For example "1a2" becomes "12". Setting Text
+                                        // raises TextChanged again, and the restored text is
+                                        // checked once more.
+                                        thisControl.Text = lastValidTexts.ContainsKey(thisControl.Name) ? lastValidTexts[thisControl.Name] : "";
                                         MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                         thisControl.Focus();
                                     }
@@ -535,7 +535,7 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
                                         Convert.ToInt32(thisControl.Text);
                                     }
                                     catch (Exception) {
-                                        thisControl.Text = thisControl.Text.Remove(thisControl.Text.Length - 1, 1);
+                                        thisControl.Text = lastValidTexts.ContainsKey(thisControl.Name) ? lastValidTexts[thisControl.Name] : "";
                                         MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationIntegerText);
                                         thisControl.Focus();
                                     }
@@ -547,6 +547,8 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
                         }
                     }
                 }
+                // Kept for every box, also while loading, as the text to restore above.
+                lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
             }
             catch (Exception ex) {
                 ShowGeneralError("105004", ex);
@@ -2199,13 +2201,12 @@ namespace QuaraZo.NetHirePro.Forms.Customers.CustomerDetail {
                         // Customer number exists?
                         bool customerNumberExists = false;
                         for (int i = 0; i < myCustomerSearchElements.Length; i++) {
-                            if (SearchString == myCustomerSearchElements[i].No)
+                            if (SearchString == myCustomerSearchElements[i].No && ElementId != myCustomerSearchElements[i].Id)
                                 customerNumberExists = true;
                         }
                         // A match is a conflict only when it is not this customer. The id compared
-                        // is that of the first result, not necessarily the one whose number
-                        // matched.
-                        if (customerNumberExists && ElementId != myCustomerSearchElements[0].Id) {
+                        // is that of the result whose number matched.
+                        if (customerNumberExists) {
                             MessageBox.Show(LocalResourceManager.GetString("messageBoxCustomerNumberExists"), LocalResourceManager.GetString("messageBoxSearchNoCustomersFoundTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                             foreach (Control control in TabControlMain.TabPages[0].Controls) {
                                 if (control.Name == "textBoxNumber") {
