@@ -375,9 +375,8 @@ namespace QuaraZo.NetHirePro.Forms.Finance.ImportExportProgress
 
                                 // Code page 0 is the machine's default ANSI code page, so the
                                 // decoded text depends on the Windows regional settings.
-                                // File.CreateText in WriteToFile writes the text as UTF-8, so
-                                // characters outside ASCII are stored with different bytes than
-                                // those received from the service.
+                                // WriteToFile writes the text back with the same code page, so
+                                // the file holds the bytes received from the service.
                                 Enco = System.Text.Encoding.GetEncoding(0);
                                 DataString = Enco.GetString(Data);
                                 //Write data received from web service to file
@@ -634,15 +633,12 @@ namespace QuaraZo.NetHirePro.Forms.Finance.ImportExportProgress
                             UniqueFile = true;
                         }
                     } while (UniqueFile == false);
-                    // The move must happen before CreateText; otherwise CreateText would overwrite
-                    // the previous export instead of keeping it.
+                    // The move must happen before the new file is created; otherwise creating it
+                    // would overwrite the previous export instead of keeping it.
                     System.IO.File.Move(FileToMove, VersionFile);
                 }
                     //Now create the new file.
-                System.IO.StreamWriter Sw = System.IO.File.CreateText(FileToMove);
-                Sw.Write(FileData);
-                Sw.Flush();
-                Sw.Close();
+                System.IO.File.WriteAllBytes(FileToMove, System.Text.Encoding.GetEncoding(0).GetBytes(FileData));
             }
             catch(Exception ex)
             {
