@@ -28,10 +28,23 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Invoice
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			this.Detail.Format += new System.EventHandler(this.Detail_Format);
 		}
 
         private void ReportSubInvoiceLines_ReportStart(object sender, EventArgs eArgs)
         {
+        }
+
+        private void Detail_Format(object sender, EventArgs eArgs)
+        {
+            if (Convert.ToBoolean(this.Fields["TitleOnly"].Value))
+            {
+                this.TextBoxTitle.Font = new Font("Courier New", 8, FontStyle.Regular);
+            }
+            else
+            {
+                this.TextBoxTitle.Font = new Font("Times New Roman", 9, FontStyle.Regular);
+            }
         }
 
         /// <summary>
@@ -89,6 +102,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Invoice
 																			 this.dataColumn7,
                                                                              this.dataColumn8});
                 this.dataTableInvoiceLines.TableName = "TableInvoiceLines";
+                this.dataTableInvoiceLines.Columns.Add("TitleOnly", typeof(bool));
                 this.dataColumn1.ColumnName = "Title";
                 this.dataColumn2.ColumnName = "ItemObjectNumber";
                 this.dataColumn3.ColumnName = "NumberOfItems";
@@ -188,9 +202,9 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Invoice
                         // other column blank. Type 15 is indented by four spaces.
                         if (myInvoiceLine.InvoiceLineType != 15 && myInvoiceLine.InvoiceLineType != 23)
                         {
-                            // The font is set on the shared title box, not on the row. Whichever
-                            // branch runs last decides the font used for the box.
-                            this.TextBoxTitle.Font = new Font("Times New Roman", 9, FontStyle.Regular);
+                            // The row records whether it is title-only, and the title font is
+                            // chosen per row when the detail section is formatted.
+                            myDataRow["TitleOnly"] = false;
                             // The row is filled by index, so the order here must match the order
                             // of the columns added in BuildDataSet: 0 Title, 1 ItemObjectNumber, 2
                             // NumberOfItems, 3 PeriodDays, 4 PriceActual, 5 PriceTotal, 6 Unit, 7
@@ -265,7 +279,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Invoice
                         }
                         else
                         {
-                            this.TextBoxTitle.Font = new Font("Courier New", 8, FontStyle.Regular);
+                            myDataRow["TitleOnly"] = true;
                             if (myInvoiceLine.InvoiceLineType == 15)
                             {
                                 myDataRow[0] = "    " + myInvoiceLine.Title;
