@@ -40,10 +40,10 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
                 _myPageSettings.Margins.Top = System.Drawing.Printing.PrinterUnitConvert.Convert(topMargin, System.Drawing.Printing.PrinterUnit.TenthsOfAMillimeter, System.Drawing.Printing.PrinterUnit.Display);
                 _myPageSettings.Margins.Bottom = System.Drawing.Printing.PrinterUnitConvert.Convert(bottomMargin, System.Drawing.Printing.PrinterUnit.TenthsOfAMillimeter, System.Drawing.Printing.PrinterUnit.Display);
                 _myPageSettings.Landscape = CurrentLogonInfo.UserFormularSetting.PrintLandscapeFlag;
-                // The printer name is assigned before its length is read, so a null PrinterName
-                // throws here and lands in the catch as an error message.
+                // The printer name is assigned before it is checked; a null or empty PrinterName
+                // falls back to the installed printers below.
                 _myPageSettings.PrinterSettings.PrinterName = CurrentLogonInfo.UserFormularSetting.PrinterName;
-                if (CurrentLogonInfo.UserFormularSetting.PrinterName.Length > 0)
+                if (!string.IsNullOrEmpty(CurrentLogonInfo.UserFormularSetting.PrinterName))
                 {
                     _myPageSettings.PrinterSettings.PrinterName = CurrentLogonInfo.UserFormularSetting.PrinterName;
                 }
