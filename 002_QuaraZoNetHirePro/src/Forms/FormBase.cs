@@ -1075,9 +1075,9 @@ namespace QuaraZo.NetHirePro.Forms
 						}
 						catch (System.Web.Services.Protocols.SoapException se)
 						{
-							// A fault while uploading content is handled here and the loop goes on
-							// with the next attachment. The method still returns true afterwards.
-							// A fault whose detail has no Message node shows no message at all.
+							// A fault while uploading content is reported here and the method
+							// returns false. A fault whose detail has no Message node shows the
+							// unknown error message.
 							Cursor = System.Windows.Forms.Cursors.Default;
 							var errorNode = se.Detail["Message"];
 							if (errorNode != null)
@@ -1102,6 +1102,11 @@ namespace QuaraZo.NetHirePro.Forms
 										break;
 								}
 							}
+							else
+							{
+								MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							}
+							return false;
 						}
 					}
 				}
@@ -1110,7 +1115,7 @@ namespace QuaraZo.NetHirePro.Forms
 				for (int i = 0; i < AttachmentControl.DeletedAttachmentList.Length; i++)
 				{
 					// Deletions run only after every insert and update pass has finished without
-					// an uncaught fault.
+					// a fault.
 					CurrentLogonInfo.WsNh.DeleteAttachment(AttachmentControl.DeletedAttachmentList[i].Id, CurrentLogonInfo.UniqueHandle);
 				}
 
