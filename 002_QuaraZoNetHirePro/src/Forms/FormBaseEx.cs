@@ -271,6 +271,7 @@ namespace QuaraZo.NetHirePro.Forms
                 if (ShowMenuBarFlag)
                 {
                     tabControlTop = tabControlTop + 21;
+                    tabControlHeight = tabControlHeight - 21;
                 }
                 // In toolbar mode the tab control fills the width, and its height is recomputed
                 // after both offsets. It uses a 32 px bottom margin because there is no button
