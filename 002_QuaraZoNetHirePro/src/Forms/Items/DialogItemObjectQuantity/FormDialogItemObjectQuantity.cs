@@ -49,6 +49,9 @@ namespace QuaraZo.NetHirePro.Forms.Items.DialogItemObjectQuantity
             CurrentLanguageId = CurrentLogonInfo.Language.ElementId;
             SelectedOkFlag = false;
 
+            this.ResumeLayout(true);
+            this.Visible = true;
+
             this.Cursor = Cursors.Default;
             }
          catch (Exception ex)
