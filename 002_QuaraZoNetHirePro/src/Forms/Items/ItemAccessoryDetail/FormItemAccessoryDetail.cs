@@ -106,6 +106,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemAccessoryDetail
                     }
                 }
                 // Show form
+                this.ResumeLayout(false);
+                this.Visible = true;
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
