@@ -85,8 +85,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                             str1 = LocalResourceManager.GetString("ListStatusGlobal");
                         }
                         // The optional column maps OptionalFlag true to the resource key
-                        // "ListOptionalNo" and false to "ListOptionalYes".
-                        var str2 = LocalResourceManager.GetString(myItemAccessory.OptionalFlag ? "ListOptionalNo" : "ListOptionalYes");
+                        // "ListOptionalYes" and false to "ListOptionalNo".
+                        var str2 = LocalResourceManager.GetString(myItemAccessory.OptionalFlag ? "ListOptionalYes" : "ListOptionalNo");
                         var myListViewItem = new ListViewItem(new[] { myItemAccessory.ElementNumber, myItemAccessory.Title, str2, str1, myItemAccessory.NumberOfItems.ToString(CultureInfo.InvariantCulture) }, -1) { Tag = myItemAccessory.ElementId };
                         myListViewItemAccessories.Items.Add(myListViewItem);
                     }
