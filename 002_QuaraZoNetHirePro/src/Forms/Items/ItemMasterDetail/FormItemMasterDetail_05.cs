@@ -473,8 +473,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												try
 												{
 													// Empty text stores 0. Text that Convert.ToDecimal
-													// cannot parse in the current culture also stores 0,
-													// through the catch below, with no message. For
+													// cannot parse in the current culture stores 0 and makes
+													// the save fail with a message, through the catch below. For
 													// example, "12,50" becomes 12.50 where the comma is
 													// the decimal separator, and 1250 where it groups
 													// thousands.
@@ -483,6 +483,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												catch
 												{
 													_myDialogItemRent.ItemRent.DefaultPriceNew = 0;
+													dataOk = false;
+													MessageBox.Show(string.Format("{0} {1}", CurrentLogonInfo.GeneralResources.MessageErrorValidationText, LocalResourceManager.GetString("LabelPriceNew")), CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 												}
 												break;
 											case "textBoxPrice":
@@ -493,6 +495,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												catch
 												{
 													_myDialogItemRent.ItemRent.DefaultPriceRent = 0;
+													dataOk = false;
+													MessageBox.Show(string.Format("{0} {1}", CurrentLogonInfo.GeneralResources.MessageErrorValidationText, LocalResourceManager.GetString("LabelPriceRent")), CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 												}
 												break;
 											case "comboBoxWorkingsDaysFlag":
@@ -963,7 +967,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												try
 												{
 													// Empty text stores 0, and unparsable text stores 0
-													// through the catch below with no message. Parsing
+													// and the save fails with a message, through the catch below. Parsing
 													// follows the current culture, so "12,50" can be
 													// 12.50 or 1250.
 													_myDialogItemSale.ItemSale.DefaultPriceNew = (control.Text.Trim().Length > 0 ? Convert.ToDecimal(control.Text) : 0);
@@ -971,6 +975,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												catch
 												{
 													_myDialogItemSale.ItemSale.DefaultPriceNew = 0;
+													dataOk = false;
+													MessageBox.Show(string.Format("{0} {1}", CurrentLogonInfo.GeneralResources.MessageErrorValidationText, LocalResourceManager.GetString("LabelPriceNew")), CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 												}
 												break;
 											case "textBoxPrice":
@@ -981,6 +987,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 												catch
 												{
 													_myDialogItemSale.ItemSale.DefaultPriceSale = 0;
+													dataOk = false;
+													MessageBox.Show(string.Format("{0} {1}", CurrentLogonInfo.GeneralResources.MessageErrorValidationText, LocalResourceManager.GetString("LabelPriceSale")), CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 												}
 												break;
 										}
