@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using QuaraZo.NetHirePro.Forms.Common.List;
@@ -12,6 +13,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
 {
     public partial class FormItemMasterDetail : FormBaseEx
     {
+        private readonly Dictionary<string, string> _lastValidTexts = new Dictionary<string, string>();
+
         /// <summary>
         /// Handles every button on the form by its control name. Each branch either updates the
         /// edited item from a list selection or hands off to the matching parts, accessories,
@@ -337,8 +340,12 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
             try
             {
                 // Changes raised while the form is being filled are ignored, so loading does not
-                // mark the form as modified.
-                if (!LoadingFinished) return;
+                // mark the form as modified. The filled text is kept as the last valid one.
+                if (!LoadingFinished)
+                {
+                    _lastValidTexts[((Control) sender).Name] = ((Control) sender).Text;
+                    return;
+                }
                 var textBox = sender as TextBox;
                 if (textBox != null)
                 {
@@ -346,11 +353,11 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                     {
                         case "textBoxPriceNew":
                             ModifiedFlag = true;
-                            // An unparsable entry loses only its last character, on the assumption
-                            // that the character just typed broke it. For example "12a" becomes
-                            // "12". Setting Text raises this handler again, so the shortened text
-                            // is checked once more. decimal.Parse uses the current culture, so the
-                            // accepted decimal separator follows the user's settings.
+                            // An unparsable entry is replaced by the box's last text that parsed.
+                            // For example "1a2" becomes "12". Setting Text raises this handler
+                            // again, so the restored text is checked once more. decimal.Parse uses
+                            // the current culture, so the accepted decimal separator follows the
+                            // user's settings.
                             if (textBox.Text.Length > 0)
                             {
                                 try
@@ -359,11 +366,12 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                                 }
                                 catch (Exception)
                                 {
-                                    ((TextBox) sender).Text = ((TextBox) sender).Text.Remove(((TextBox) sender).Text.Length - 1, 1);
+                                    ((TextBox) sender).Text = _lastValidTexts.ContainsKey(textBox.Name) ? _lastValidTexts[textBox.Name] : "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     textBox.Focus();
                                 }
                             }
+                            _lastValidTexts[textBox.Name] = textBox.Text;
                             break;
 
                         case "textBoxPrice":
@@ -376,11 +384,12 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                                 }
                                 catch (Exception)
                                 {
-                                    ((TextBox) sender).Text = ((TextBox) sender).Text.Remove(((TextBox) sender).Text.Length - 1, 1);
+                                    ((TextBox) sender).Text = _lastValidTexts.ContainsKey(textBox.Name) ? _lastValidTexts[textBox.Name] : "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     textBox.Focus();
                                 }
                             }
+                            _lastValidTexts[textBox.Name] = textBox.Text;
                             break;
 
                         default:
@@ -467,6 +476,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                                     if (!SaveData())
                                     {
                                         Close();
+                                        return;
                                     }
                                     // The data is saved under the old language before the id
                                     // changes, then reloaded in the new language. Swapping these
@@ -553,6 +563,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                             break;
 
                         case DialogResult.No:
+                            ModifiedFlag = false;
                             UnlockObject();
                             Close();
                             break;
@@ -588,6 +599,11 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemMasterDetail
                     {
                         case DialogResult.Yes:
                             ButtonOkClick(sender, e);
+                            if (ModifiedFlag)
+                            {
+                                e.Cancel = true;
+                                break;
+                            }
                             // The flag is cleared so that a close raised while saving does not
                             // prompt a second time.
                             ModifiedFlag = false;
