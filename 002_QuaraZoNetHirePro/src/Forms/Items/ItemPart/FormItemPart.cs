@@ -327,7 +327,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemPart
                     // Runs on every keystroke, so each invalid character raises its own message
                     // box. Whitespace-only text is not checked. The setters also raise this event,
                     // but their ToString output parses.
-                    decimal.Parse(textBoxNumberOfItems.Text);
+                    int.Parse(textBoxNumberOfItems.Text);
                 }
                 catch
                 {
@@ -353,6 +353,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemPart
 
         private void ButtonOkClick(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
             Close();
         }
 
