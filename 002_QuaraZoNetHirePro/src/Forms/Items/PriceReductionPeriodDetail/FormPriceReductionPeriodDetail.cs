@@ -4,6 +4,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 	#region Using Directives
 
 	using System;
+	using System.Collections.Generic;
 	using System.Globalization;
 	using System.Resources;
 	using System.Windows.Forms;
@@ -26,6 +27,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 		public PriceReductionPeriod MyPriceReductionPeriod;
 
 		private System.ComponentModel.IContainer components;
+
+		private Dictionary<string, string> lastValidTexts = new Dictionary<string, string>();
 
 		#endregion
 
@@ -225,10 +228,9 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 								}
 								catch (Exception)
 								{
-									// Drops only the last character, assuming the bad input was
-									// the one just typed; a pasted invalid value loses just its
-									// final character.
-									TextBoxTemp.Text = TextBoxTemp.Text.Remove(TextBoxTemp.Text.Length - 1, 1);
+									// Restores the box's last text that parsed, wherever the bad
+									// input was typed or pasted.
+									TextBoxTemp.Text = lastValidTexts.ContainsKey(TextBoxTemp.Name) ? lastValidTexts[TextBoxTemp.Name] : "";
 									MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationIntegerText);
 									TextBoxTemp.Focus();
 								}
@@ -243,8 +245,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 									decimal i;
 									i = decimal.Parse(TextBoxTemp.Text);
 									// Out-of-range values are reported but left in the box;
-									// ButtonOkClick only clamps negatives, so a value above 100 is
-									// still saved.
+									// ButtonOkClick clamps them into the 0 to 100 range when
+									// saving.
 									if ((i > 100) || (i < 0))
 									{
 										MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationPercentageText);
@@ -253,7 +255,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 								}
 								catch (Exception)
 								{
-									TextBoxTemp.Text = TextBoxTemp.Text.Remove(TextBoxTemp.Text.Length - 1, 1);
+									TextBoxTemp.Text = lastValidTexts.ContainsKey(TextBoxTemp.Name) ? lastValidTexts[TextBoxTemp.Name] : "";
 									MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									TextBoxTemp.Focus();
 								}
@@ -261,6 +263,8 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 							break;
 					}
 				}
+				// Kept for every box, also while loading, as the text to restore above.
+				lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
 			}
 			catch (Exception Ex)
 			{
@@ -296,7 +300,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 				}
 
 				// Repeats the Load clamping so the returned period always has Days of at least 1
-				// and a non-negative Percentage, even when the boxes were left empty.
+				// and a Percentage between 0 and 100, even when the boxes were left empty.
 				if (MyPriceReductionPeriod.Days <= 0)
 				{
 					MyPriceReductionPeriod.Days = 1;
@@ -305,6 +309,11 @@ namespace QuaraZo.NetHirePro.Forms.Items.PriceReductionPeriodDetail
 				if (MyPriceReductionPeriod.Percentage < 0)
 				{
 					MyPriceReductionPeriod.Percentage = 0;
+				}
+
+				if (MyPriceReductionPeriod.Percentage > 100)
+				{
+					MyPriceReductionPeriod.Percentage = 100;
 				}
 
 				SelectedOkFlag = true;
