@@ -193,7 +193,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.SelectServiceControl {
 
 		private void ButtonCancelClick(object sender, EventArgs e) {
 			try {
-				SelectedOkFlag = true;
+				SelectedOkFlag = false;
 				Close();
 			}
 			catch(Exception ex) {
