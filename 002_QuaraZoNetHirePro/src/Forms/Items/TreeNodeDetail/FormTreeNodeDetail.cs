@@ -724,7 +724,10 @@ namespace QuaraZo.NetHirePro.Forms.Items.TreeNodeDetail
 								if (MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageChangeLanguageText,CurrentLogonInfo.GeneralResources.MessageChangeLanguageTitle,MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
 								{
 									if (!this.SaveData())
+									{
 										Close();
+										return;
+									}
 									this.CurrentLanguageId=mylanguage.Id;
 									if (!this.LoadData())
 										Close();
@@ -769,7 +772,6 @@ namespace QuaraZo.NetHirePro.Forms.Items.TreeNodeDetail
 					this.Close();
 				}
 				this.Cursor=Cursors.Default;
-				this.Close();
 			}
 			catch (Exception ex)
 			{
