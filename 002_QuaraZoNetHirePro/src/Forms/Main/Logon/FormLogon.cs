@@ -738,9 +738,9 @@ namespace QuaraZo.NetHirePro.Forms.Main.Logon
                     // Kodeord skal være forskelligt fra brugernavn
                     if (CurrentSecurityLevel.AllowEqualLogonPasswordFlag == false)
                     {
-                        // Username reads the current text of textBoxUsername, not the value passed
-                        // to its setter.
-                        if (textBoxChangePassword1.Text.Trim() == Username)
+                        // The value passed to the Username setter is used, because textBoxUsername
+                        // is not filled in this mode.
+                        if (textBoxChangePassword1.Text.Trim() == _userName)
                         {
                             switch (CultureName)
                             {
