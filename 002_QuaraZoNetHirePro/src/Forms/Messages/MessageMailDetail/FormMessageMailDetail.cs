@@ -1126,6 +1126,8 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                                 System.Windows.Forms.MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
                         }
+
+                        return;
                     }
 
                     Cursor = Cursors.Default;
@@ -1146,8 +1148,8 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
         {
             try
             {
-                // ModifiedFlag is cleared before saving or closing, so the Closing handler does
-                // not ask the same question a second time.
+                // ModifiedFlag is cleared before closing, and by SaveAndClose once the message is
+                // sent, so the Closing handler does not ask the same question a second time.
                 if (this.ModifiedFlag)
                 {
                     System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Vil du gemme ændringerne?", "Annuller", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -1155,7 +1157,6 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                     switch (result)
                     {
                         case System.Windows.Forms.DialogResult.Yes:
-                            this.ModifiedFlag = false;
                             this.SaveAndClose();
                             break;
 
@@ -1193,8 +1194,11 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                     switch (result)
                     {
                         case System.Windows.Forms.DialogResult.Yes:
-                            this.ModifiedFlag = false;
                             this.SaveAndClose();
+                            if (this.ModifiedFlag)
+                            {
+                                e.Cancel = true;
+                            }
                             break;
 
                         case System.Windows.Forms.DialogResult.No:
@@ -1202,8 +1206,8 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                             break;
 
                         case System.Windows.Forms.DialogResult.Cancel:
-                            // Setting Cancel keeps the form open. Yes and No let the close go
-                            // ahead.
+                            // Setting Cancel keeps the form open. No lets the close go ahead,
+                            // and Yes does once the message is sent.
                             e.Cancel = true;
                             return;
                     }
@@ -1236,6 +1240,13 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                 PrintMessageMail letter = new PrintMessageMail(myMessageMail, myRenter, this.CurrentLogonInfo.Logon, this.CurrentLogonInfo);
                 using (letter)
                 {
+                    // When set, myPageSettings replaces the document's whole DefaultPageSettings
+                    // object. SetupPrinterSettings always creates it during load.
+                    if (this.myPageSettings != null)
+                    {
+                        letter.DefaultPageSettings = myPageSettings;
+                    }
+
                     // An empty printer name leaves the system default printer in place. A named
                     // printer that fails validation brings up the timed box, where Cancel aborts
                     // printing and any other result prints on the default printer.
@@ -1262,13 +1273,6 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                                 return;
                             }
                         }
-                    }
-
-                    // When set, myPageSettings replaces the document's whole DefaultPageSettings
-                    // object. SetupPrinterSettings always creates it during load.
-                    if (this.myPageSettings != null)
-                    {
-                        letter.DefaultPageSettings = myPageSettings;
                     }
 
                     // The window title becomes the document name, for example "NetHire - SV:
@@ -1325,6 +1329,11 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                 PrintMessageMail letter = new PrintMessageMail(myMessageMail, MyRenter, this.CurrentLogonInfo.Logon, this.CurrentLogonInfo);
                 using (letter)
                 {
+                    if (this.myPageSettings != null)
+                    {
+                        letter.DefaultPageSettings = myPageSettings;
+                    }
+
                     // Unlike PerformPrint, an invalid configured printer here falls back to the
                     // default printer without asking.
                     if (this.CurrentLogonInfo.UserFormularSetting.PrinterName.Length > 0 && PrintHelper.IsPrinterValid(this.CurrentLogonInfo.UserFormularSetting.PrinterName))
@@ -1338,11 +1347,6 @@ namespace QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail
                                 letter.DefaultPageSettings.PaperSource = ps;
                             }
                         }
-                    }
-
-                    if (this.myPageSettings != null)
-                    {
-                        letter.DefaultPageSettings = myPageSettings;
                     }
 
                     letter.DocumentName = this.Text;
