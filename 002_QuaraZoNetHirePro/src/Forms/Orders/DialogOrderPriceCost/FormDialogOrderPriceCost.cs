@@ -15,6 +15,8 @@ public partial class FormDialogOrderPriceCost: FormBase
   /// </summary>
   public decimal PriceCost;
 
+  private string lastValidPriceCostText = "";
+
   public FormDialogOrderPriceCost()
   { InitializeComponent(); }
 
@@ -35,7 +37,7 @@ public partial class FormDialogOrderPriceCost: FormBase
       foreach (Control c in TabControlMain.TabPages[0].Controls)
       {
         if (c.Name == "textBoxPriceCost")
-        { c.Text = Decimal.Round(PriceCost, 2).ToString(); }
+        { c.Text = Decimal.Round(PriceCost, 2).ToString(); lastValidPriceCostText = c.Text; }
       }
       LoadingFinished = true;
       ResumeLayout(false);
@@ -98,16 +100,20 @@ public partial class FormDialogOrderPriceCost: FormBase
             if (m.Text.Length > 0)
             {
               try
-              { Decimal.Parse(m.Text); }
+              { Decimal.Parse(m.Text); lastValidPriceCostText = m.Text; }
               catch (Exception)
               {
-                // Only the last character is removed, on the assumption that it was the key just
-                // typed. Changing Text fires this handler again, which checks the shortened text.
-                m.Text = m.Text.Remove(m.Text.Length - 1, 1);
+                // The text is restored to the last value that parsed, wherever the bad input was
+                // entered. Changing Text fires this handler again, which checks the restored text.
+                int caret = Math.Max(0, m.SelectionStart - (m.Text.Length - lastValidPriceCostText.Length));
+                m.Text = lastValidPriceCostText;
+                m.SelectionStart = Math.Min(caret, m.Text.Length);
                 MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                 m.Focus();
               }
             }
+            else
+            { lastValidPriceCostText = ""; }
             break;
           default:
             ModifiedFlag = true;
