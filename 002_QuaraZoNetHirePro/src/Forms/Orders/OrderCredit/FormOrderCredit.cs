@@ -39,6 +39,9 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 		
 		private DialogOrder myDialogOrder = null;
 		private bool ModifiedFlag = false;
+		private bool myDateClampActive = false;
+		private string myLastPriceText = "";
+		private string myLastNumberOfText = "";
 
 		private System.Resources.ResourceManager myResourceManager = null;
 		
@@ -538,13 +541,19 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 		}
 
 		/// <summary>
-		/// Assigning Value inside this handler raises ValueChanged again. The clamps below
-		/// therefore run in order: first against the end picker, then against the order's start.
+		/// Assigning Value inside this handler raises ValueChanged again, and that nested call
+		/// returns at once. The clamps below run in order: first against the end picker, then
+		/// against the order's start.
 		/// </summary>
 		private void dateTimePickerStartDate_ValueChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
+				if(myDateClampActive)
+				{
+					return;
+				}
+				myDateClampActive = true;
 				if(dateTimePickerStartDate.Value.Date > dateTimePickerEndDate.Value.Date)
 				{
 					// No startdates greater than enddate
@@ -561,6 +570,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 					int myDay = DateTime.FromFileTime(_StartDate).Day;
 					dateTimePickerStartDate.Value = new DateTime(myYear, myMonth, myDay);
 				}
+				myDateClampActive = false;
 
 				CalculateTotalAmount();
 
@@ -568,6 +578,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 			}
 			catch(Exception ex)
 			{
+				myDateClampActive = false;
 				MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (185003): " + "'" + ex.Message + "'", CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 		}
@@ -580,6 +591,11 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 		{
 			try
 			{
+				if(myDateClampActive)
+				{
+					return;
+				}
+				myDateClampActive = true;
 				if(dateTimePickerEndDate.Value.Date < dateTimePickerStartDate.Value.Date)
 				{
 					// No enddates less than startdate
@@ -596,6 +612,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 					int myDay = DateTime.FromFileTime(_EndDate).Day;
 					dateTimePickerEndDate.Value = new DateTime(myYear, myMonth, myDay);
 				}
+				myDateClampActive = false;
 
 				CalculateTotalAmount();
 
@@ -603,6 +620,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 			}
 			catch(Exception ex)
 			{
+				myDateClampActive = false;
 				MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorGeneralText + " (185004): " + "'" + ex.Message + "'", CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 		}
@@ -624,14 +642,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 					}
 					catch(Exception)
 					{
-						// Drops the last character, on the assumption that the bad keystroke was
-						// at the end. Assigning Text raises TextChanged again, which re-validates
-						// the shortened text.
-						textBoxPrice.Text = textBoxPrice.Text.Remove(textBoxPrice.Text.Length - 1, 1);
+						// Restores the last text that parsed, wherever the bad input was typed or
+						// pasted. Assigning Text raises TextChanged again, which re-validates it.
+						textBoxPrice.Text = myLastPriceText;
 						MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 						textBoxPrice.Focus();
 					}
 				}
+				myLastPriceText = textBoxPrice.Text;
 				CalculateTotalAmount();
 			}
 			catch(Exception ex)
@@ -657,11 +675,12 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderCredit
 					}
 					catch(Exception)
 					{
-						textBoxNumberOf.Text = textBoxNumberOf.Text.Remove(textBoxNumberOf.Text.Length - 1, 1);
+						textBoxNumberOf.Text = myLastNumberOfText;
 						MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 						textBoxNumberOf.Focus();
 					}
 				}
+				myLastNumberOfText = textBoxNumberOf.Text;
 				CalculateTotalAmount();
 			}
 			catch(Exception ex)
