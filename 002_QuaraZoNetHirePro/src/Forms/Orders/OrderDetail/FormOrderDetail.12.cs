@@ -707,7 +707,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                 {
                                     var myNewOrderLine = new OrderLine();
                                     myNewOrderLine = SetNewOrderLineDefaults(myNewOrderLine);
-                                    myNewOrderLine.OrderLineType = (int)EnumOrderLineTypes.ItemObjectSale;
+                                    myNewOrderLine.OrderLineType = (int)EnumOrderLineTypes.GeneralItemSale;
                                     myNewOrderLine.ItemObjectId = 0;
                                     myNewOrderLine.ItemObjectNumber = _myDialogOrder.Renter.DefaultGeneralItemSaleNumber;
                                     myNewOrderLine.Title = LocalResourceManager.GetString("OrderLineItemText")
