@@ -522,7 +522,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                     ElementId = line1.ItemObjectId,
                                     ItemRentOrSaleId = line1.ItemObjectId,
                                     ElementNumber = line1.ItemObjectNumber,
-                                    Title = line1.Title
+                                    Title = line1.Title,
+                                    NumberOfItemParts = Convert.ToInt32(line1.NumberOfItems)
                                 };
 
                                 // This part line is not in the server's part list, so it is kept
@@ -573,6 +574,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                         formOrderItemParts.PartList[index2 + index].Id = dummyItemPart.ElementId;
                         formOrderItemParts.PartList[index2 + index].Number = dummyItemPart.ElementNumber;
                         formOrderItemParts.PartList[index2 + index].Title = dummyItemPart.Title;
+                        formOrderItemParts.PartList[index2 + index].NumberOf = dummyItemPart.NumberOfItemParts;
                         formOrderItemParts.PartList[index2 + index].Selected = true;
                     }
 
