@@ -52,7 +52,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
 				// Rows hidden on a previous pass are shown again first, because the hiding rules
 				// further down only set Hidden to true and never clear it. The loop runs from the
 				// header row 0 up to the entry row.
-				for (rowCount = 0; rowCount < rows + 1; rowCount++) {
+				for (rowCount = 0; rowCount <= rows + 1; rowCount++) {
 					_gridControlOrderLines.Rows.Hidden[rowCount] = false;
 				}
 
@@ -65,6 +65,10 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail {
 				// lines, show prices according to whatever the previous priced row decided. After
 				// the loop, the last value also governs the totals rows.
 				var permissionViewPrice = true;
+				if (_myDialogOrder.Order.RenterId != CurrentLogonInfo.BusinessPartnerId && CurrentLogonInfo.BusinessPartnerType == EnumBusinessPartnerTypes.Renter) {
+					var viewPartnerInfo = GetPartnerStruct(_myDialogOrder.Order.RenterId, 2);
+					permissionViewPrice = viewPartnerInfo != null && viewPartnerInfo.ContractPartnerAllowPart2ToViewPriceFlag;
+				}
 				var permissionEditPrice = true;
 				// The first switch sets only cell type, colour, alignment and editability for each
 				// line type. Cell values are cleared and refilled in a second switch further down.
