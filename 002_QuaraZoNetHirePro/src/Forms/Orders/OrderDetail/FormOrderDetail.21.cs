@@ -28,10 +28,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                     switch (MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageBoxCancelText, CurrentLogonInfo.GeneralResources.MessageBoxCancelTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
                     {
                         case DialogResult.Yes:
-                            // Cleared before saving so that the close triggered by SaveAndClose
-                            // does not ask the question a second time.
-                            ModifiedFlag = false;
+                            // SaveAndClose clears ModifiedFlag before the close it triggers, so
+                            // that close does not ask the question a second time. A save that
+                            // fails leaves the flag set, and this close is cancelled.
                             SaveAndClose(false, false);
+                            if (ModifiedFlag)
+                            {
+                                e.Cancel = true;
+                            }
                             break;
 
                         case DialogResult.No:
