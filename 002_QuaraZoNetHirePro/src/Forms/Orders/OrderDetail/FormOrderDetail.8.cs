@@ -746,7 +746,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                         {
                             if (workOrderLines[i].DistributedFlag == false)
                             {
-                                var allPartsDistributed = false;
+                                var allPartsDistributed = true;
                                 // A transport with no related lines is marked as distributed
                                 // straight away.
                                 if (workOrderLines[i].OrderLineIndexesForTransport != null && workOrderLines[i].OrderLineIndexesForTransport.Length > 0)
@@ -757,9 +757,9 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                         {
                                             if (workOrderLines[j].OrderLineIndex == relatedOrderLineIndex)
                                             {
-                                                if (workOrderLines[j].DistributedFlag)
+                                                if (!workOrderLines[j].DistributedFlag)
                                                 {
-                                                    allPartsDistributed = true;
+                                                    allPartsDistributed = false;
                                                     break;
                                                 }
                                             }
@@ -799,7 +799,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                         {
                             if (workOrderLines[i].DistributedFlag == false)
                             {
-                                var allReturnedPartsDistributed = false;
+                                var allReturnedPartsDistributed = true;
                                 if (workOrderLines[i].OrderLineIndexesForTransport != null && workOrderLines[i].OrderLineIndexesForTransport.Length > 0)
                                 {
                                     foreach (var relatedOrderLineIndex in workOrderLines[i].OrderLineIndexesForTransport)
@@ -808,9 +808,9 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                         {
                                             if (workOrderLines[j].OrderLineIndex == relatedOrderLineIndex)
                                             {
-                                                if (workOrderLines[j].ReturnedFlag)
+                                                if (!workOrderLines[j].ReturnedFlag)
                                                 {
-                                                    allReturnedPartsDistributed = true;
+                                                    allReturnedPartsDistributed = false;
                                                     break;
                                                 }
                                             }
