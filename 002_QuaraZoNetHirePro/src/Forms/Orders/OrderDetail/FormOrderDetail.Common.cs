@@ -245,13 +245,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                 }
                             }
 
-                            // _pageSettings replaces DefaultPageSettings as a whole object. That
-                            // drops the paper source chosen just above for this document and uses
-                            // the paper source stored in _pageSettings instead. The same order is
-                            // used in every print method here.
+                            // A copy of _pageSettings replaces DefaultPageSettings as a whole
+                            // object. The configured paper source chosen just above is kept for
+                            // this document; otherwise the paper source stored in _pageSettings is
+                            // used. The same order is used in every print method here.
                             if (_pageSettings != null)
                             {
-                                myPrintTerms.DefaultPageSettings = _pageSettings;
+                                ApplyPageSettings(myPrintTerms);
                             }
 
                             myPrintTerms.DocumentName = "NetHire - " + LocalResourceManager.GetString("TermsText");
@@ -307,6 +307,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                     {
                         case EnumOrderLineTypes.Rent:
                         case EnumOrderLineTypes.Amount:
+                            userGuideExisting = false;
                             //Printing the first one
                             if (ElementId == 0)
                             {
@@ -347,9 +348,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                 }
                             }
 
-                            // userGuideExisting is never reset inside the loop. Once one line
-                            // qualifies, every later Rent or Amount line prints again for the last
-                            // item id that was captured.
+                            // userGuideExisting is reset for each Rent or Amount line, so only a
+                            // line that qualifies prints the guide of its own item.
                             if (userGuideExisting)
                             {
                                 var printUserGuide = false;
@@ -477,7 +477,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 
                                                 if (_pageSettings != null)
                                                 {
-                                                    myPrintUserGuide.DefaultPageSettings = _pageSettings;
+                                                    ApplyPageSettings(myPrintUserGuide);
                                                 }
 
                                                 myPrintUserGuide.DocumentName = "NetHire - " +
@@ -591,7 +591,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 
                         if (_pageSettings != null)
                         {
-                            myPrintReturnNotice.DefaultPageSettings = _pageSettings;
+                            ApplyPageSettings(myPrintReturnNotice);
                         }
 
                         myPrintReturnNotice.DocumentName = string.Format("NetHire - {0}", LocalResourceManager.GetString("ReturnNoticeText"));
@@ -633,7 +633,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 
                 if (_pageSettings != null)
                 {
-                    myPrintOrder.DefaultPageSettings = _pageSettings;
+                    ApplyPageSettings(myPrintOrder);
                 }
 
                 // The document name combines the renter's order title and the order number.
@@ -736,6 +736,20 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                 ShowGeneralError("146084", e);
                 UnlockObject();
                 Close();
+            }
+        }
+
+        /// <summary>
+        /// Copies _pageSettings into the document, keeping the configured paper source if it was selected.
+        /// Only the configured printer, which has passed validation, is asked for its paper source.
+        /// </summary>
+        private void ApplyPageSettings(PrintDocument printDocument)
+        {
+            var paperSource = printDocument.PrinterSettings.PrinterName == CurrentLogonInfo.UserFormularSetting.PrinterName ? printDocument.DefaultPageSettings.PaperSource : null;
+            printDocument.DefaultPageSettings = (PageSettings)_pageSettings.Clone();
+            if (paperSource != null && paperSource.SourceName == CurrentLogonInfo.UserFormularSetting.PrinterPaperSource1)
+            {
+                printDocument.DefaultPageSettings.PaperSource = paperSource;
             }
         }
 
