@@ -504,9 +504,11 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                             // different line, so later steps match children by
                                             // this saved value.
                                             int currentOrderLineIndex = workOrderLines[selectedRowIndex].OrderLineIndex;
-                                            // Checked against the line's own period, not the dates
-                                            // chosen in the dialog.
-                                            if (!ItemObjectRentIsAvailable(tempItemObjectRent.BookingStructs, workOrderLines[selectedRowIndex].PeriodStartTimeStamp, workOrderLines[selectedRowIndex].PeriodEndTimeStamp))
+                                            // Checked against the period the new object is booked
+                                            // for: the line's own period when the master stays the
+                                            // same, otherwise the dates chosen in the dialog.
+                                            bool tempSameMasterFlag = tempItemObjectRent.ItemRentElementId == formDialogOrderReplaceItem.ItemMasterId;
+                                            if (!ItemObjectRentIsAvailable(tempItemObjectRent.BookingStructs, tempSameMasterFlag ? workOrderLines[selectedRowIndex].PeriodStartTimeStamp : formDialogOrderReplaceItem.PeriodStartTimeStamp, tempSameMasterFlag ? workOrderLines[selectedRowIndex].PeriodEndTimeStamp : formDialogOrderReplaceItem.PeriodEndTimeStamp))
                                             {
                                                 this.Cursor = Cursors.Default;
                                                 MessageBox.Show(LocalResourceManager.GetString("messageBoxItemBookedText"), LocalResourceManager.GetString("messageBoxItemBookedTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -762,6 +764,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                     {
                                         // The value is taken only when the dialog was confirmed.
                                         workOrderLines[selectedRowIndex].PriceCost = formDialogOrderPriceCost.PriceCost;
+                                        UpdateGridControls(true);
+                                        ModifiedFlag = true;
                                     }
                                 }
                                 finally
