@@ -379,8 +379,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 
                                                             OrderLine myOrderLine = new OrderLine();
                                                             myOrderLine = SetNewOrderLineDefaults(myOrderLine);
-                                                            // Sale lines get no period, hand-out state or parent
-                                                            // line link here, unlike rental accessory lines.
+                                                            // Sale lines get no period or hand-out state here,
+                                                            // unlike rental accessory lines.
                                                             myOrderLine.OrderLineType = (int)EnumOrderLineTypes.AccessorySale;
                                                             myOrderLine.ItemObjectId = myAccessory.ElementId;
                                                             myOrderLine.ItemObjectNumber = myAccessory.ElementNumber;
@@ -395,6 +395,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
 
                                                             myOrderLine.ParentItemObjectId = myItemObjectRent.ElementId;
                                                             myOrderLine.ItemId = myAccessory.ItemSale.ElementId;
+                                                            myOrderLine.ParentOrderLineIndex = workOrderLines[rowIndex].OrderLineIndex;
 
                                                             workOrderLines.Add(myOrderLine);
                                                         }
