@@ -300,7 +300,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderItemAccessories
 				// Rows[index] matches the clicked item only while the table and the list box are
 				// filled together.
 				DataRow dataRow = dataTableAccessories.Rows[index];
-				checkedListBoxAccessory.SetItemChecked(index, !checkedListBoxAccessory.GetItemChecked(index));
+				if (!checkedListBoxAccessory.CheckOnClick)
+					checkedListBoxAccessory.SetItemChecked(index, !checkedListBoxAccessory.GetItemChecked(index));
 				// Not optional !
                 if (!(bool)dataRow[3])
 					checkedListBoxAccessory.SetItemChecked(index, true);
