@@ -34,6 +34,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod
 		private long _startDate;
 		private long _endDate;		
 		private bool _orderLineWorkingDaysFlag = false;
+		private bool _adjustingDates = false;
 		
 		#endregion - Variable Declarations -
 
@@ -332,11 +333,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod
 		{
 			try
 			{
+				if(_adjustingDates)
+					return;
+				_adjustingDates = true;
 				if(dateTimePickerStartDate.Value.Date > dateTimePickerEndDate.Value.Date)
 				{
 					// Clamping to the end picker runs before the lower bound, so the period bound
-					// wins when both apply. Assigning Value raises ValueChanged again; the second
-					// pass finds nothing to change.
+					// wins when both apply. Assigning Value raises ValueChanged again, which
+					// returns at once while the dates are being adjusted.
 					dateTimePickerStartDate.Value = dateTimePickerEndDate.Value;
 				}
 				
@@ -349,12 +353,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod
 					int day = DateTime.FromFileTime(this._startDate).Day;					
 					dateTimePickerStartDate.Value = new DateTime(year, month, day);
 				}
+				_adjustingDates = false;
 				
 				this.CalculateTotalAmount();					
 				this._modifiedFlag = true;
 			}
 			catch(Exception ex)
 			{
+				_adjustingDates = false;
 				MessageBox.Show(string.Format("{0} (216003): '{1}'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText, ex.Message), this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
@@ -364,6 +370,9 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod
 		{
 			try
 			{
+				if(_adjustingDates)
+					return;
+				_adjustingDates = true;
 				if(dateTimePickerEndDate.Value.Date < dateTimePickerStartDate.Value.Date)
 				{
 					dateTimePickerEndDate.Value = dateTimePickerStartDate.Value;
@@ -376,12 +385,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderNonPaymentPeriod
 					int day = DateTime.FromFileTime(this._endDate).Day;					
 					dateTimePickerEndDate.Value = new DateTime(year, month, day);
 				}
+				_adjustingDates = false;
 				
 				this.CalculateTotalAmount();					
 				this._modifiedFlag = true;
 			}
 			catch(Exception ex)
 			{
+				_adjustingDates = false;
 				MessageBox.Show(string.Format("{0} (216004): '{1}'", this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralText, ex.Message), this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
