@@ -93,6 +93,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderReturn
 		private long _returnDate  = 0;
 		private Decimal _usageCounter = 0;
 		private bool _readOnly = false;
+		private string _lastNumberOfItemsText = "";
         private System.Windows.Forms.Label labelForService;
         private System.Windows.Forms.CheckBox checkBoxForService;
 
@@ -331,13 +332,14 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderReturn
 				}
 				catch(System.Exception)
 				{
-					// Drops the last typed character. This re-enters the handler with the shorter
-					// text until it parses or becomes empty.
-					textBoxNumberOfItems.Text = textBoxNumberOfItems.Text.Remove(textBoxNumberOfItems.Text.Length-1,1); //Removes the invalid integer
+					// Restores the last text that parsed, wherever the bad input was typed or
+					// pasted. This re-enters the handler with the restored text.
+					textBoxNumberOfItems.Text = _lastNumberOfItemsText;
 					String messageText = _myResourceManager.GetString("messageErrorMaxNumber");
 					textBoxNumberOfItems.Focus();
 				}
 			}
+			_lastNumberOfItemsText = textBoxNumberOfItems.Text;
 		}
 
 
@@ -1211,9 +1213,9 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderReturn
 			{
 				_readOnly = value;
 				
-				this.panelDates.Enabled = false;
-				this.panelItemPart.Enabled = false;
-				this.panelReturnControl.Enabled = false;
+				this.panelDates.Enabled = !value;
+				this.panelItemPart.Enabled = !value;
+				this.panelReturnControl.Enabled = !value;
 			}
 		}
 		public QuaraZo.NetHirePro.Helpers.LogonInfo CurrentLogonInfo { get; set; }
