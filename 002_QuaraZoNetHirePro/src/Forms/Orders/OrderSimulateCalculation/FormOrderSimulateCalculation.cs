@@ -54,6 +54,12 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
         private bool _DepositValueFlag = true;
         private long _StartDate = 0;
         private long _ReturnDate = 0;
+        private string _LastNumberOfText = "";
+        private string _LastPriceText = "";
+        private string _LastEnsuranceValueText = "";
+        private string _LastEnvironmentalTaxValueText = "";
+        private string _LastTaxValueText = "";
+        private string _LastDepositValueText = "";
         private int _MinimumRentPeriodType = -1;
         private int _MinimumRentPeriodValue;
         private object[] _FranchiseGiverNonPaymentDays;
@@ -776,6 +782,19 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 checkBoxWorkingDays.Checked = WorkingDaysFlag;
                 textBoxDepositValue.Text = Decimal.Round(DepositValue, 2).ToString();
 
+                // The picker handlers write the date properties back, so the caller's period is
+                // read first. The start is set before the end so the end is not pulled back.
+                long startDate = _StartDate;
+                long returnDate = _ReturnDate;
+                if (startDate > 0)
+                {
+                    dateTimePickerStartDate.Value = DateTime.FromFileTime(startDate);
+                }
+                if (returnDate > 0)
+                {
+                    dateTimePickerEndDate.Value = DateTime.FromFileTime(returnDate);
+                }
+
                 labelItemTotal.Text = "";
                 labelEnsuranceTotal.Text = "";
                 labelEnvironmentTaxTotal.Text = "";
@@ -829,8 +848,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
         private void textBoxNumberOf_TextChanged(object sender, System.EventArgs e)
         {
             // Empty or blank text leaves the previous value in place. On a parse failure the last
-            // character is dropped; that assignment raises this handler again, so the shortened
-            // text is parsed before the message appears.
+            // text that parsed is restored; that assignment raises this handler again, so the
+            // restored text is parsed before the message appears.
             if (textBoxNumberOf.Text.Trim().Length > 0)
             {
                 try
@@ -839,12 +858,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxNumberOf.Text = textBoxNumberOf.Text.Remove(textBoxNumberOf.Text.Length - 1, 1);
+                    textBoxNumberOf.Text = _LastNumberOfText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationIntegerText);
                     textBoxNumberOf.Focus();
                 }
             }
+            _LastNumberOfText = textBoxNumberOf.Text;
         }
 
 
@@ -865,12 +885,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxPrice.Text = textBoxPrice.Text.Remove(textBoxPrice.Text.Length - 1, 1);
+                    textBoxPrice.Text = _LastPriceText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                     textBoxPrice.Focus();
                 }
             }
+            _LastPriceText = textBoxPrice.Text;
         }
 
 
@@ -889,12 +910,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxEnsuranceValue.Text = textBoxEnsuranceValue.Text.Remove(textBoxEnsuranceValue.Text.Length - 1, 1);
+                    textBoxEnsuranceValue.Text = _LastEnsuranceValueText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                     textBoxEnsuranceValue.Focus();
                 }
             }
+            _LastEnsuranceValueText = textBoxEnsuranceValue.Text;
         }
 
         // ----------------------------------------------------------------
@@ -912,12 +934,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxEnvironmentalTaxValue.Text = textBoxEnvironmentalTaxValue.Text.Remove(textBoxEnvironmentalTaxValue.Text.Length - 1, 1);
+                    textBoxEnvironmentalTaxValue.Text = _LastEnvironmentalTaxValueText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                     textBoxEnvironmentalTaxValue.Focus();
                 }
             }
+            _LastEnvironmentalTaxValueText = textBoxEnvironmentalTaxValue.Text;
         }
 
 
@@ -936,12 +959,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxTaxValue.Text = textBoxTaxValue.Text.Remove(textBoxTaxValue.Text.Length - 1, 1);
+                    textBoxTaxValue.Text = _LastTaxValueText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                     textBoxTaxValue.Focus();
                 }
             }
+            _LastTaxValueText = textBoxTaxValue.Text;
         }
 
 
@@ -960,12 +984,13 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderSimulateCalculation
                 }
                 catch (Exception)
                 {
-                    textBoxDepositValue.Text = textBoxDepositValue.Text.Remove(textBoxDepositValue.Text.Length - 1, 1);
+                    textBoxDepositValue.Text = _LastDepositValueText;
 
                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                     textBoxDepositValue.Focus();
                 }
             }
+            _LastDepositValueText = textBoxDepositValue.Text;
         }
 
 
