@@ -1696,11 +1696,10 @@ namespace QuaraZo.NetHirePro.Helpers
             
             try
             {
-                // The pattern is not anchored, so IsMatch succeeds when any substring looks like
-                // an address. It allows only lowercase letters, so an address written only in
-                // uppercase fails unless it has a lowercase part that matches. The domain must
+                // The pattern is anchored, so IsMatch succeeds only when the whole string looks
+                // like an address. Letters are matched in any case. The domain must
                 // contain at least one dot-separated label before the last label.
-                Regex rgx = new Regex("[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?");
+                Regex rgx = new Regex("\\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\\z", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
                 return rgx.IsMatch(myEmail);
             }
