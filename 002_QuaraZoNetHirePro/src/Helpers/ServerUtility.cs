@@ -685,8 +685,7 @@ namespace QuaraZo.NetHirePro.Helpers
 
                 case 4: // Måneder
                     {
-                        int daysInMonth = DateTime.DaysInMonth( dtPeriodStart.Year, dtPeriodStart.Month );
-                        DateTime dtPeriodEnd = dtPeriodStart.AddDays( daysInMonth * Convert.ToDouble( PeriodValue ) );
+                        DateTime dtPeriodEnd = dtPeriodStart.AddMonths( PeriodValue );
                         periodEndTimeStamp = dtPeriodEnd.ToFileTime();
                     }
                     break;
