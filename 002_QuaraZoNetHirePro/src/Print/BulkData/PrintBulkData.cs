@@ -180,7 +180,7 @@ namespace QuaraZo.NetHirePro.Print.BulkData
                             {
                                 if (_gridControlData.ColWidths[j] > 0)
                                 {
-                                    ev.Graphics.DrawString(_gridControlData[i, j].CellValue.ToString(),
+                                    ev.Graphics.DrawString(Convert.ToString(_gridControlData[i, j].CellValue),
                                             myFont, 
                                             printFontColor,
                                             marginLeft + tmpWidth, yPos);
