@@ -175,14 +175,13 @@ namespace QuaraZo.NetHirePro.Print.List
                         {
                             float currentWidth = 0;
                             // Sub-item j is placed using the width of header j, so the item and
-                            // header collections must line up column by column. A row with more
-                            // sub-items than headers throws, and the catch below ends the page
-                            // without a footer.
+                            // header collections must line up column by column. Sub-items beyond
+                            // the last header are not drawn.
                             for (int j = 0; j < _myItemList[i].SubItems.Count; j++)
                             {
                                 if (xPos + currentWidth < xMax)
                                 {
-                                    if (_myHeaderList != null)
+                                    if (_myHeaderList != null && j < _myHeaderList.Count)
                                     {
                                         // When there are no headers, no row cells are drawn,
                                         // although each row still takes up 20 units of height.
