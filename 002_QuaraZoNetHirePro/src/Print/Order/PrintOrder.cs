@@ -309,13 +309,13 @@ namespace QuaraZo.NetHirePro.Print.Order
 
 				var isQuotation = _myOrder.OrderType == (int)EnumOrderTypes.Quotation;
 				var isCashCustomer = IsCashCustomer((EnumPaymentMethods)_myOrder.PaymentMethodMethod);
+				var showPriceOnOrder = _myRenter.ShowPriceOnOrderFlag;
 
 				if (isQuotation)
 				{
-					// This changes the shared Renter object, not a local copy. Once a quotation is
-					// printed, prices stay switched on for any later print that uses the same
-					// Renter instance.
-					_myRenter.ShowPriceOnOrderFlag = true;
+					// This changes a local copy, not the shared Renter object. Later prints that
+					// use the same Renter instance keep its own price setting.
+					showPriceOnOrder = true;
 				}
 
 				myRectangle = new Pen(myLineColor, 1);
@@ -330,7 +330,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 
 
 
-				if (_myRenter.ShowPriceOnOrderFlag)
+				if (showPriceOnOrder)
 				{
 					// The shared stringFormat becomes right-aligned here and stays that way. Every
 					// later DrawString call that passes it right-aligns at the +66 column edge.
@@ -413,7 +413,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 							}
 							// Fees and period lines never show a unit or total price, even when
 							// prices are switched on.
-							if (_myRenter.ShowPriceOnOrderFlag && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.Fee) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.FeeExternal) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.Period) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.PeriodGrouping) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.PeriodPeriodGrouping))
+							if (showPriceOnOrder && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.Fee) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.FeeExternal) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.Period) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.PeriodGrouping) && orderLine.OrderLineType != Convert.ToByte(EnumOrderLineTypes.PeriodPeriodGrouping))
 							{
 								var price =	AutoTaxPrice((EnumPaymentMethods)_myOrder.PaymentMethodMethod, _myOrder.TaxCodeValue, orderLine.PriceActual);
 								ev.Graphics.DrawString(Decimal.Round(price, 2).ToString(CultureInfo.CurrentCulture), myFont, myFontBrush, leftMargin + col5HorizontalIndex + 66, vPosition, stringFormat);
@@ -442,7 +442,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 									ev.Graphics.DrawLine(myRectangle, leftMargin + 16 + 4, vPosition + 4.5f + 2, leftMargin + width - 20, vPosition + 4.5f + 2);
 								}
 							}
-							if (_myRenter.ShowPriceOnOrderFlag)
+							if (showPriceOnOrder)
 							{
 								// A discount takes an extra 20-unit row under its line. So a line
 								// can use up to three rows, and the page-break check counts only
@@ -534,7 +534,7 @@ namespace QuaraZo.NetHirePro.Print.Order
 					{
 						// When prices are hidden, no summary rows are drawn and the loop ends at
 						// the first step past the order lines.
-						if (!_myRenter.ShowPriceOnOrderFlag)
+						if (!showPriceOnOrder)
 						{
 							break;
 						}
