@@ -195,7 +195,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
                 if (_myOrder.Renter.PrintTransportFrontPageFlag && !_hasPrintedFrontPage)
                 {
                     // _numberOfFrontPagesToPrint is at least 1, so this is true on the first call
-                    // with the flag set; the counter is not reset in OnEndPrint, unlike
+                    // with the flag set; the counter is reset in OnEndPrint, together with
                     // _hasPrintedFrontPage.
                     if (_frontPagesCounter < _numberOfFrontPagesToPrint)
                     {
@@ -575,6 +575,7 @@ namespace QuaraZo.NetHirePro.Print.TransportOrder
             _lastPrintedOrderLine = 0;
             _pageNumber = 1;
             _hasPrintedFrontPage = false;
+            _frontPagesCounter = 0;
         }
 
         #endregion
