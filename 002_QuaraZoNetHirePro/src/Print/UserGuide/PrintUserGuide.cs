@@ -86,10 +86,11 @@ namespace QuaraZo.NetHirePro.Print.UserGuide
                 _foundGuide = foundGuide;
                 _itemNumber = itemNumber;
                 _itemTitle = itemTitle;
-                // Only the admin renter is set here. _myRenter and _myRenterOwner keep their
-                // field-initialized instances, and OnPrintPage reads colours and header data from
-                // them.
+                // The renter is set as admin renter and as _myRenter, which supplies the colours.
+                // _myRenterOwner keeps its field-initialized instance, and OnPrintPage reads
+                // header data from it.
                 _myRenterAdm = renter;
+                _myRenter = renter;
                 _myCurrentUserName = currentUserName;
                 CurrentLogonInfo = currentLogonInfo;
 
