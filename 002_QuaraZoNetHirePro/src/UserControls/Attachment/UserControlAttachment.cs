@@ -120,7 +120,7 @@ namespace QuaraZo.NetHirePro.UserControls.Attachment {
                 } else {
                   var FileType = System.IO.Path.GetExtension(FileDialog.FileName);
                   // GetExtension includes the dot, so ".pdf" becomes "pdf".
-                  FileType = FileType.Substring(1);
+                  FileType = FileType.Length > 0 ? FileType.Substring(1) : FileType;
                   using (var FormAttachmentDetail = new FormAttachmentDetail {
                     GeneralResources = this.GeneralResources,
                     FileName = FileName,
@@ -174,7 +174,7 @@ namespace QuaraZo.NetHirePro.UserControls.Attachment {
       try {
         // With nothing selected nothing happens, not even a list refresh.
         if (listViewAttachments.SelectedIndices != null && listViewAttachments.SelectedIndices.Count > 0) {
-          var DataRow = dataTableAttachments.Rows[listViewAttachments.SelectedIndices[0]];
+          var DataRow = dataTableAttachments.Rows[(int)listViewAttachments.SelectedItems[0].Tag];
           var AttachmentId = (long)DataRow[0];
           // Saved attachments are handed to the host through ButtonClicked. Only unsaved rows are
           // edited here, using the bytes held in column 8.
@@ -201,7 +201,7 @@ namespace QuaraZo.NetHirePro.UserControls.Attachment {
     private void buttonDelete_Click(object sender, EventArgs e) {
       try {
         if (listViewAttachments.SelectedIndices != null && listViewAttachments.SelectedIndices.Count > 0) {
-          var DataRow = dataTableAttachments.Rows[listViewAttachments.SelectedIndices[0]];
+          var DataRow = dataTableAttachments.Rows[(int)listViewAttachments.SelectedItems[0].Tag];
           var AttachmentId = Convert.ToInt64(DataRow[0]);
           var AttachmentTitle = DataRow[2].ToString();
           if (MessageBox.Show(GeneralResources.AttachmentMessageDeleteText1 + " '" + AttachmentTitle + "' " + GeneralResources.AttachmentMessageDeleteText2, GeneralResources.AttachmentMessageDeleteTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
@@ -245,13 +245,14 @@ namespace QuaraZo.NetHirePro.UserControls.Attachment {
     #region Public Sub Routines (Methods)
 
     /// <summary>
-    /// Opens the detail form for rows whose AttachmentId equals the argument and writes the edited
+    /// Opens the detail form for rows whose AttachmentId equals the argument (an unsaved row must
+    /// also hold the passed file data array) and writes the edited
     /// fields back on OK. The passed file data is shown but never written back to column 8.
     /// </summary>
     public void ShowAttachmentDetail(long AttachmentId, byte[] FileData) {
       try {
         for (var i = 0; i < dataTableAttachments.Rows.Count; i++) {
-          if ((long)dataSet1.Tables["TableAttachments"].Rows[i]["AttachmentId"] == AttachmentId) {
+          if ((long)dataSet1.Tables["TableAttachments"].Rows[i]["AttachmentId"] == AttachmentId && (AttachmentId != 0 || ReferenceEquals(dataSet1.Tables["TableAttachments"].Rows[i]["AttachmentFileData"], FileData))) {
             using (var FormAttachmentDetail = new FormAttachmentDetail {
               GeneralResources = this.GeneralResources,
               AttachmentId = AttachmentId,
@@ -386,6 +387,7 @@ namespace QuaraZo.NetHirePro.UserControls.Attachment {
           // are never listed.
           if ((int)dataTableAttachments.Rows[i][3] != 10 && (int)dataTableAttachments.Rows[i][3] != 11) {
             var Item1 = new ListViewItem(new[] { (string)dataTableAttachments.Rows[i][2], (string)dataTableAttachments.Rows[i][5], ClientUtility.GetAttachmentTypeTitle((EnumAttachmentTypes)dataTableAttachments.Rows[i][3], GeneralResources) }, -1);
+            Item1.Tag = i;
             listViewAttachments.Items.Add(Item1);
           }
         }
