@@ -685,7 +685,7 @@ namespace QuaraZo.NetHirePro.UserControls.ContractHeader
                             // source is left unchanged.
                             foreach (PaperSource paperSource in xContractPrintContractFranchise.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == CurrentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                             {
-                                xContractPrintContractFranchise.DefaultPageSettings.PaperSource = paperSource;
+                                xPageSettings.PaperSource = paperSource;
                             }
                         }
                         else
