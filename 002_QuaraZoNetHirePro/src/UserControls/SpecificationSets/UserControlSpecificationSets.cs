@@ -30,6 +30,8 @@ namespace QuaraZo.NetHirePro.UserControls.SpecificationSets
 
 		private bool _ReadOnly = false;
 
+		private bool _InCellValueChanged = false;
+
 		private Syncfusion.Windows.Forms.Grid.GridControl gridControlClassifications = new Syncfusion.Windows.Forms.Grid.GridControl();
 
 		private System.ComponentModel.IContainer components;
@@ -308,6 +310,9 @@ namespace QuaraZo.NetHirePro.UserControls.SpecificationSets
 		/// </summary>
 		private void dataGridView1_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
+			if (this._InCellValueChanged)
+				return;
+			this._InCellValueChanged = true;
 			try
 			{
 				if (dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index >= 0)
@@ -449,6 +454,10 @@ namespace QuaraZo.NetHirePro.UserControls.SpecificationSets
 			catch (Exception exc)
 			{
 				MessageBox.Show("Der opstod en fejl: (507002): '" + exc.Message + "'", "Fejl!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+			finally
+			{
+				this._InCellValueChanged = false;
 			}
 		}
 
