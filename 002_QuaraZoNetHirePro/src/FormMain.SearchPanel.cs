@@ -283,6 +283,10 @@ namespace QuaraZo.NetHirePro
                 _panelAdvancedSearchMasterItems.Size = new System.Drawing.Size(_groupBoxAdvancedSearch.Width - 4, _groupBoxAdvancedSearch.Height - 20);
                 // The dynamic controls are removed before they are recreated, so a repeated call
                 // does not add a second set with the same names.
+                while (_panelAdvancedSearchMasterItems.Controls.Count > 0)
+                {
+                    _panelAdvancedSearchMasterItems.Controls[0].Dispose();
+                }
                 _panelAdvancedSearchMasterItems.Controls.Clear();
 
                 // Each row is placed at currentTop, and the tab order follows the order of
@@ -643,6 +647,10 @@ namespace QuaraZo.NetHirePro
                 // 190 px high.
                 _panelAdvancedSearchCases.Location = new System.Drawing.Point(2, 16);
                 _panelAdvancedSearchCases.Size = new System.Drawing.Size(_groupBoxAdvancedSearch.Width - 4, _groupBoxAdvancedSearch.Height - 20);
+                while (_panelAdvancedSearchCases.Controls.Count > 0)
+                {
+                    _panelAdvancedSearchCases.Controls[0].Dispose();
+                }
                 _panelAdvancedSearchCases.Controls.Clear();
 
                 int currentTop = 8;
