@@ -141,6 +141,10 @@ namespace QuaraZo.NetHirePro
                                                                ConstMaxNumberOfRecent);
             // The panel object is kept across rebuilds, so its old children must be removed before
             // new ones are added.
+            while (_panelAdvancedSearchCasesUpcomming.Controls.Count > 0)
+            {
+                _panelAdvancedSearchCasesUpcomming.Controls[0].Dispose();
+            }
             _panelAdvancedSearchCasesUpcomming.Controls.Clear();
 
             // k is the running y position of the current row. It starts at 8 and grows by each
@@ -526,6 +530,10 @@ namespace QuaraZo.NetHirePro
                                                          _groupBoxAdvancedSearch.Height - ConstMaxNumberOfRecent);
             // The invoices panel is also reused, so old children are removed before the rows are
             // rebuilt.
+            while (_panelAdvancedSearchInvoices.Controls.Count > 0)
+            {
+                _panelAdvancedSearchInvoices.Controls[0].Dispose();
+            }
             _panelAdvancedSearchInvoices.Controls.Clear();
 
             // Each invoice row is 24 pixels high: customer number at 8, customer name at 32, item
