@@ -260,6 +260,10 @@ namespace QuaraZo.NetHirePro
                     // The advanced user controls are created again each time this panel is built,
                     // so the old ones are removed first. Otherwise the controls would appear twice
                     // with the same names and the same handlers.
+                    while (_panelAdvancedSearchUsers.Controls.Count > 0)
+                    {
+                        _panelAdvancedSearchUsers.Controls[0].Dispose();
+                    }
                     _panelAdvancedSearchUsers.Controls.Clear();
 
                     // Each criteria row is 24 pixels below the previous one. Rows start at 8, 32,
