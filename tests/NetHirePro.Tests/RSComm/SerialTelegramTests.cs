@@ -73,6 +73,20 @@ namespace NetHirePro.Tests.Comm
         }
 
         [Fact]
+        public void ATelegramWithBrokenLengthDigitsIsSkippedAndTheNextIsRaised()
+        {
+            using (var pty = new PtyPair())
+            {
+                var (prot, msgs, errs) = Open(pty);
+                // Line noise turned the second length digit of the first telegram into '?'.
+                pty.WriteAsDevice("S0?ABC\r1D89S03ABC\r1D89");
+                WaitFor(() => msgs.Count > 0);
+                prot.CloseRSCom();
+                Assert.Equal(new[] { "ABC" }, msgs);
+            }
+        }
+
+        [Fact]
         public void MyComClsHandsOnBytesThatWrapAroundItsBuffer()
         {
             using (var pty = new PtyPair())
