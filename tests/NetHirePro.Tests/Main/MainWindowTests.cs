@@ -88,5 +88,28 @@ namespace NetHirePro.Tests.Main
                 Assert.Empty(session.Messages);
             }
         }
+
+        [Fact]
+        public void TheRecentListIsKeptWhenAnEmptySlotComesBeforeAnEntry()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                // A stored item window is not taken into the list, so its slot 0 stays empty before the order.
+                var user = session.Logon.WsNh.GetAdmUser(session.Logon.LogonId, -1, 0L, session.Logon.UniqueHandle);
+                user.RecentList = new[]
+                {
+                    new QuaraZo.NetHirePro.WebReferenceNetHire.AdmUserRecentEntry { WindowType = (int)EnumWindowTypes.ItemObjectDetail, ObjectId = 3, Title = "Plate compactor" },
+                    new QuaraZo.NetHirePro.WebReferenceNetHire.AdmUserRecentEntry { WindowType = (int)EnumWindowTypes.OrderDetail, ObjectId = 7, Title = "Order 7" }
+                };
+                session.Logon.WsNh.UpdateAdmUser(user, session.Logon.UniqueHandle);
+                Assert.True((bool)session.Call("PerformLogon", "renter", "renter", ""));
+                session.Call("AddToRecentList", "Builder Brown", EnumWindowTypes.CustomerDetail, 1L, false);
+                session.Call("PerformLogoff");
+                Assert.True((bool)session.Call("PerformLogon", "renter", "renter", ""));
+                var recent = session.Get<QuaraZo.NetHirePro.WebReferenceLogon.AdmUserRecentElement[]>("_myRecentList");
+                Assert.Equal(new[] { "Builder Brown", "Order 7" }, recent.Where(r => r.WindowType != -1).Select(r => r.Title));
+                Assert.Empty(session.Messages);
+            }
+        }
     }
 }
