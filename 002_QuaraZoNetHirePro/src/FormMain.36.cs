@@ -150,10 +150,10 @@ namespace QuaraZo.NetHirePro {
                                 _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand);
                                 break;
-                            // NoResult is not treated as an error. It only writes the "none found"
-                            // text to the status bar with the flag set to true, and any previous
-                            // list content stays as it was.
+                            // NoResult is not treated as an error. It clears the list and writes the
+                            // "none found" text to the status bar with the flag set to true.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             // Any other fault text gets the generic unknown-error dialog, so new
@@ -333,6 +333,7 @@ namespace QuaraZo.NetHirePro {
                                 MessageBoxIcon.Hand);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -465,6 +466,7 @@ namespace QuaraZo.NetHirePro {
                                 MessageBoxIcon.Hand);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -658,6 +660,7 @@ namespace QuaraZo.NetHirePro {
                                 MessageBoxIcon.Hand);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
