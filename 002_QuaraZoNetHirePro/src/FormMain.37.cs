@@ -161,6 +161,7 @@ namespace QuaraZo.NetHirePro
                             // shown in the status bar like a normal empty search instead of as an
                             // error box.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -294,6 +295,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -428,6 +430,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -524,6 +527,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -616,6 +620,7 @@ namespace QuaraZo.NetHirePro
                                 break;
 
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
