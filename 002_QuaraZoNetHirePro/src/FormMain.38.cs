@@ -521,6 +521,7 @@ namespace QuaraZo.NetHirePro
                             // code, so it is shown as the normal no-result status rather than as
                             // an error dialog.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"),
                                     true);
                                 break;
