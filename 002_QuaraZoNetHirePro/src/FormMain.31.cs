@@ -63,7 +63,7 @@ namespace QuaraZo.NetHirePro
                                 {
                                     // When several trays share the configured name, the last match
                                     // wins; when none matches, the paper source stays unchanged.
-                                    printOrder.DefaultPageSettings.PaperSource = paperSource;
+                                    saveUserFormularSetting.PaperSource = paperSource;
                                 }
                             }
                             else if (askPrinterFallback)
@@ -83,9 +83,8 @@ namespace QuaraZo.NetHirePro
                             }
                         }
 
-                        // Replaces the whole page settings with the user's saved settings, so the
-                        // paper source picked in the loop above is discarded unless the saved
-                        // settings carry the same source.
+                        // Replaces the whole page settings with the user's saved settings, which
+                        // carry the paper source picked in the loop above.
                         printOrder.DefaultPageSettings = saveUserFormularSetting;
 
                         //check if printer selected
@@ -117,7 +116,7 @@ namespace QuaraZo.NetHirePro
                                                 printOrderCopy.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                                                 foreach (var paperSource in printOrderCopy.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                                                 {
-                                                    printOrderCopy.DefaultPageSettings.PaperSource = paperSource;
+                                                    saveUserFormularSetting.PaperSource = paperSource;
 
                                                 }
                                             }
@@ -138,9 +137,9 @@ namespace QuaraZo.NetHirePro
                                             }
                                         }
 
-                                        // Replaces the page settings, so the paper source picked
-                                        // in the loop above is discarded here too, as it is for
-                                        // the original.
+                                        // Replaces the page settings with the saved ones, which
+                                        // carry the paper source picked in the loop above, as
+                                        // for the original.
                                         printOrderCopy.DefaultPageSettings = saveUserFormularSetting;
                                         printOrderCopy.DocumentName = $"NetHire - {myDialogOrder.Renter.FormularSetting.OrderTitle} nr.: {myDialogOrder.Order.ElementNumber}";
                                         printOrderCopy.Print();
@@ -291,7 +290,7 @@ namespace QuaraZo.NetHirePro
                                 printTransportOrder.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                                 foreach (var paperSource in printTransportOrder.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                                 {
-                                    printTransportOrder.DefaultPageSettings.PaperSource = paperSource;
+                                    saveUserFormularSetting.PaperSource = paperSource;
                                 }
                             }
                             else if (printDirectFlag)
@@ -311,9 +310,8 @@ namespace QuaraZo.NetHirePro
                             }
                         }
 
-                        // Replaces the page settings, so the paper source picked above is
-                        // discarded; the transport order always prints with the user's saved page
-                        // settings.
+                        // Replaces the page settings with the user's saved page settings, which
+                        // carry the paper source picked above.
                         printTransportOrder.DefaultPageSettings = saveUserFormularSetting;
                         //check if printer selected
                         if (printTransportOrder.PrinterSettings.IsValid)
@@ -408,7 +406,7 @@ namespace QuaraZo.NetHirePro
                             printOrder.PrinterSettings.PrinterName = _currentLogonInfo.UserFormularSetting.PrinterName;
                             foreach (var paperSource in printOrder.PrinterSettings.PaperSources.Cast<PaperSource>().Where(paperSource => paperSource.SourceName == _currentLogonInfo.UserFormularSetting.PrinterPaperSource1))
                             {
-                                printOrder.DefaultPageSettings.PaperSource = paperSource;
+                                saveUserFormularSetting.PaperSource = paperSource;
                             }
                         }
                         else if (printDirectFlag)
@@ -426,8 +424,8 @@ namespace QuaraZo.NetHirePro
                         }
                     }
 
-                    // Replaces the page settings, so the paper source picked above is discarded;
-                    // the quotation always prints with the user's saved page settings.
+                    // Replaces the page settings with the user's saved page settings, which
+                    // carry the paper source picked above.
                     printOrder.DefaultPageSettings = saveUserFormularSetting;
                     //check if printer selected
                     if (printOrder.PrinterSettings.IsValid)
