@@ -4744,7 +4744,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                 {
                                     if (aPaperSource.SourceName == CurrentLogonInfo.UserFormularSetting.PrinterPaperSource1)
                                     {
-                                        myPrintListElement.DefaultPageSettings.PaperSource = aPaperSource;
+                                        pageSettings.PaperSource = aPaperSource;
                                     }
                                 }
                             }
@@ -4762,8 +4762,7 @@ namespace QuaraZo.NetHirePro.Forms.Common.List
                                 }
                             }
                         }
-                        // Applied after the paper source was chosen, so it replaces the
-                        // DefaultPageSettings that carried that source.
+                        // Applied after the paper source was chosen, which it carries.
                         myPrintListElement.DefaultPageSettings = pageSettings;
                         Cursor = Cursors.Default;
 
