@@ -41,6 +41,20 @@ namespace NetHirePro.Tests.Items
             }
         }
 
+        // Cancel in the delete reason's window deletes nothing.
+        [Fact]
+        public void CancellingTheDeleteReasonKeepsTheItemObject()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                using (ItemsPane.OnDialog<FormDeletedStatus>(form => ItemsPane.Invoke(form, "ButtonCancelClick")))
+                    session.Call("DataDeleteItemObjectRent", 2L);
+                ItemsPane.ClickFolder(session, 1);
+                Assert.Contains("10002", ItemsPane.Column(session, 1));
+                Assert.Empty(session.Messages);
+            }
+        }
+
         // The Sale folder lists no rent object, the Service folder those with an open service case; a row shows its renter,
         // and whether its master is the renter's general master (J18: only such an object can be moved to a master).
         [Fact]
