@@ -232,6 +232,22 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
+        // J52: the contract list filled again once its last contract is gone (the server answers NoResult) keeps no row of it.
+        [Fact]
+        public void TheContractListFilledAgainWithoutContractsIsEmpty()
+        {
+            using (var session = LogOn("franchise"))
+            using (new Dialogs())
+            {
+                ListView list = OpenFolder(session, "ContractFranchiseGivers");
+                Assert.Single(list.Items);
+                session.Logon.WsNh.DeleteContractFranchise(1, session.Logon.UniqueHandle);
+                session.Call("ContractfranchisegiverdetailDialogClosed", null, EventArgs.Empty);
+                Assert.Empty(list.Items);
+                Assert.Empty(session.Messages);
+            }
+        }
+
         // J52: a portal's new contract (with the renter picked as part 2) is saved and listed.
         [Fact]
         public void APortalContractIsSavedWithThePickedRenterAndListed()
