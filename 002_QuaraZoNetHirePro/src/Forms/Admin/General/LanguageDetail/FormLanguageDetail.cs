@@ -278,6 +278,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.LanguageDetail
 							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							break;
 					}
+					return;
 				}
 				this.Cursor = Cursors.Default;
 				this.Close();
