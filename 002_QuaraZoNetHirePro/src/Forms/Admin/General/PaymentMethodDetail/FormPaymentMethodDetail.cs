@@ -280,6 +280,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.PaymentMethodDetail
 							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							break;
 					}
+					return;
 				}
 				this.Cursor = Cursors.Default;
 				this.Close();
