@@ -316,6 +316,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.SecurityLevelDetail
 							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							break;
 					}
+					return;
 				}
 				this.Cursor = Cursors.Default;
 				this.Close();
