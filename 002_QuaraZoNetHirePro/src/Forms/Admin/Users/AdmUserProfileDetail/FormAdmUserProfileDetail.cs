@@ -306,6 +306,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserProfileDetail
 							MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							break;
 					}
+					return;
 				}
 				this.Cursor = Cursors.Default;
 				this.Close();
