@@ -316,10 +316,9 @@ namespace QuaraZo.NetHirePro.Forms.Account.AccountAddDetail
                             case "SavingToDatabaseException": MessageBox.Show("Kontoreguleringen kan ikke gemmes!", "Kan ikke gemmes!", MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                             default: MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                         }
+                        return;
                     }
 
-                    // The dialog closes even when the server call failed, because the
-                    // SoapException handler falls through to here after showing its message.
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     this.Close();
                 }
