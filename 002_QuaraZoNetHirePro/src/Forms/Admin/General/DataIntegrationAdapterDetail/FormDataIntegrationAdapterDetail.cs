@@ -426,18 +426,16 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.DataIntegrationAdapterDetail
 							case "ElementNumberAllreadyExist" :
 								MessageBox.Show(this.LocalResourceManager.GetString("messageErrorElementNumberAllreadyExist"), CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 								// A duplicate number returns before Close, so the dialog stays
-								// open and the user can enter another number. All other service
-								// errors fall through to the Close below.
+								// open and the user can enter another number.
 								return;
 							default :
 								MessageBox.Show(this.CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, this.CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 						}
+						return;
 					}
 
 					this.Cursor = Cursors.Default;
-					// The form also closes after a handled SOAP error other than a duplicate
-					// number, so those edits are lost.
 					this.Close();
 				}
 				this.Cursor = Cursors.Default;
