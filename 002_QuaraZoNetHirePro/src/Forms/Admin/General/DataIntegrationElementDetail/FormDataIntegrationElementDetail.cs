@@ -704,10 +704,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.DataIntegrationElementDetail
                                 MessageBox.Show("Der opstod en ukendt fejl!", "Fejl!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
                         }
+                        return;
                     }
 
-                    // The dialog is closed after the update call whether it succeeded or a SOAP
-                    // error was shown.
+                    // The dialog is closed after a successful update call; after a SOAP error
+                    // it stays open.
                     this.Cursor = Cursors.Default;
 
                     this.Close();
