@@ -381,10 +381,11 @@ namespace QuaraZo.NetHirePro.Forms.Admin.General.NonPaymentDaysDetail
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
                         }
+                        return;
                     }
 
-                    // Close also runs after a reported service fault, so the form closes whether
-                    // or not the update was stored.
+                    // Reached only after the update was stored; a reported service fault
+                    // returns above and leaves the form open.
                     Cursor = Cursors.Default;
                     Close();
                 }
