@@ -393,11 +393,12 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Items.ServiceTypeDetail {
 								System.Windows.Forms.MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								break;
 						}
+						return;
 					}
 
 					// Close
 					this.Cursor = Cursors.Default;
-					// Close runs after the update whether or not a SoapException was shown.
+					// Close runs only after the update; a SoapException returns above.
 					Close();
 				}
 				// This line resets the cursor on the validation-failure path, where the form stays
