@@ -216,6 +216,30 @@ namespace NetHirePro.Tests.Admin
             }
         }
     
+        // J37: OK with the title left empty says so and keeps the window open with what was typed; the
+        // corrected entry is then saved.
+        [Fact]
+        public void AnEmptyTitleKeepsTheWindowOpenWithItsEntries()
+        {
+            using (var session = LogOn("organisation"))
+            using (var dialogs = new Dialogs())
+            {
+                ListView list = OpenFolder(session, "CustomerGroups");
+                int before = list.Items.Count;
+                Form form = Menu(session, "tbNew");
+                Fill(form, "");
+                Input(form, "textBoxDescription").Text = "Builders";
+                Ok(form);
+                Assert.True(session.Messages.Count == 1 && !form.IsDisposed && form.Visible, "empty title: " + Shown(session, dialogs));
+                Assert.Equal("Builders", Input(form, "textBoxDescription").Text);
+                session.Messages.Clear();
+                Input(form, "textBoxTitle").Text = "Trade";
+                Ok(form);
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, "save: " + Shown(session, dialogs));
+                Assert.Equal(before + 1, list.Items.Count);
+            }
+        }
+
         // J05: Personal settings open the own user (modal); the password dialog refuses two different
         // entries and takes two equal ones; OK saves name and password on the server.
         [Fact]
