@@ -349,6 +349,33 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
+        // J48: the renter's printed documents: copies typed for a document stay with it when another one is moved
+        // above it, and are saved.
+        [Fact]
+        public void CopiesTypedStayWithTheirDocumentWhenTheOrderChanges()
+        {
+            using (var session = LogOn("renter"))
+            using (var dialogs = new Dialogs().Then("FormPrintDocuments", print =>
+            {
+                var grid = (Syncfusion.Windows.Forms.Grid.GridControl)print.GetType().GetField("gridControlData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(print);
+                Action<string, object[]> call = (name, args) => grid.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, args);
+                call("MoveCurrentCell", new object[] { 1, 3 });
+                call("BeginEdit", new object[] { null });
+                grid.Controls.OfType<NumericUpDown>().Single().Value = 3;
+                call("MoveCurrentCell", new object[] { 2, 3 });
+                Click(print, "buttonMoveUp");
+                Ok(print);
+            }))
+            {
+                Form renter = OpenRow(session, OpenFolder(session, "PartnerRenters"), 1L);
+                Press(renter, (Button)Input(renter, "buttonPrintDocuments"));
+                Ok(renter);
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                var stored = session.Logon.WsNh.GetRenter(1, session.Logon.UniqueHandle).FormularSetting.PrintDocumentsSortOrder;
+                Assert.Equal(new[] { "8:1", "0:3", "10:1" }, stored.Select(d => d.DocumentType + ":" + d.Quantity));
+            }
+        }
+
         // J54: a new data-integration element is saved with its adapter, listed, and deleted from the list.
         [Fact]
         public void ADataIntegrationElementIsSavedListedAndDeleted()
