@@ -1204,11 +1204,11 @@ namespace QuaraZo.NetHirePro.Forms
                         }
                         catch (SoapException ex)
                         {
-                            // A failed upload is reported here and the loop goes on with the next
-                            // attachment. The method still returns true in that case.
+                            // A failed upload is reported here and the method returns false.
                             Cursor = Cursors.Default;
                             // If the SoapException carries no detail element, this lookup throws
-                            // and the outer handler reports code 105016 instead.
+                            // and the outer handler reports code 105016 instead. A detail without
+                            // a Message node shows the unknown error message.
                             XmlNode codeNode = ex.Detail["Message"];
                             if (codeNode != null)
                             {
@@ -1236,10 +1236,15 @@ namespace QuaraZo.NetHirePro.Forms
                                         break;
                                 }
                             }
+                            else
+                            {
+                                MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorUnknownText, CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            return false;
                         }
                     }
                 }
-                // Deletions run after all updates, and only if no exception ended the loop above.
+                // Deletions run after all updates, and only if no fault ended the loop above.
                 for (int i = 0; i < AttachmentControl.DeletedAttachmentList.Length; i++)
                 {
                     CurrentLogonInfo.WsNh.DeleteAttachment(AttachmentControl.DeletedAttachmentList[i].Id, CurrentLogonInfo.UniqueHandle);
