@@ -401,7 +401,7 @@ namespace QuaraZo.NetHirePro.Forms
 				//TabControl
 				int l = 8;
 				// Example, Size 500×400: without bars the tab control is at (8, 8) with size
-				// 480×318. A menu bar moves it to y 29 and leaves the height unchanged. With a
+				// 480×318. A menu bar moves it to y 29 and takes 21 off the height. With a
 				// tool bar it spans from x 0, 494 wide, and its height is recalculated from t.
 				// With both bars, t = 50 and h = 318.
 				int t = 8;
@@ -410,6 +410,7 @@ namespace QuaraZo.NetHirePro.Forms
 				if (ShowMenuBarFlag)
 				{
 					t += 21;
+					h -= 21;
 				}
 				if (ShowToolBarFlag)
 				{
