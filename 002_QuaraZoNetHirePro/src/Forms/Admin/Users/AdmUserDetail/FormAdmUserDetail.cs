@@ -1752,9 +1752,9 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
 
                         if(logonExists)
                             {
-                            // Compares only the first returned user's id, though any entry with an
-                            // exact logon match sets logonExists.
-                            if (adminUsers[0].Id != ElementId)
+                            // A conflict is an exact logon match held by another user, wherever
+                            // it stands in the list.
+                            if (adminUsers.Any(aue => aue.Logon == searchString && aue.Id != ElementId))
                                 {
                                 MessageBox.Show(LocalResourceManager.GetString("messageBoxLogonExists"), LocalResourceManager.GetString("messageBoxLogonExistsTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 foreach (Control ctrl in TabControlMain.TabPages[(int)Enums.Client.EnumFormBaseTabPages.General].Controls)
