@@ -576,7 +576,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.OrderAdvancedSearch
 					if (this.PredefinedSearchOrderNumber.Length > 0)
 					{
 						this.textBoxOrderNumber.Text = this.PredefinedSearchOrderNumber;
-						this.buttonSearch.PerformClick();
+						this.buttonSearch_Click(this.buttonSearch, EventArgs.Empty);
 					}
 				}
 				else
