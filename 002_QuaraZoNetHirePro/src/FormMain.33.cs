@@ -291,7 +291,7 @@ namespace QuaraZo.NetHirePro
                       _currentLogonInfo.WindowSizeY = sw.WindowSizeY;
                       _currentLogonInfo.UserFormularSetting = new WebReferenceNetHire.FormularSetting
                       {
-                        PrinterName = sw.UserFormularSetting.PrinterName,
+                        PrinterName = sw.UserFormularSetting.PrinterName ?? "",
                         PrinterPaperSource1 = sw.UserFormularSetting.PrinterPaperSource1,
                         PrinterPaperSource2 = sw.UserFormularSetting.PrinterPaperSource2,
                         PrintLandscapeFlag = sw.UserFormularSetting.PrintLandscapeFlag,
