@@ -103,6 +103,24 @@ namespace NetHirePro.Tests.Customers
             }
         }
 
+        // The number check of an existing customer finds 6001 first for 600; its own number is no duplicate.
+        [Fact]
+        public void ACustomerKeepsItsOwnNumberWhenAnotherCustomerIsFoundFirst()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                long id = session.Logon.WsNh.UpdateCustomer(new QuaraZo.NetHirePro.WebReferenceNetHire.Customer { ElementNumber = "600", Title = "Roofer Reed",
+                    AssociatedBusinessPartnerType = 1, AssociatedBusinessPartnerId = 1 }, false, session.Logon.UniqueHandle);
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = id; });
+                var number = Modal.Find(form, "textBoxNumber");
+                number.Text = "60";
+                number.Text = "600";
+                form.TextBoxLeave(number, EventArgs.Empty);
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Assert.Equal("600", number.Text);
+            }
+        }
+
         [Fact]
         public void AnActivityAddedToACustomerIsSavedWithIt()
         {
