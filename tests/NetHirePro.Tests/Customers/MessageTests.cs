@@ -129,6 +129,25 @@ namespace NetHirePro.Tests.Customers
             }
         }
 
+        // Closed after its title was cleared, the case is to be saved (Yes): the save refuses it, so the window stays open with the edit.
+        [Fact]
+        public void ACaseWhoseSaveIsRefusedOnClosingStaysOpen()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.MessageFlag = true; licence.ServiceFlag = true; }))
+            {
+                var general = session.Logon.WsNh.GetMessageCase(0, session.Logon.UniqueHandle);
+                general.Title = "Shop heating";
+                general.Type = (int)EnumMessageCaseTypes.General;
+                long caseId = session.Logon.WsNh.UpdateMessageCase(general, session.Logon.UniqueHandle);
+                var form = session.Launch<FormMessageCaseDetail>(p => { p.WindowType = EnumWindowTypes.MessageCase; p.ElementId = caseId; });
+                Modal.Field<TextBox>(form, "textBoxTitle").Text = "";
+                Finance.Printing.AnswerYes(session, () => form.Close());
+                Application.DoEvents();
+                Assert.True(!form.IsDisposed && form.Visible, string.Join("; ", session.Messages));
+                Assert.Equal("", Modal.Field<TextBox>(form, "textBoxTitle").Text);
+            }
+        }
+
         [Fact]
         public void AFileAttachedToACustomerIsSavedAndListedWhenTheCustomerIsOpenedAgain()
         {
