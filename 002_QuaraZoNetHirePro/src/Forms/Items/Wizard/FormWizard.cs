@@ -336,7 +336,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.Wizard
                 case WebReferenceItem.ItemPart part:
                     return new ListViewItem(new[] { part.ElementNumber, part.Title, part.NumberOfItemParts.ToString(CultureInfo.InvariantCulture) }) { Tag = part };
                 case ItemAccessory accessory:
-                    return new ListViewItem(new[] { accessory.ElementNumber, accessory.Title, _itemMasterResources.GetString(accessory.OptionalFlag ? "ListOptionalNo" : "ListOptionalYes"), accessory.NumberOfItems.ToString(CultureInfo.InvariantCulture) }) { Tag = accessory };
+                    return new ListViewItem(new[] { accessory.ElementNumber, accessory.Title, _itemMasterResources.GetString(accessory.OptionalFlag ? "ListOptionalYes" : "ListOptionalNo"), accessory.NumberOfItems.ToString(CultureInfo.InvariantCulture) }) { Tag = accessory };
                 case WebReferenceItem.ReturnControl returnControl:
                     return new ListViewItem(new[] { returnControl.ElementNumber, returnControl.Title, _itemMasterResources.GetString(returnControl.Type == EnumReturnControlTypes.Standard ? "ListCategoryStandard" : "ListCategoryCleaning") }) { Tag = returnControl };
                 default:
