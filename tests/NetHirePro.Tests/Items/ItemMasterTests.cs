@@ -51,6 +51,21 @@ namespace NetHirePro.Tests.Items
             }
         }
 
+        // The System closes the changed window by its title bar and answers Yes to saving, but the save is refused (no
+        // title): the window stays open with the edits.
+        [Fact]
+        public void ARefusedSaveOnClosingKeepsTheWindowOpen()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("system", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var form = Open(session);
+                Box(form, "textBoxTitle").Text = "";
+                Printing.AnswerYes(session, () => form.Close());
+                Application.DoEvents();
+                Assert.False(form.IsDisposed);
+            }
+        }
+
         [Fact]
         public void ARentersSaveKeepsTheGlobalTitleAndStoresItsLocalNumber()
         {
