@@ -55,6 +55,20 @@ namespace NetHirePro.Tests.Items
             }
         }
 
+        // After the message the user presses OK anyway: the period keeps a percentage of at most 100 and the group's save stores that.
+        [Fact]
+        public void APercentageAbove100IsSavedAs100()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                var group = Open(session);
+                AddPeriod(session, group, "14", "150");
+                ItemsPane.Invoke(group, "ButtonOkClick");
+                var periods = session.Logon.WsItem.GetItemGroup(1, session.Logon.BusinessPartnerId, 0, session.Logon.UniqueHandle).PriceReductionPeriodList;
+                Assert.Equal(new[] { "7 10", "14 100" }, periods.Select(p => p.Days + " " + p.Percentage.ToString("0")));
+            }
+        }
+
         [Fact]
         public void ADeletedPeriodIsLeftOutOfTheSave()
         {
