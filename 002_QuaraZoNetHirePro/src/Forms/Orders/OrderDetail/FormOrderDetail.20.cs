@@ -877,10 +877,8 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                             MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
                     {
                             case DialogResult.Yes:
-                            // ModifiedFlag is cleared before saving, so a failed validation or
-                            // server error leaves the form open with the flag false, and a later
-                            // cancel closes it without asking.
-                            ModifiedFlag = false;
+                            // A failed validation or server error leaves the form open with the
+                            // flag still set, so a later cancel asks again.
                             SaveAndClose(false, false);
                             break;
                         case DialogResult.No:
