@@ -295,11 +295,11 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                             }
                                                         }
                                                     }
-                                                    // Assigned after the tray, so a stored _pageSettings
-                                                    // replaces the tray chosen above.
+                                                    // Assigned after the tray; ApplyPageSettings keeps the
+                                                    // configured tray chosen above.
                                                     if (_pageSettings != null)
                                                     {
-                                                        myPrintOrder.DefaultPageSettings = _pageSettings;
+                                                        ApplyPageSettings(myPrintOrder);
                                                     }
                                                     // Checked after the printer is set, so an invalid
                                                     // printer stops the run with a message instead of
@@ -360,11 +360,11 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                             }
                                                         }
                                                     }
-                                                    // As with the order, _pageSettings set here
-                                                    // overrides the tray picked above.
+                                                    // As with the order, _pageSettings set here keeps
+                                                    // the configured tray picked above.
                                                     if (_pageSettings != null)
                                                     {
-                                                        myPrintOrderCopy.DefaultPageSettings = _pageSettings;
+                                                        ApplyPageSettings(myPrintOrderCopy);
                                                     }
                                                     // The copy is printed without the IsValid check done
                                                     // for the order.
@@ -585,7 +585,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                 }
                                                 if (_pageSettings != null)
                                                 {
-                                                    myPrintInvoiceDataSetDotNet.DefaultPageSettings = _pageSettings;
+                                                    ApplyPageSettings(myPrintInvoiceDataSetDotNet);
                                                 }
                                                 // Invoices print without an IsValid check on the
                                                 // printer settings.
@@ -781,7 +781,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                 }
                                                 if (_pageSettings != null)
                                                 {
-                                                    myPrintInvoiceDataSetDotNet.DefaultPageSettings = _pageSettings;
+                                                    ApplyPageSettings(myPrintInvoiceDataSetDotNet);
                                                 }
                                                 myPrintInvoiceDataSetDotNet.Print();
                                             }
@@ -869,7 +869,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                                 }
                                                                 if (_pageSettings != null)
                                                                 {
-                                                                    myPrintOrder.DefaultPageSettings = _pageSettings;
+                                                                    ApplyPageSettings(myPrintOrder);
                                                                 }
                                                                 if (myPrintOrder.PrinterSettings.IsValid)
                                                                 {
@@ -1008,7 +1008,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
                                                     }
                                                     if (_pageSettings != null)
                                                     {
-                                                        myPrintOrder.DefaultPageSettings = _pageSettings;
+                                                        ApplyPageSettings(myPrintOrder);
                                                     }
                                                     if (myPrintOrder.PrinterSettings.IsValid)
                                                     {
