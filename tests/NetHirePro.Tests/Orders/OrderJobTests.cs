@@ -165,6 +165,28 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
+        public void J07ANewOrderThatCannotBeSavedWhenClosedStaysOpenWithItsChanges()
+        {
+            using (var session = LogOn())
+            {
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = 0; p.MiscId1 = 1; p.MiscType = (int)EnumObjectTypes.Customer; });
+                NoMessages(session);
+                Find<TextBox>(form, "textBoxRemarks").Text = "Deliver before noon";
+                // Closing asks to save the changes: yes; an order with no line is not saved, and the window stays open.
+                Finance.Printing.AnswerYes(session, form.Close);
+                Assert.Single(session.Messages);
+                Assert.False(form.IsDisposed);
+                // The changes are still unsaved: closing again asks again (the session leaves it unanswered).
+                session.Messages.Clear();
+                form.Close();
+                Application.DoEvents();
+                Assert.Single(session.Messages);
+                Assert.False(form.IsDisposed);
+                Assert.Equal("Deliver before noon", Find<TextBox>(form, "textBoxRemarks").Text);
+            }
+        }
+
+        [Fact]
         public void J08AHandedOutLineIsReturnedThroughTheReturnDialogAndSaved()
         {
             using (var session = LogOn())
