@@ -45,6 +45,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine
         }
 
         private bool validateDateTimePickers = true;
+        private string lastValidPriceText = "";
         
         private void FormOrderTransportLine_Load(object sender, EventArgs e)
         {
@@ -171,6 +172,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine
                         // The price is shown with banker's rounding to two places. For example,
                         // 2.675 shows as 2.68 and 2.665 as 2.66.
                         iControl.Text = decimal.Round(TransportOrderLine.PriceActual, 2).ToString();
+                        lastValidPriceText = iControl.Text;
                     }
                     //
                     // Set timestamps
@@ -1032,15 +1034,15 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine
                                 }
                                 catch (Exception)
                                 {
-                                    // The last character is removed when the text does not parse
-                                    // as a decimal in the current culture. The change raises
-                                    // TextChanged again, so characters keep being stripped until
-                                    // the text parses or is empty.
-                                    controlTextBox.Text = controlTextBox.Text.Remove(controlTextBox.Text.Length - 1, 1);
+                                    // The last text that parsed is restored when the text does not
+                                    // parse as a decimal in the current culture. The change raises
+                                    // TextChanged again, which checks the restored text.
+                                    controlTextBox.Text = lastValidPriceText;
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     controlTextBox.Focus();
                                 }
                             }
+                            lastValidPriceText = controlTextBox.Text;
                             break;
                         default:
                             ModifiedFlag = true;
