@@ -13,6 +13,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderReturnItem
 	public partial class FormOrderReturnItem : Form
 	{
 		private ResourceManager _myResourceManager;
+		private string _lastNumberOfItemsText = "";
 		public GeneralResourcesStruct GeneralResources;
 		
 		public FormOrderReturnItem()
@@ -63,11 +64,12 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderReturnItem
 				}
 				catch (Exception)
 				{
-					textBoxNumberOfItems.Text = textBoxNumberOfItems.Text.Remove(textBoxNumberOfItems.Text.Length-1,1);
+					textBoxNumberOfItems.Text = _lastNumberOfItemsText;
 					MessageBox.Show(GeneralResources.MessageErrorValidationDecimalText);
 					textBoxNumberOfItems.Focus();
 				}
 			}
+			_lastNumberOfItemsText = textBoxNumberOfItems.Text;
 		}
 		void ButtonOkClick(object sender, EventArgs e)
 		{
