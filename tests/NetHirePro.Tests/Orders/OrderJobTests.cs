@@ -217,6 +217,26 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
+        public void J08ADeliveryIsNotMarkedHandedOutOnSavingWhileOneOfItsLinesIsNot()
+        {
+            using (var session = LogOn())
+            {
+                long yesterday = DateTime.Today.AddDays(-1).ToFileTime(), tomorrow = DateTime.Today.AddDays(1).ToFileTime();
+                Func<long, string, int, bool, OrderLineShort> rent = (item, number, index, handedOut) => new OrderLineShort { IOId = item, IONo = number, Tit = "Hired", Typ = 0, Qnt = 1, Prc = 40, PrcAc = 40, DQntT = 2, OLIndx = index, Start = yesterday, End = tomorrow, bDis = handedOut, DisT = handedOut ? yesterday : 0 };
+                var delivery = new OrderLineShort { Typ = (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Transport, OLTS = (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypesTransportSub.Delivery, Tit = "Delivery", Qnt = 1, OLIndx = 3, OLIFT = new[] { 1, 2 }, Start = yesterday, End = tomorrow };
+                long id = session.Logon.WsNh.UpdateOrderShort(new OrderShort { CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1, Start = yesterday, End = tomorrow, ol = new[] { rent(3, "20001", 1, true), rent(1, "10001", 2, false), delivery } }, false, true, session.Logon.UniqueHandle).OrderId;
+                var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.OrderDetail; p.ElementId = id; });
+                NoMessages(session);
+                // Saving asks whether to save with a line not handed out: yes.
+                using (WhenShown<FormOrderPrint>(dialog => Find<Button>(dialog, "buttonCancel").PerformClick()))
+                    Finance.Printing.AnswerYes(session, () => Click(form, "tbSaveClose"));
+                Assert.Equal(new[] { "Print existing order: Print existing order." }, session.Messages);
+                var saved = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol;
+                Assert.Equal(new[] { true, false, false }, saved.OrderBy(l => l.OLIndx).Select(l => l.bDis));
+            }
+        }
+
+        [Fact]
         public void J10ANewQuotationForACustomerFoundBySearchIsSavedAsAQuotationAndReopensAsOne()
         {
             using (var session = LogOn())
