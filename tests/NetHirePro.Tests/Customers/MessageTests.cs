@@ -13,6 +13,8 @@ using QuaraZo.NetHirePro.Forms.Customers.CustomerDetail;
 using QuaraZo.NetHirePro.Forms.Messages.MessageMailDetail;
 using QuaraZo.NetHirePro.UserControls.Attachment;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
+using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmentTypes;
+using EnumObjectTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumObjectTypes;
 using Xunit;
 
 namespace NetHirePro.Tests.Customers
@@ -167,6 +169,29 @@ namespace NetHirePro.Tests.Customers
                 Assert.Equal("Lease terms", System.Text.Encoding.UTF8.GetString(session.Logon.WsNh.GetAttachmentFileData(saved.Id, session.Logon.UniqueHandle)));
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void DeletingTheListedAttachmentOfACustomerDeletesThatOneAndKeepsItsHiddenThumbnail()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("renter", licence => licence.UIModuleNetHireProFlag = true))
+            {
+                // A customer's image thumbnail is stored but not listed; the lease after it is.
+                foreach (var (title, type) in new[] { ("Photo", EnumAttachmentTypes.ImageThumb), ("Lease", EnumAttachmentTypes.Document) })
+                    session.Logon.WsNh.UpdateAttachment(new Attachment { Title = title, Type = type, FileName = title + ".txt", FileType = "txt", ObjectType = EnumObjectTypes.Customer, ObjectId = 1 }, session.Logon.UniqueHandle);
+                var form = session.Launch<FormCustomerDetail>(p => { p.WindowType = EnumWindowTypes.CustomerDetail; p.ElementId = 1; });
+                var control = Modal.Field<UserControlAttachment>(form, "AttachmentControl");
+                // The user opens the attachments' tab, selects the lease and deletes it.
+                var page = (TabPage)control.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                var list = Modal.Field<ListView>(control, "listViewAttachments");
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "Lease").Selected = true;
+                Finance.Printing.AnswerYes(session, () => Modal.Handler(control, "buttonDelete_Click"));
+                Modal.Handler(form, "buttonOk_Click");
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Assert.Equal(new[] { "Photo" }, session.Logon.WsNh.GetListOfAttachments(EnumObjectTypes.Customer, 1, false, false, session.Logon.UniqueHandle).Select(a => a.Title));
+            }
         }
 
         /// <summary>Opens a folder of the Messages pane; the status bar tells how many it holds.</summary>
