@@ -167,5 +167,28 @@ namespace NetHirePro.Tests.Finance
                 }
             }
         }
+
+        [Fact]
+        public void ATransportOrderWithAFrontPagePrintedAgainAfterItsPreviewHasItsOrderPageAgain()
+        {
+            using (var session = LogOn("renter"))
+            {
+                var logon = session.Logon;
+                var ws = logon.WsNh;
+                long orderId = ws.UpdateOrderShort(new OrderShort { No = "100001", CusId = 1, CusNo = "6001", CusTit = "Builder Brown", RenId = 1 }, false, true, logon.UniqueHandle).OrderId;
+                DialogOrder order = ws.GetDialogOrder(orderId, 1, 1, false, 0, logon.UniqueHandle);
+                order.Order.Renter.PrintTransportFrontPageFlag = true;
+                var address = new Address { Address1 = "8 Canal Street", ZipCode = new ZipCode { ElementNumber = "LS1", Title = "Leeds" } };
+                order.Order.OrderLines = new[] { new OrderLine { OrderLineType = (int)EnumOrderLineTypes.GoodsEndPosition, TransportAddressCollection = address, TransportAddressDelivery = address, UserDefinedAccountNumber = "" } };
+                using (var document = new PrintTransportOrder(order.Order, order.Customer, order.Renter, ws.GetTransportSupplier(1, logon.UniqueHandle), ws.GetListOfTransportCodes(0, false, 0, logon.UniqueHandle), false, logon))
+                {
+                    // The preview, then the print from it: the front page and the order page each time.
+                    Assert.Equal(2, Preview(document).Length);
+                    Image[] pages = Preview(document);
+                    Assert.Equal(2, pages.Length);
+                    Assert.True(Ink(pages[1], 0, 1) > 0.002);
+                }
+            }
+        }
     }
 }
