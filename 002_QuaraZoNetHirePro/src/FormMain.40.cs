@@ -148,9 +148,10 @@ namespace QuaraZo.NetHirePro
                             case "Error":
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
-                            // NoResult is treated as a normal empty search: it goes to the status
-                            // bar instead of a dialog, and the list is not cleared.
+                            // NoResult is treated as a normal empty search: the list is cleared
+                            // and the status bar reports it instead of a dialog.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -269,6 +270,7 @@ namespace QuaraZo.NetHirePro
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -376,6 +378,7 @@ namespace QuaraZo.NetHirePro
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -585,8 +588,9 @@ namespace QuaraZo.NetHirePro
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
                             case "NoResult":
-                                // As in the other loaders, NoResult only updates the status bar
-                                // and leaves the list unchanged.
+                                // As in the other loaders, NoResult clears the list and updates
+                                // the status bar.
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
@@ -697,6 +701,7 @@ namespace QuaraZo.NetHirePro
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 break;
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
                             default:
