@@ -104,9 +104,9 @@ namespace QuaraZo.NetHirePro
 								MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 
-							// NoResult only updates the status bar. The items of the previous list
-							// stay visible in this method.
+							// NoResult clears the list and updates the status bar.
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 
@@ -325,6 +325,7 @@ namespace QuaraZo.NetHirePro
 								break;
 
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 
@@ -434,6 +435,7 @@ namespace QuaraZo.NetHirePro
 								break;
 
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 
@@ -594,8 +596,8 @@ namespace QuaraZo.NetHirePro
 							break;
 
 						case "NoResult":
-							// Unlike the other lists, NoResult here also empties the view, so an
-							// earlier result does not linger under a "none found" status.
+							// NoResult also empties the view, so an earlier result does not linger
+							// under a "none found" status.
 							_listViewContent.Sorting = SortOrder.None;
 							_listViewContent.Items.Clear();
 							SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
