@@ -99,10 +99,10 @@ namespace QuaraZo.NetHirePro
 							case "Error":
 								MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
-							// NoResult is reported in the status bar and not as a dialog. The
-							// previous rows stay in the list, since the exception came before
-							// Clear.
+							// NoResult clears the list and is reported in the status bar and not
+							// as a dialog.
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 							// Any other text in the Message element is reported as an unknown
@@ -201,6 +201,7 @@ namespace QuaraZo.NetHirePro
 								MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 							default:
@@ -296,6 +297,7 @@ namespace QuaraZo.NetHirePro
 								MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 							default:
@@ -486,6 +488,7 @@ namespace QuaraZo.NetHirePro
 								MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 								break;
 							case "NoResult":
+								_listViewContent.Items.Clear();
 								SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
 								break;
 							default:
