@@ -179,9 +179,10 @@ namespace QuaraZo.NetHirePro
                             case "Error":
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
-                            // NoResult is not an error: only the status bar changes, and the list
-                            // keeps whatever it showed before this call.
+                            // NoResult is not an error: the list is cleared and the status bar
+                            // says that nothing was found.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -329,8 +330,8 @@ namespace QuaraZo.NetHirePro
                             case "Error":
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
-                            // Unlike the other lists, NoResult here clears the list, so an empty
-                            // folder never shows the previous folder's messages.
+                            // NoResult clears the list, so an empty folder never shows the previous
+                            // folder's messages.
                             case "NoResult":
                                 _listViewContent.Sorting = SortOrder.None;
                                 _listViewContent.Items.Clear();
@@ -497,9 +498,9 @@ namespace QuaraZo.NetHirePro
                             case "Error":
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
-                            // NoResult only updates the status bar; the list keeps its previous
-                            // content.
+                            // NoResult clears the list and updates the status bar.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
@@ -644,9 +645,9 @@ namespace QuaraZo.NetHirePro
                             case "Error":
                                 MessageBox.Show(_myResourceManager.GetString("messageErrorGetListText"), _myResourceManager.GetString("messageErrorGeneralTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
-                            // NoResult only updates the status bar; the list keeps its previous
-                            // content.
+                            // NoResult clears the list and updates the status bar.
                             case "NoResult":
+                                _listViewContent.Items.Clear();
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"), true);
                                 break;
 
