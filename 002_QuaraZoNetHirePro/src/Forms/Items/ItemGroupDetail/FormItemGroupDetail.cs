@@ -1530,6 +1530,7 @@ namespace QuaraZo.NetHirePro.Forms.Items.ItemGroupDetail
 							if (!SaveData())
 							{
 								Close();
+								return;
 							}
 
 							// Display the new ones
