@@ -28,6 +28,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.FranchiseGiverDetail
         private readonly UserControlAddress _userControlAddress1;
         private readonly UserControlBankAccount _userControlBankAccount1;
         private FranchiseGiver _franchiseGiver;
+        private readonly Hashtable _lastNumberTexts = new Hashtable();
 
         #region Constructor and Destructor
 
@@ -303,6 +304,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.FranchiseGiverDetail
 
                             case "textBoxInvoiceElementNumberStart":
                                 control.Text = _franchiseGiver.InvoiceElementNumberStart;
+                                _lastNumberTexts[control.Name] = control.Text;
                                 break;
 
                             case "textBoxInvoiceNextAvailableElementNumber":
@@ -737,15 +739,16 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.FranchiseGiverDetail
                         case "textBoxTransportPricesHome":
                             ModifiedFlag = true;
                             decimal decimalValue;
-                            // Invalid input is handled by dropping the last character, which
-                            // assumes the user just typed it. For example, "12a" becomes "12".
+                            // Invalid input is handled by restoring the last text that parsed,
+                            // wherever the bad character was typed. For example, "1a2" becomes "12".
                             // Empty text is allowed, so the field can be cleared.
                             if (textBox.Text.Length > 0 && !Decimal.TryParse(textBox.Text, out decimalValue))
                             {
-                                textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                textBox.Text = (string)_lastNumberTexts[textBox.Name] ?? "";
                                 MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                 textBox.Focus();
                             }
+                            _lastNumberTexts[textBox.Name] = textBox.Text;
                             break;
 
                         case "textBoxPeriodInvoiceValue":
@@ -754,13 +757,14 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.FranchiseGiverDetail
                             ModifiedFlag = true;
                             int intValue;
                             // Int32.TryParse also rejects values above 2147483647. So typing one
-                            // digit too many past that limit removes the digit again.
+                            // digit too many past that limit restores the last text that parsed.
                             if (textBox.Text.Length > 0 && !Int32.TryParse(textBox.Text, out intValue))
                             {
-                                textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                textBox.Text = (string)_lastNumberTexts[textBox.Name] ?? "";
                                 MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationIntegerText);
                                 textBox.Focus();
                             }
+                            _lastNumberTexts[textBox.Name] = textBox.Text;
                             break;
                         default :
                             ModifiedFlag = true;
