@@ -29,6 +29,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
         private readonly UserControlBankAccount userControlBankAccount1 = new UserControlBankAccount();
             
         private QuaraZo.NetHirePro.WebReferenceNetHire.Portal myPortal;
+        private readonly Hashtable lastValidTexts = new Hashtable();
 
         /// <summary>
         /// Constructor.
@@ -255,6 +256,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
                                     c.Text = Decimal.Round(myPortal.Royalty.RoyaltyValueEnvironmentalTax, 2).ToString();
                                     break;
                             }
+                            lastValidTexts[c.Name] = c.Text;
                         }
 
                         // ************ TABPAGE 4 ************
@@ -629,11 +631,10 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
                             ModifiedFlag = true;
                             // Input is validated on every keystroke. An empty box is allowed and
                             // is saved as 0. A value outside 0 to 100, or text that does not parse
-                            // as a decimal in the current culture, has its last character removed.
-                            // For example, typing "1005" after "100" reverts to "100". Pasted text
-                            // loses only one character per change, but each removal raises
-                            // TextChanged again, so the check repeats until the text is valid or
-                            // empty.
+                            // as a decimal in the current culture, is replaced by the last text that
+                            // passed. For example, typing "5" anywhere in "100" reverts to "100".
+                            // Restoring the text raises TextChanged again, which checks it once
+                            // more.
                             if (textBox.Text.Length > 0)
                             {
                                 try
@@ -641,18 +642,19 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.PortalDetail
                                     decimal dRoyaltyValue = Decimal.Parse(textBox.Text);
                                     if (dRoyaltyValue > 100 || dRoyaltyValue < 0)
                                     {
-                                        textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                        textBox.Text = (string)lastValidTexts[textBox.Name] ?? "";
                                         MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationPercentageText);
                                         textBox.Focus();
                                     }
                                 }
                                 catch (Exception)
                                 {
-                                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                    textBox.Text = (string)lastValidTexts[textBox.Name] ?? "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     textBox.Focus();
                                 }
                             }
+                            lastValidTexts[textBox.Name] = textBox.Text;
 
                             break;
 
