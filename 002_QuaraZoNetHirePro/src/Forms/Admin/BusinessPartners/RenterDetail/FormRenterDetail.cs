@@ -30,6 +30,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterDetail
         /// saving.
         /// </summary>
         private DialogRenter myDialogRenter = null;
+        private System.Collections.Hashtable lastValidTexts = new System.Collections.Hashtable();
         /// <summary>
         /// Stays null when the service answers "NoResult". Its order must match the items of
         /// comboBoxDefaultTransportSupplier, because the combo's selected index is used as an index
@@ -1840,8 +1841,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterDetail
         }
 
         /// <summary>
-        /// Typing into a numeric box is checked on each change. A text that does not parse loses
-        /// its last character. For example, "12a" becomes "12".
+        /// Typing into a numeric box is checked on each change. A text that does not parse is
+        /// replaced by the last text that did. For example, "1a2" becomes "12".
         /// </summary>
         public override void TextBoxTextChanged(System.Object sender, System.EventArgs e)
         {
@@ -1862,19 +1863,20 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterDetail
                                 try
                                 {
                                     // Decimal.Parse follows the current culture. A lone "-" or a
-                                    // second decimal separator fails and is cut back.
+                                    // second decimal separator fails and is undone.
                                     Decimal.Parse(textBoxSender.Text);
                                 }
                                 catch (System.Exception)
                                 {
-                                    // Only the last character is removed. Text pasted with a bad
-                                    // character in the middle is cut once and then triggers this
-                                    // handler again, because setting Text raises the event again.
-                                    textBoxSender.Text = textBoxSender.Text.Remove(textBoxSender.Text.Length - 1, 1);
+                                    // The last text that parsed is restored, wherever the bad
+                                    // character was typed or pasted. Setting Text raises the
+                                    // event again, which checks the restored text.
+                                    textBoxSender.Text = (string)lastValidTexts[textBoxSender.Name] ?? "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     textBoxSender.Focus();
                                 }
                             }
+                            lastValidTexts[textBoxSender.Name] = textBoxSender.Text;
                             break;
                         case "textBoxPeriodInvoiceValue":
                         case "textBoxOrderElementNumberStart":
@@ -1889,22 +1891,27 @@ namespace QuaraZo.NetHirePro.Forms.Admin.BusinessPartners.RenterDetail
                             {
                                 try
                                 {
-                                    // Int32.Parse also fails on overflow. For example,
-                                    // "2147483648" is cut to "214748364", which fits in an int.
+                                    // Int32.Parse also fails on overflow. For example, typing
+                                    // "8" after "214748364" restores "214748364".
                                     Int32.Parse(textBoxSender.Text);
                                 }
                                 catch (System.Exception)
                                 {
-                                    textBoxSender.Text = textBoxSender.Text.Remove(textBoxSender.Text.Length - 1, 1);
+                                    textBoxSender.Text = (string)lastValidTexts[textBoxSender.Name] ?? "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationIntegerText);
                                     textBoxSender.Focus();
                                 }
                             }
+                            lastValidTexts[textBoxSender.Name] = textBoxSender.Text;
                             break;
                         default:
                             ModifiedFlag = true;
                             break;
                     }
+                }
+                else
+                {
+                    lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
                 }
             }
             catch (System.Exception myException)
