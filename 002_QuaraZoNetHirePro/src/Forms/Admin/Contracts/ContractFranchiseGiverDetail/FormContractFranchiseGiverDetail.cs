@@ -21,6 +21,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractFranchiseGiverDetail
 	{
 		// WebReferenceNetHire.
 		private wsNH.ContractFranchise			myContractFranchise;
+		private System.Collections.Hashtable	lastValidTexts = new System.Collections.Hashtable();
 
 		#region Construction and Destruction
 		// Required designer variable.
@@ -597,15 +598,16 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractFranchiseGiverDetail
 								}
 								catch (Exception)
 								{
-									// When the text can't be parsed, the last typed character is
-									// removed, for example "12a" becomes "12". Setting Text raises
-									// this handler again, so the shortened text is checked in
+									// When the text can't be parsed, the last text that parsed is
+									// restored, for example "1a2" becomes "12". Setting Text raises
+									// this handler again, so the restored text is checked in
 									// turn.
-									myTextBox.Text = myTextBox.Text.Remove(myTextBox.Text.Length - 1, 1);
+									myTextBox.Text = (string)lastValidTexts[myTextBox.Name] ?? "";
 									MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									myTextBox.Focus();
 								}
 							}
+							lastValidTexts[myTextBox.Name] = myTextBox.Text;
 							break;
 						case "textBoxCustomerDepositPercent":
 							ModifiedFlag = true;
@@ -625,16 +627,21 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractFranchiseGiverDetail
 								}
 								catch (Exception)
 								{
-									myTextBox.Text = myTextBox.Text.Remove(myTextBox.Text.Length - 1, 1);
+									myTextBox.Text = (string)lastValidTexts[myTextBox.Name] ?? "";
 									MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									myTextBox.Focus();
 								}
 							}
+							lastValidTexts[myTextBox.Name] = myTextBox.Text;
 							break;
                         default:
                             ModifiedFlag = true;
                             break;
 					}
+				}
+				else
+				{
+					lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
 				}
 			}
 			catch(Exception generalException)
