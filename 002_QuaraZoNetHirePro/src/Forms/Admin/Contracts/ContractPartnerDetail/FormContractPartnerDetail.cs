@@ -20,6 +20,7 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractPartnerDetail
 
 		// Member variabler
 		private ContractPartner myContractPartner;
+		private System.Collections.Hashtable LastValidTexts = new System.Collections.Hashtable();
 		/// <summary>
 		/// The order of this array matches the items of comboBoxPartnerInvoiceEnsurance one to one.
 		/// Loading and saving both turn a combobox index into an array index, so the two must
@@ -915,19 +916,24 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractPartnerDetail
 								}
 								catch(Exception)
 								{
-									// Remove the last char in the string
-									TextBoxObject.Text				=	TextBoxObject.Text.Remove(TextBoxObject.Text.Length - 1, 1);
+									// Restore the last text that parsed
+									TextBoxObject.Text				=	(string)LastValidTexts[TextBoxObjectName] ?? "";
 
 									System.Windows.Forms.MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
 									// Set focus in TextBox
 									TextBoxObject.Focus();
 								}
 							}
+							LastValidTexts[TextBoxObjectName]	=	TextBoxObject.Text;
 							break;
 						default:
 							ModifiedFlag							=	true;
 							break;
 					}
+				}
+				else
+				{
+					LastValidTexts[((TextBox)sender).Name]	=	((TextBox)sender).Text;
 				}
 			}
 			// Catch
