@@ -28,6 +28,7 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingCosts
       public string ItemObjectNumber = "";
       public string ItemObjectTitle = "";
       public string PriceCostText = "";
+      private Dictionary<string, string> lastValidTexts = new Dictionary<string, string>();
 
       #region Constructor
 
@@ -205,14 +206,14 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingCosts
                         try
                            {
                            // The parse only checks the input and the value is discarded. On
-                           // failure, one trailing character is removed, so "12a" becomes "12".
-                           // That removal raises TextChanged again, and the check repeats until
-                           // the text parses or is empty.
+                           // failure, the box's last text that parsed is restored, so "1a2"
+                           // becomes "12". That restore raises TextChanged again, which checks
+                           // the restored text.
                            decimal value = System.Decimal.Parse(myControl.Text);
                            }
                         catch (Exception)
                            {
-                           myControl.Text = myControl.Text.Remove(myControl.Text.Length - 1, 1);
+                           myControl.Text = lastValidTexts.ContainsKey(myControl.Name) ? lastValidTexts[myControl.Name] : "";
                            MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                            myControl.Focus();
                            }
@@ -223,6 +224,8 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingCosts
                      break;
                   }
                }
+            // Kept for every box, also while loading, as the text to restore above.
+            lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
             }
 
          catch (Exception ex)
