@@ -26,6 +26,7 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingPostpone
       public long PostponeTimeStamp;
       public decimal PostponeUsageValue;
       public decimal PostponeUsageLimit;
+      private string lastValidUsageText = "";
 
       #region Constructor
 
@@ -74,6 +75,7 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingPostpone
                else if (objCtrl.Name == "textBoxUsage")
                   {
                   objCtrl.Text = Decimal.Round(PostponeUsageValue, 2).ToString();
+                  lastValidUsageText = objCtrl.Text;
                   }
                }
 
@@ -198,14 +200,15 @@ namespace QuaraZo.NetHirePro.Forms.Cases.DialogMessageCaseUpcommingPostpone
                if (myControl.Name == "textBoxUsage" && myControl.Text.Length > 0)
                   {
                   decimal value;
-                  // An unparsable character is removed again, as in the costs dialog.
+                  // Unparsable text is replaced by the last text that parsed, as in the costs dialog.
                   if (!decimal.TryParse(myControl.Text, out value))
                      {
-                     myControl.Text = myControl.Text.Remove(myControl.Text.Length - 1, 1);
+                     myControl.Text = lastValidUsageText;
                      MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                      myControl.Focus();
                      }
                   }
+               lastValidUsageText = myControl.Text;
                }
             }
 
