@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -28,6 +29,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail
         /// The status the task had when it was loaded; a changed status gets its time stamp on OK.
         /// </summary>
         private int loadedStatus;
+
+        private Dictionary<string, string> lastValidTexts = new Dictionary<string, string>();
 
         /// <summary>
         /// The case a new task is created under.
@@ -291,14 +294,14 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail
                     {
                         case "textBoxUsedTime":
                         case "textBoxUsedAmount":
-                            // An empty box is accepted and saved as 0. A character that makes the
-                            // text unparsable is removed again.
+                            // An empty box is accepted and saved as 0. Unparsable text is
+                            // replaced by the box's last text that parsed.
                             if (textBox.Text.Length > 0)
                             {
                                 decimal value;
                                 if (!decimal.TryParse(textBox.Text, out value))
                                 {
-                                    textBox.Text = textBox.Text.Remove(textBox.Text.Length - 1, 1);
+                                    textBox.Text = lastValidTexts.ContainsKey(textBox.Name) ? lastValidTexts[textBox.Name] : "";
                                     MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                                     textBox.Focus();
                                 }
@@ -306,6 +309,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.MessageTaskDetail
                             break;
                     }
                 }
+                // Kept for every box, also while loading, as the text to restore above.
+                lastValidTexts[((TextBox)sender).Name] = ((TextBox)sender).Text;
             }
             catch (Exception exception)
             {
