@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
@@ -24,6 +25,7 @@ namespace QuaraZo.NetHirePro.UserControls.Royalties
         private bool hasLoaded;
 
         private bool _ReadOnly;
+        private Dictionary<string, string> lastValidTexts = new Dictionary<string, string>();
 
 		private System.ComponentModel.Container components = null;
 		public LogonInfo CurrentLogonInfo = new LogonInfo();
@@ -655,15 +657,15 @@ namespace QuaraZo.NetHirePro.UserControls.Royalties
                     }
                     catch (Exception)
                     {
-                        // Assigning Text raises this handler again before the message below is
-                        // shown. A pasted "12ab" is therefore cut to "12a" and then to "12", with
-                        // one nested call and one message for each removed character, until the
-                        // text parses or becomes empty.
-                        myTextBox.Text = myTextBox.Text.Remove(myTextBox.Text.Length - 1, 1);
+                        // The box's last text that parsed is restored. Assigning Text raises this
+                        // handler again, which checks the restored text before the message below
+                        // is shown.
+                        myTextBox.Text = lastValidTexts.ContainsKey(myTextBox.Name) ? lastValidTexts[myTextBox.Name] : "";
                         System.Windows.Forms.MessageBox.Show(CurrentLogonInfo.GeneralResources.MessageErrorValidationDecimalText);
                         myTextBox.Focus();
                     }
                 }
+                lastValidTexts[myTextBox.Name] = myTextBox.Text;
             }
             catch (Exception ex)
             {
