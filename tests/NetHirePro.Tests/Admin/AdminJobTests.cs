@@ -70,7 +70,7 @@ namespace NetHirePro.Tests.Admin
         public void Dispose() => _timer.Dispose();
     }
 
-    // J05, J33-J55: the Administration tree's lists, their detail windows and what a save leaves on the server.
+    // The Administration tree's lists, their detail windows and what a save leaves on the server.
     public class AdminJobTests
     {
         internal static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
@@ -162,32 +162,32 @@ namespace NetHirePro.Tests.Admin
         // One row a list job: the folder fills the list, New opens the detail (choosers answered), OK saves it
         // through the server, the list is filled again and opening the new row shows what was saved.
         [Theory]
-        [InlineData("system", "AdministrationUserProfiles")]        // J34
-        [InlineData("system", "MiscellaneousSecurityLevels")]       // J36
-        [InlineData("organisation", "CustomerGroups")]              // J37
-        [InlineData("system", "CustomerEnsurances")]                // J39
-        [InlineData("system", "TransportationCodes")]               // J46
-        [InlineData("renter", "TransportationMatrices")]            // J47
-        [InlineData("system", "PartnerRenters")]                    // J48
-        [InlineData("system", "PartnerRenterOrganisations")]        // J49
-        [InlineData("system", "PartnerFranchiseGivers")]            // J50
-        [InlineData("franchise", "MiscellaneousNonPaymentDays")]    // J50
-        [InlineData("system", "PartnerItemHolders")]                // J51
+        [InlineData("system", "AdministrationUserProfiles")]
+        [InlineData("system", "MiscellaneousSecurityLevels")]
+        [InlineData("organisation", "CustomerGroups")]
+        [InlineData("system", "CustomerEnsurances")]
+        [InlineData("system", "TransportationCodes")]
+        [InlineData("renter", "TransportationMatrices")]
+        [InlineData("system", "PartnerRenters")]
+        [InlineData("system", "PartnerRenterOrganisations")]
+        [InlineData("system", "PartnerFranchiseGivers")]
+        [InlineData("franchise", "MiscellaneousNonPaymentDays")]
+        [InlineData("system", "PartnerItemHolders")]
         [InlineData("system", "PartnerItemSuppliers")]
         [InlineData("system", "PartnerItemProducers")]
         [InlineData("system", "PartnerServiceSuppliers")]
         [InlineData("system", "PartnerTransportSuppliers")]
         [InlineData("system", "PartnerPortals")]
-        [InlineData("system", "MiscellaneousCurrencies")]           // J53
+        [InlineData("system", "MiscellaneousCurrencies")]
         [InlineData("system", "MiscellaneousLanguages")]
         [InlineData("system", "MiscellaneousCountries")]
         [InlineData("system", "MiscellaneousPaymentMethods")]
         [InlineData("system", "MiscellaneousTaxCodes")]
-        [InlineData("system", "MiscellaneousDataIntegrationAdapters")] // J54
-        [InlineData("franchise", "ItemsEnvironmentalTaxes")]        // J41
-        [InlineData("renter", "ItemFinanceAccounts")]               // J42
-        [InlineData("franchise", "ServicesGroups")]                 // J43
-        [InlineData("franchise", "ServicesTypes")]                  // J45
+        [InlineData("system", "MiscellaneousDataIntegrationAdapters")]
+        [InlineData("franchise", "ItemsEnvironmentalTaxes")]
+        [InlineData("renter", "ItemFinanceAccounts")]
+        [InlineData("franchise", "ServicesGroups")]
+        [InlineData("franchise", "ServicesTypes")]
         public void ANewElementIsSavedListedAndShownAgain(string user, string folder)
         {
             using (var session = LogOn(user))
@@ -216,7 +216,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
     
-        // J37: OK with the title left empty says so and keeps the window open with what was typed; the
+        // OK with the title left empty says so and keeps the window open with what was typed; the
         // corrected entry is then saved.
         [Fact]
         public void AnEmptyTitleKeepsTheWindowOpenWithItsEntries()
@@ -240,7 +240,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J05: Personal settings open the own user (modal); the password dialog refuses two different
+        // Personal settings open the own user (modal); the password dialog refuses two different
         // entries and takes two equal ones; OK saves name and password on the server.
         [Fact]
         public void PersonalSettingsSaveTheOwnTitleAndANewPassword()

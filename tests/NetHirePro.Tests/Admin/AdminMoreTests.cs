@@ -7,11 +7,11 @@ using static NetHirePro.Tests.Admin.AdminJobTests;
 
 namespace NetHirePro.Tests.Admin
 {
-    // J33, J35, J38, J48 (transport zones), J52, J54, J55: the Administration jobs that are not a list with a detail window to save,
+    // The Administration jobs that are not a list with a detail window to save,
     // and the rules they rest on (password rules, partner-type checks, transport matrix lookups).
     public class AdminMoreTests
     {
-        // J33: a renter's new user (title, logon, password; the renters' one profile) is saved
+        // A renter's new user (title, logon, password; the renters' one profile) is saved
         // under the renter, and a search by logon lists it.
         [Fact]
         public void ANewUserIsSavedAndFoundByItsLogon()
@@ -37,7 +37,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J35: the users online list holds the logged-on user.
+        // The users online list holds the logged-on user.
         [Fact]
         public void TheUsersOnlineListHoldsTheLoggedOnUser()
         {
@@ -49,7 +49,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J38: a renter organisation sees its customer types; the detail is the franchise giver's, so opening it is refused.
+        // A renter organisation sees its customer types; the detail is the franchise giver's, so opening it is refused.
         [Fact]
         public void AnOrganisationListsCustomerTypesButMayNotOpenOne()
         {
@@ -62,7 +62,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // The security level's password rules (FormPassword, J05/J33): each rule refuses its own fault,
+        // The security level's password rules (FormPassword): each rule refuses its own fault,
         // a good password is taken, and a customer's password is not held to them.
         [Fact]
         public void APasswordMeetsEveryRuleOfTheSecurityLevel()
@@ -86,7 +86,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J55: system info shows the store's counts (as many renters as the renters list holds) and each next number under its own label.
+        // System info shows the store's counts (as many renters as the renters list holds) and each next number under its own label.
         [Fact]
         public void SystemInfoCountsTheRentersAndShowsTheNextNumbers()
         {
@@ -113,7 +113,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J48, J49: the renters list shows a renter's address, zip and phone; the organisations list how many renters each has.
+        // The renters list shows a renter's address, zip and phone; the organisations list how many renters each has.
         [Fact]
         public void TheRentersListShowsTheirAddressesAndAnOrganisationItsRenters()
         {
@@ -130,7 +130,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J40: the specifications and the classifications folders each list their own kind of set.
+        // The specifications and the classifications folders each list their own kind of set.
         [Fact]
         public void TheSpecificationAndClassificationFoldersListTheirOwnSets()
         {
@@ -146,7 +146,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J42: the finance accounts list shows an account's period.
+        // The finance accounts list shows an account's period.
         [Fact]
         public void TheFinanceAccountsListShowsTheirPeriod()
         {
@@ -159,7 +159,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J47: a new transport matrix shows its renter and supplier; a supplier the renter has a matrix of already gets the window's message.
+        // A new transport matrix shows its renter and supplier; a supplier the renter has a matrix of already gets the window's message.
         [Fact]
         public void ANewTransportMatrixShowsItsPartnersAndAnExistingCombinationIsRefused()
         {
@@ -183,7 +183,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J55: the response test times its calls to the server and shows the result.
+        // The response test times its calls to the server and shows the result.
         [Fact]
         public void TheResponseTestShowsItsMeasurements()
         {
@@ -207,7 +207,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J52: the franchise giver's new contract for a renter with none (the renter picked, the giver's royalties copied)
+        // The franchise giver's new contract for a renter with none (the renter picked, the giver's royalties copied)
         // is saved and listed; a second one for the same renter is refused.
         [Fact]
         public void AFranchiseContractIsMadeOnceForARenterAndListed()
@@ -232,7 +232,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J52: the contract list filled again once its last contract is gone (the server answers NoResult) keeps no row of it.
+        // The contract list filled again once its last contract is gone (the server answers NoResult) keeps no row of it.
         [Fact]
         public void TheContractListFilledAgainWithoutContractsIsEmpty()
         {
@@ -248,7 +248,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J52: a portal's new contract (with the renter picked as part 2) is saved and listed.
+        // A portal's new contract (with the renter picked as part 2) is saved and listed.
         [Fact]
         public void APortalContractIsSavedWithThePickedRenterAndListed()
         {
@@ -289,7 +289,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // Transport matrix lookups (J47): the stored price of code T1 in zone Z1 shows in that zone's row under that code
+        // Transport matrix lookups: the stored price of code T1 in zone Z1 shows in that zone's row under that code
         // (a second code beside it gets the defaults); a unit picked is saved as its period type, "no transport" as not specified.
         [Fact]
         public void TheMatrixShowsEachPriceUnderItsCodeAndSavesThePickedUnits()
@@ -315,7 +315,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J48: the renter's transport zones: a second zone chosen in the combo is loaded, and a title typed is saved onto
+        // The renter's transport zones: a second zone chosen in the combo is loaded, and a title typed is saved onto
         // it; a new zone is chosen as it is made, and Cancel saves the zone shown.
         [Fact]
         public void ATransportZoneChosenIsLoadedAndSavedAsItselfAndANewOneIsChosen()
@@ -349,7 +349,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J48: the renter's printed documents: copies typed for a document stay with it when another one is moved
+        // The renter's printed documents: copies typed for a document stay with it when another one is moved
         // above it, and are saved.
         [Fact]
         public void CopiesTypedStayWithTheirDocumentWhenTheOrderChanges()
@@ -376,7 +376,7 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J54: a new data-integration element is saved with its adapter, listed, and deleted from the list.
+        // A new data-integration element is saved with its adapter, listed, and deleted from the list.
         [Fact]
         public void ADataIntegrationElementIsSavedListedAndDeleted()
         {

@@ -6,7 +6,7 @@ using static NetHirePro.Tests.Admin.AdminJobTests;
 
 namespace NetHirePro.Tests.Admin
 {
-    // J40, J44, J52: the detail windows that save only with a part added in a second window (or a partner picked).
+    // The detail windows that save only with a part added in a second window (or a partner picked).
     public class AdminSetTests
     {
         /// <summary>A second window's every empty text and choice filled, then OK.</summary>
@@ -20,7 +20,7 @@ namespace NetHirePro.Tests.Admin
             Ok(form);
         }
 
-        // A new set (J40: a value definition; J44: a service type and an instruction; J52: the renter picked
+        // A new set (a value definition; a service type and an instruction; the renter picked
         // as part 2) is saved through the server and listed.
         [Theory]
         [InlineData("system", "ItemSpecificationTypes", "buttonSpecificationTypeElementsNew", "FormSpecificationValueDefinitionDetail")]
@@ -46,8 +46,8 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
-        // J44: a period control opens from the list as one and saves as one; J43: picked for a service group it is
-        // stored among the group's period controls; J44: deleted from the list, it is deleted.
+        // A period control opens from the list as one and saves as one; picked for a service group it is
+        // stored among the group's period controls; deleted from the list, it is deleted.
         [Fact]
         public void APeriodControlOpensSavesJoinsAGroupAndIsDeletedAsAPeriodControl()
         {

@@ -10,7 +10,7 @@ using static NetHirePro.Tests.Admin.AdminJobTests;
 
 namespace NetHirePro.Tests.Admin
 {
-    // J48, J06: a renter's orders, quotations, transport orders and invoices are numbered in its own series, from the start numbers of its window.
+    // A renter's orders, quotations, transport orders and invoices are numbered in its own series, from the start numbers of its window.
     public class RenterNumberSeriesTests
     {
         [Fact]

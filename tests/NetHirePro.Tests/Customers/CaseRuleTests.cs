@@ -11,8 +11,8 @@ using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J23: case delegation rules (Cases shortcut 2 as a renter); J22: bulk update of cases (Cases shortcut 3);
-    // J24: the service note of an item holder (Cases shortcut 2 as a service supplier).
+    // Case delegation rules (Cases shortcut 2 as a renter); bulk update of cases (Cases shortcut 3);
+    // the service note of an item holder (Cases shortcut 2 as a service supplier).
     public class CaseRuleTests
     {
         [Fact]

@@ -16,8 +16,8 @@ using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J20: service cases (new through the type dialog, task, invoice, save, listed in the Cases pane);
-    // J21: upcoming service (Cases folder 10: listed by the fast searches; a case made, made and closed, or the service postponed).
+    // Service cases (new through the type dialog, task, invoice, save, listed in the Cases pane);
+    // upcoming service (Cases folder 10: listed by the fast searches; a case made, made and closed, or the service postponed).
     public class CaseTests
     {
         [Fact]

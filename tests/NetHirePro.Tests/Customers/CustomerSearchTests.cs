@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J12: the customers' search in city.
+    // The customers' search in city.
     public class CustomerSearchTests
     {
         // The customer window keeps the city as its zip's title: searched in city, a customer it saved is found by it, beside the seed's own city.

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J12 customers, J13 customer activities, J14 customer discounts.
+    // Customers, customer activities, customer discounts.
     public class CustomerTests
     {
         /// <summary>Clicks a folder of a navigation pane's tree (its MouseUp handler), as the user does.</summary>

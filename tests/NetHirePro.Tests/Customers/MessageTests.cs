@@ -19,9 +19,9 @@ using Xunit;
 
 namespace NetHirePro.Tests.Customers
 {
-    // J25: internal mail (compose, pick the recipient in the address book, send, listed in the folders, read and answered);
-    // J26: tasks (made on a case, counted in the Tasks folder until finished, then in Finished tasks);
-    // J57: attachments (a file attached on a detail window is saved with its data and listed when the window opens again).
+    // Internal mail (compose, pick the recipient in the address book, send, listed in the folders, read and answered);
+    // tasks (made on a case, counted in the Tasks folder until finished, then in Finished tasks);
+    // attachments (a file attached on a detail window is saved with its data and listed when the window opens again).
     public class MessageTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J32: accounts; LaunchWindow(AccountDetail) is their only way in.
+    // Accounts; LaunchWindow(AccountDetail) is their only way in.
     public class AccountTests
     {
         [Fact]

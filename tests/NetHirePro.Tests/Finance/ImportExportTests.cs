@@ -9,7 +9,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J28: import and export.
+    // Import and export.
     public class ImportExportTests
     {
         [Fact]

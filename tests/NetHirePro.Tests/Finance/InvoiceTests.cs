@@ -11,7 +11,7 @@ using static NetHirePro.Tests.Orders.OrderLineTests;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J27: invoices (list, view, print all unprinted); J56: print the current list.
+    // Invoices (list, view, print all unprinted); print the current list.
     public class InvoiceTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J29: the item statistics reports (400: the renter's item objects, 410: its general items).
+    // The item statistics reports (400: the renter's item objects, 410: its general items).
     public class ItemStatisticsTests
     {
         /// <summary>Stores order 100001 of the customer hiring the item objects (id, number, title, days, price) today, and saves it again returned: invoiced today.</summary>

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J27 period invoicing; J11/J52 and the cases' print classes, each printed to a preview.
+    // Period invoicing, the order and contract prints and the cases' print classes, each printed to a preview.
     public class PrintClassTests
     {
         private static ProgramSession LogOn(string user) => ProgramSession.LogOnAndBuild(user, licence => { licence.UIModuleNetHireProFlag = true; licence.InvoiceFlag = true; });

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J29 report 100 (the running orders) and J52 the item-holder contract print: what the reports print is what the store holds.
+    // Report 100 (the running orders) and the item-holder contract print: what the reports print is what the store holds.
     public class ReportContentTests
     {
         [Fact]

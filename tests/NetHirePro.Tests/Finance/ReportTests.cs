@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J29: the reports catalogue and the report viewer.
+    // The reports catalogue and the report viewer.
     public class ReportTests
     {
         /// <summary>Stores an order of the customer hiring item object 20001 today, handed out, at that price, and saves it again returned where asked.</summary>

@@ -10,7 +10,7 @@ using MessageCase = QuaraZo.NetHirePro.WebReferenceNetHire.MessageCase;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J30: the service reports of an item holder and of a service supplier (222, 231/232, the service note): a case's item
+    // The service reports of an item holder and of a service supplier (222, 231/232, the service note): a case's item
     // holder is the holder of its item, its supplier the service supplier responsible.
     public class ServicePartnerReportTests
     {

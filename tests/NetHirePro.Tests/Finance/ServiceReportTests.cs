@@ -8,7 +8,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J30: the service reports.
+    // The service reports.
     public class ServiceReportTests
     {
         [Theory]

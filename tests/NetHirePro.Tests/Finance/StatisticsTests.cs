@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // J31: renter turnover statistics, and the week the report covers.
+    // Renter turnover statistics, and the week the report covers.
     public class StatisticsTests
     {
         [Fact]

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J19: check an item object's status, by the RFID recorder (Items shortcut 3) or by a typed number (shortcut 4).
+    // Check an item object's status, by the RFID recorder (Items shortcut 3) or by a typed number (shortcut 4).
     public class CheckItemStatusTests
     {
         [Fact]

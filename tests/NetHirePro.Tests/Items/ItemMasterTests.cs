@@ -13,7 +13,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J16: item masters: the System edits, copies, deletes and restores a master for everyone; a renter's or franchise giver's
+    // Item masters: the System edits, copies, deletes and restores a master for everyone; a renter's or franchise giver's
     // save changes only its local settings; the renters holding a master; a renter's price regulation; the wizard.
     public class ItemMasterTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J18: a renter copies an item object from the list (the copy is saved as a new object) and moves it to another item master;
+    // A renter copies an item object from the list (the copy is saved as a new object) and moves it to another item master;
     // the System moves all objects of a master; a franchise giver moves an object to another shop.
     public class ItemMoveTests
     {

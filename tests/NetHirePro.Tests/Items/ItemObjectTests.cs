@@ -13,7 +13,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J15: item objects in the Items pane's folders: list, delete (with its reason), restore; a new one made under a master.
+    // Item objects in the Items pane's folders: list, delete (with its reason), restore; a new one made under a master.
     public class ItemObjectTests
     {
         [Fact]
@@ -56,7 +56,7 @@ namespace NetHirePro.Tests.Items
         }
 
         // The Sale folder lists no rent object, the Service folder those with an open service case; a row shows its renter,
-        // and whether its master is the renter's general master (J18: only such an object can be moved to a master).
+        // and whether its master is the renter's general master (only such an object can be moved to a master).
         [Fact]
         public void TheSaleAndServiceFoldersListTheirObjectsWithRenterAndGeneralMaster()
         {
@@ -100,7 +100,7 @@ namespace NetHirePro.Tests.Items
                 Assert.Equal(new[] { 1L, session.Logon.BusinessPartnerId }, new[] { made.ItemRent.ElementId, made.Renter.ElementId });
                 ItemsPane.ClickFolder(session, 1);
                 Assert.Contains(made.ElementNumber, ItemsPane.Column(session, 1));
-                // It hires out at its master's price by the day (J07): a line of it for three days totals 150.
+                // It hires out at its master's price by the day: a line of it for three days totals 150.
                 var order = Orders.ItemBookingTests.NewOrder(session);
                 Orders.ItemBookingTests.AddItem(order, made.ElementNumber, 1, 3);
                 Assert.Equal(150m, ((List<OrderLine>)typeof(FormOrderDetail).GetField("workOrderLines", Orders.OrderJobTests.AnyMember).GetValue(order)).Single().PriceTotal);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // J17: the item structure folder shows the tree: a tree node under the root node, the item groups under it (one made
+    // The item structure folder shows the tree: a tree node under the root node, the item groups under it (one made
     // there in the program too), the item master under the group.
     public class ItemTreeTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Items
 {
-    // The item group's price-reduction periods (J17): a renter adds one through the period window, and the group's save keeps it;
+    // The item group's price-reduction periods: a renter adds one through the period window, and the group's save keeps it;
     // a period deleted (after a Yes) is left out of the save; a percentage above 100 gets the window's own message.
     public class PriceReductionPeriodTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Main
 {
-    // J01: start and log on, J02: log off.
+    // Start and log on, log off.
     public class LogonTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Main
 {
-    // J03: navigation, J04: About; then the server list and the recent list they rest on.
+    // Navigation, About; then the server list and the recent list they rest on.
     public class MainWindowTests
     {
         [Fact]

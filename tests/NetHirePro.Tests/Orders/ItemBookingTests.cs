@@ -12,7 +12,7 @@ using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J07, J29: an item object's bookings (the order lines that hold it) in the order window and the item status report; the add-item list's prices.
+    // An item object's bookings (the order lines that hold it) in the order window and the item status report; the add-item list's prices.
     public class ItemBookingTests
     {
         private static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence => { licence.UIModuleNetHireProFlag = true; licence.StatisticsFlag = true; });
@@ -50,7 +50,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J07AnItemObjectBookedOnAnotherOrderIsRefusedForAnOverlappingPeriodAndTakenOutsideIt()
+        public void AnItemObjectBookedOnAnotherOrderIsRefusedForAnOverlappingPeriodAndTakenOutsideIt()
         {
             using (var session = LogOn())
             {
@@ -69,7 +69,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08AnOrdersItemIsNotReplacedByAnObjectBookedOnAnotherOrderInItsPeriod()
+        public void AnOrdersItemIsNotReplacedByAnObjectBookedOnAnotherOrderInItsPeriod()
         {
             using (var session = OrderLineTests.LogOn())
             {
@@ -93,7 +93,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J07TheAddItemListShowsEachObjectAtItsOwnRentPrice()
+        public void TheAddItemListShowsEachObjectAtItsOwnRentPrice()
         {
             using (var session = LogOn())
             {
@@ -103,7 +103,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J29TheItemStatusReportShowsAnObjectOutAsHiredAndTheOthersAsHome()
+        public void TheItemStatusReportShowsAnObjectOutAsHiredAndTheOthersAsHome()
         {
             using (var session = LogOn())
             {

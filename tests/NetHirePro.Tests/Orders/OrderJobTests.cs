@@ -15,7 +15,7 @@ using Xunit;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J06, J07, J08 (return), J10: the Renter's orders and quotations, through FormMain and FormOrderDetail as the program joins them.
+    // The Renter's orders (with a return) and quotations, through FormMain and FormOrderDetail as the program joins them.
     public class OrderJobTests
     {
         internal const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -73,7 +73,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J06TheRunningOrdersFolderListsTheRentersOrders()
+        public void TheRunningOrdersFolderListsTheRentersOrders()
         {
             using (var session = LogOn())
             {
@@ -88,7 +88,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J06ASecondRentersUserListsOnlyItsOwnOrdersInTheFolderAndTheTextSearch()
+        public void ASecondRentersUserListsOnlyItsOwnOrdersInTheFolderAndTheTextSearch()
         {
             using (var session = LogOn())
             {
@@ -143,7 +143,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J07ANewOrderForACustomerWithAnItemIsSavedWithItsTotalsAndReopensWithItsLine()
+        public void ANewOrderForACustomerWithAnItemIsSavedWithItsTotalsAndReopensWithItsLine()
         {
             using (var session = LogOn())
             {
@@ -165,7 +165,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J07ANewOrderThatCannotBeSavedWhenClosedStaysOpenWithItsChanges()
+        public void ANewOrderThatCannotBeSavedWhenClosedStaysOpenWithItsChanges()
         {
             using (var session = LogOn())
             {
@@ -187,7 +187,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08AHandedOutLineIsReturnedThroughTheReturnDialogAndSaved()
+        public void AHandedOutLineIsReturnedThroughTheReturnDialogAndSaved()
         {
             using (var session = LogOn())
             {
@@ -217,7 +217,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08ADeliveryIsNotMarkedHandedOutOnSavingWhileOneOfItsLinesIsNot()
+        public void ADeliveryIsNotMarkedHandedOutOnSavingWhileOneOfItsLinesIsNot()
         {
             using (var session = LogOn())
             {
@@ -237,13 +237,13 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J10ANewQuotationForACustomerFoundBySearchIsSavedAsAQuotationAndReopensAsOne()
+        public void ANewQuotationForACustomerFoundBySearchIsSavedAsAQuotationAndReopensAsOne()
         {
             using (var session = LogOn())
             {
                 var form = session.Launch<FormOrderDetail>(p => { p.WindowType = EnumWindowTypes.QuotationOrderDetail; p.ElementId = 0; });
                 NoMessages(session);
-                // The customer is found with the order window's customer search (J07).
+                // The customer is found with the order window's customer search.
                 using (WhenShown<FormCustomerAdvancedSearch>(search =>
                 {
                     Find<TextBox>(search, "textBoxCustomerTitle").Text = "Builder";
@@ -281,7 +281,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J06TheFoldersFastSearchesAndItemSearchListTheirOrdersWithTheirLinesPeriodAndADeletedOrderIsInTheDeletedFolder()
+        public void TheFoldersFastSearchesAndItemSearchListTheirOrdersWithTheirLinesPeriodAndADeletedOrderIsInTheDeletedFolder()
         {
             using (var session = LogOn())
             {

@@ -14,7 +14,7 @@ using LineTypes = QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J08: the order-line actions of the grid's context menu, on a Renter's order, checked in the saved order; then the order rules they rest on.
+    // The order-line actions of the grid's context menu, on a Renter's order, checked in the saved order; then the order rules they rest on.
     public class OrderLineActionTests
     {
         /// <summary>Clicks the first line and right-clicks it; the entry of that caption, enabled in the context menu as it pops up, is clicked while the dialog of type T is driven; then saves and closes.</summary>
@@ -36,7 +36,7 @@ namespace NetHirePro.Tests.Orders
         private static void ClickOk(Form dialog) => ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
 
         [Fact]
-        public void J08APartTickedInTheItemsPartsListIsSavedAsAPartLineOfTheItem()
+        public void APartTickedInTheItemsPartsListIsSavedAsAPartLineOfTheItem()
         {
             using (var session = LogOn())
             {
@@ -56,7 +56,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08AnAccessoryTickedForTheItemIsSavedAsARentLineAtItsPrice()
+        public void AnAccessoryTickedForTheItemIsSavedAsARentLineAtItsPrice()
         {
             using (var session = LogOn())
             {
@@ -75,7 +75,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08ANonPaymentPeriodOfTheItemIsSavedAsACreditOfItsDays()
+        public void ANonPaymentPeriodOfTheItemIsSavedAsACreditOfItsDays()
         {
             using (var session = LogOn())
             {
@@ -91,7 +91,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08TheItemReplacedByAnotherObjectNumberIsSavedOnTheLine()
+        public void TheItemReplacedByAnotherObjectNumberIsSavedOnTheLine()
         {
             using (var session = LogOn())
             {
@@ -107,7 +107,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08TheCostPriceOfAGeneralItemLineIsSaved()
+        public void TheCostPriceOfAGeneralItemLineIsSaved()
         {
             using (var session = LogOn())
             {
@@ -123,7 +123,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08AnInvoiceStopSavesTheReturnRequestDateOnTheLine()
+        public void AnInvoiceStopSavesTheReturnRequestDateOnTheLine()
         {
             using (var session = LogOn())
             {

@@ -15,7 +15,7 @@ using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J09 (transport lines), J11 (order documents), J08 (credit): lines of a Renter's order, through FormOrderDetail as the program joins it.
+    // Lines of a Renter's order (transport lines, order documents, credit), through FormOrderDetail as the program joins it.
     public class OrderLineTests
     {
         internal static ProgramSession LogOn() => ProgramSession.LogOnAndBuild("renter", licence =>
@@ -100,7 +100,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J09ATransportLinePricedFromTheZipCodesIsSavedOnTheOrder()
+        public void ATransportLinePricedFromTheZipCodesIsSavedOnTheOrder()
         {
             using (var session = LogOn())
             {
@@ -115,7 +115,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J11ThePrintPreviewOfAnOrderDrawsTheOrderLetterOnOnePage()
+        public void ThePrintPreviewOfAnOrderDrawsTheOrderLetterOnOnePage()
         {
             using (var session = LogOn())
             {
@@ -150,7 +150,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J08AnInvoicedLineIsCreditedForPartOfItsPeriodAndTheCreditLineIsSaved()
+        public void AnInvoicedLineIsCreditedForPartOfItsPeriodAndTheCreditLineIsSaved()
         {
             using (var session = LogOn())
             {

@@ -14,11 +14,11 @@ using static NetHirePro.Tests.Orders.OrderJobTests;
 
 namespace NetHirePro.Tests.Orders
 {
-    // J09 (the transport-order list), J11 (printing an order and its transport order on save and close): a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
+    // The transport-order list, and an order and its transport order printed on save and close: a Renter's order documents, through FormMain and FormOrderDetail as the program joins them.
     public class OrderPrintTests
     {
         [Fact]
-        public void J09TheTransportFolderListsTheTransportOrdersAndOpensOneAsItsPrintPreview()
+        public void TheTransportFolderListsTheTransportOrdersAndOpensOneAsItsPrintPreview()
         {
             using (var session = OrderLineTests.LogOn())
             {
@@ -46,7 +46,7 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
-        public void J11AnOrderWithANewTransportLineSavedAndClosedWithPrintingChosenPrintsItsOrderLetterAndItsNewTransportOrder()
+        public void AnOrderWithANewTransportLineSavedAndClosedWithPrintingChosenPrintsItsOrderLetterAndItsNewTransportOrder()
         {
             using (var session = OrderLineTests.LogOn())
             {
