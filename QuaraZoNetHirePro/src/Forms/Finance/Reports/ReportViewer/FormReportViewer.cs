@@ -1026,7 +1026,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 					case EnumReportTypes.ActiveOrders:
 
 						Text = "NetHire - Rapport";
-						var r1 = new Report1.Report1 {FooterTitle = FooterTitle};
+						var r1 = new ActiveOrders.ReportActiveOrders {FooterTitle = FooterTitle};
 						if (BusinessPartnerType == EnumBusinessPartnerTypes.Renter && BusinessPartnerId > 0)
 						{
 							try
@@ -1286,7 +1286,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 					case EnumReportTypes.ItemObjectStatus:
 
 						Text = "NetHire - Rapport";
-						var r2 = new Report2.Report2 {FooterTitle = FooterTitle};
+						var r2 = new ItemObjectStatus.ReportItemObjectStatus {FooterTitle = FooterTitle};
 						if (BusinessPartnerType == EnumBusinessPartnerTypes.Renter && BusinessPartnerId > 0)
 						{
 							try
@@ -1548,7 +1548,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 					case EnumReportTypes.ItemObjectStatistics:
 
 						Text = "NetHire - Rapport";
-						var r3 = new Report3.Report3 {FooterTitle = FooterTitle};
+						var r3 = new ItemObjectStatistics.ReportItemObjectStatistics {FooterTitle = FooterTitle};
 						if (BusinessPartnerType == EnumBusinessPartnerTypes.Renter && BusinessPartnerId > 0)
 						{
 							try
@@ -2184,7 +2184,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer
 					case EnumReportTypes.RenterStatistics:
 
 						Text = "NetHire - Rapport";
-						var r4a = new Report4.Report4 {FooterTitle = FooterTitle};
+						var r4a = new RenterStatistics.ReportRenterStatistics {FooterTitle = FooterTitle};
 						// Renter statistics require a renter target. Otherwise, a rights message
 						// is shown and the form closes.
 						if (BusinessPartnerType == EnumBusinessPartnerTypes.Renter && BusinessPartnerId > 0)

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ActiveOrders
 {
-    public partial class Report1
+    public partial class ReportActiveOrders
     {
         private DataDynamics.ActiveReports.Detail Detail;
         private DataDynamics.ActiveReports.PageHeader PageHeader;
@@ -26,7 +26,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
 
         public void InitializeComponent()
         {
-            var serializationInfo = new ComponentResourceManager(typeof(Report1));
+            var serializationInfo = new ComponentResourceManager(typeof(ReportActiveOrders));
             Detail = new DataDynamics.ActiveReports.Detail();
             PageHeader = new DataDynamics.ActiveReports.PageHeader();
             LabelHeaderTitle = new DataDynamics.ActiveReports.Label();

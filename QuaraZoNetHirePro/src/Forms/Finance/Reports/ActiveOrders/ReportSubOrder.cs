@@ -5,7 +5,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Windows.Forms;
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ActiveOrders
 {
     /// <summary>
     /// Summary description for ReportSubOrder.

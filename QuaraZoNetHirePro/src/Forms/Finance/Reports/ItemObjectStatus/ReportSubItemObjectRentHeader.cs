@@ -6,7 +6,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Collections;
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatus
 {
 	
 

@@ -1,4 +1,4 @@
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatistics
 {
     public partial class ReportSubIORStatLines
     {

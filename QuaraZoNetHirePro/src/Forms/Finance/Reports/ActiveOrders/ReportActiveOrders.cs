@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using QuaraZo.NetHirePro.Helpers;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ActiveOrders
 {
-    public partial class Report1 : DataDynamics.ActiveReports.ActiveReport
+    public partial class ReportActiveOrders : DataDynamics.ActiveReports.ActiveReport
     {
         /// <summary>
         /// Empty until the first FetchData, so no order matches before then.
@@ -19,7 +19,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
         private DataSet _dataSet1;
         private DataTable _dataTableOrders;
 
-        public Report1()
+        public ReportActiveOrders()
         {
             ReportNumber = "";
             ReportTitle = "";

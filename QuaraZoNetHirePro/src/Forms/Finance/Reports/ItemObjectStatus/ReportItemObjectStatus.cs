@@ -1,5 +1,5 @@
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
-    public class Report2 : DataDynamics.ActiveReports.ActiveReport {
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatus {
+    public class ReportItemObjectStatus : DataDynamics.ActiveReports.ActiveReport {
         public string FooterTitle { get; set; }
         public string ReportNumber { get; set; }
         public string ReportTitle { get; set; }
@@ -24,7 +24,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
         /// Defaults give a bare report with no page header or footer and no grouping until the
         /// caller sets BusinessPartnerType and the lists.
         /// </summary>
-        public Report2() {
+        public ReportItemObjectStatus() {
             // init
             ReportNumber = "";
             ReportTitle = "";
@@ -36,7 +36,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
             //
             InitializeComponent();
         }
-        private void Report2_ReportStart(object sender, System.EventArgs eArgs) {
+        private void ReportItemObjectStatus_ReportStart(object sender, System.EventArgs eArgs) {
             // FooterTitle has no default, so the caller sets it before the report runs.
             this.LabelFooter.Text = FooterTitle;
             //
@@ -60,7 +60,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
                 System.Windows.Forms.MessageBox.Show("Der opstod en fejl: (206001): '" + exc.Message + "'", "Fejl!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
-        private void Report2_DataInitialize(object sender, System.EventArgs eArgs) {
+        private void ReportItemObjectStatus_DataInitialize(object sender, System.EventArgs eArgs) {
             try {
                 // BuildDataSet must run before FillDataSet, because FillDataSet writes into
                 // dataTableHeaderSections, which BuildDataSet creates. BuildDataSet also applies
@@ -146,7 +146,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
                 System.Windows.Forms.MessageBox.Show("Der opstod en fejl: (206003): '" + exc.Message + "'", "Fejl!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
-        private void Report2_FetchData(object sender, DataDynamics.ActiveReports.ActiveReport.FetchEventArgs eArgs) {
+        private void ReportItemObjectStatus_FetchData(object sender, DataDynamics.ActiveReports.ActiveReport.FetchEventArgs eArgs) {
             try {
                 // FetchData runs for each header row before that row's Detail is formatted.
                 // Detail_Format reads these two fields to select the lines for the row, so they
@@ -276,7 +276,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
         private DataDynamics.ActiveReports.TextBox TextBoxPageCount;
 
         public void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Report2));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportItemObjectStatus));
             this.Detail = new DataDynamics.ActiveReports.Detail();
             this.PageHeader = new DataDynamics.ActiveReports.PageHeader();
             this.PageFooter = new DataDynamics.ActiveReports.PageFooter();
@@ -465,7 +465,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
             this.TextBoxPageCount.Top = 0.125F;
             this.TextBoxPageCount.Width = 0.5625F;
             // 
-            // Report2
+            // ReportItemObjectStatus
             // 
             this.MasterReport = false;
             this.PageSettings.PaperHeight = 11F;
@@ -493,10 +493,10 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2 {
             ((System.ComponentModel.ISupportInitialize)(this.LabelPageNumber)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TextBoxPageCount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
-            this.ReportStart += new System.EventHandler(this.Report2_ReportStart);
-            this.DataInitialize += new System.EventHandler(this.Report2_DataInitialize);
+            this.ReportStart += new System.EventHandler(this.ReportItemObjectStatus_ReportStart);
+            this.DataInitialize += new System.EventHandler(this.ReportItemObjectStatus_DataInitialize);
             this.Detail.Format += new System.EventHandler(this.Detail_Format);
-            this.FetchData += new DataDynamics.ActiveReports.ActiveReport.FetchEventHandler(this.Report2_FetchData);
+            this.FetchData += new DataDynamics.ActiveReports.ActiveReport.FetchEventHandler(this.ReportItemObjectStatus_FetchData);
         }
         #endregion
     }

@@ -5,12 +5,12 @@ using DataDynamics.ActiveReports;
 
 #endregion
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.RenterStatistics
 {
 	/// <summary>
 	/// Revenue statistics report for a renter.
 	/// </summary>
-	public class Report4 : ActiveReport
+	public class ReportRenterStatistics : ActiveReport
 	{
 		// Declaration of global variables
         public System.Drawing.Printing.PageSettings myPageSettings;
@@ -28,7 +28,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
 		/// <summary>
 		/// Constructor with initializers
 		/// </summary>
-		public Report4()
+		public ReportRenterStatistics()
 		{
             // Empty strings rather than null keep the string.Format calls in DataInitialize from
             // printing nothing where the values are joined into the title.
@@ -51,7 +51,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
 		/// caught and only a message box is shown. The designer defaults of 8.5 x 11 inches and
 		/// their margins then stay in effect.
 		/// </summary>
-		private void Report4_ReportStart(object sender, System.EventArgs eArgs)
+		private void ReportRenterStatistics_ReportStart(object sender, System.EventArgs eArgs)
 		{
 			// Update pageSettings
 			this.LabelFooter.Text = this.FooterTitle;
@@ -85,7 +85,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
 			}
 		}
 
-		private void Report4_DataInitialize(object sender, System.EventArgs eArgs)
+		private void ReportRenterStatistics_DataInitialize(object sender, System.EventArgs eArgs)
 		{
 			// All steps share one try block. If any step throws, for example because Address or
 			// ZipCode is null in the header line, every label after it keeps its designer
@@ -386,7 +386,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
         private DataDynamics.ActiveReports.TextBox TextBoxPageCount = null;
 		public void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Report4));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportRenterStatistics));
 			this.Detail = new DataDynamics.ActiveReports.Detail();
 			this.PageHeader = new DataDynamics.ActiveReports.PageHeader();
 			this.PageFooter = new DataDynamics.ActiveReports.PageFooter();
@@ -930,7 +930,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
 			this.TextBoxPageCount.Top = 0.125F;
 			this.TextBoxPageCount.Width = 0.5625F;
 			// 
-			// Report4
+			// ReportRenterStatistics
 			// 
 			this.MasterReport = false;
 			this.PageSettings.PaperHeight = 11F;
@@ -984,8 +984,8 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report4
 			((System.ComponentModel.ISupportInitialize)(this.LabelPageNumber)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.TextBoxPageCount)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
-			this.ReportStart += new System.EventHandler(this.Report4_ReportStart);
-			this.DataInitialize += new System.EventHandler(this.Report4_DataInitialize);
+			this.ReportStart += new System.EventHandler(this.ReportRenterStatistics_ReportStart);
+			this.DataInitialize += new System.EventHandler(this.ReportRenterStatistics_DataInitialize);
 
 		}
 		#endregion

@@ -6,8 +6,8 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Data;
 using System.Windows;
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
-	public class Report3 : DataDynamics.ActiveReports.ActiveReport {
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatistics {
+	public class ReportItemObjectStatistics : DataDynamics.ActiveReports.ActiveReport {
 		private System.Data.DataSet dataSet1;
 		private System.Data.DataTable dataTableHeaderSections;
 		private System.Data.DataColumn dataColumn1;
@@ -109,7 +109,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 		/// -1 and None mark "not assigned"; with them no header text, info line or sections are
 		/// produced.
 		/// </summary>
-		public Report3() {
+		public ReportItemObjectStatistics() {
 			ReportNumber = "";
 			ReportTitle = "";
 			ShowHeaderFlag = false;
@@ -128,7 +128,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 		/// <summary>
 		/// Runs before data is initialised. FooterTitle may be null; the label then has no text.
 		/// </summary>
-		private void Report3_ReportStart(object sender, EventArgs eArgs) {
+		private void ReportItemObjectStatistics_ReportStart(object sender, EventArgs eArgs) {
 			LabelFooter.Text = FooterTitle;
 			// setup report-printing
 			try {
@@ -159,7 +159,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 		/// BuildDataSet creates and binds as the report's data source. Header and footer visibility
 		/// is decided here, once for the whole run.
 		/// </summary>
-		private void Report3_DataInitialize(object sender, EventArgs eArgs) {
+		private void ReportItemObjectStatistics_DataInitialize(object sender, EventArgs eArgs) {
 			try {
 				BuildDataSet();
 				FillDataSet();
@@ -311,7 +311,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 		/// Runs once per section row before that row's Detail is formatted. It caches the row's Id
 		/// and Title so Detail_Format can filter the element list for the same section.
 		/// </summary>
-		private void Report3_FetchData(object sender, DataDynamics.ActiveReports.ActiveReport.FetchEventArgs eArgs) {
+		private void ReportItemObjectStatistics_FetchData(object sender, DataDynamics.ActiveReports.ActiveReport.FetchEventArgs eArgs) {
 			try {
 				_currentHeaderIdString = Fields["Id"].Value.ToString();
 				_currentHeaderTitle = Fields["Title"].Value.ToString();
@@ -431,7 +431,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 
 		#region ActiveReports Designer generated code
 		public void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Report3));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportItemObjectStatistics));
 			this.Detail = new DataDynamics.ActiveReports.Detail();
 			this.PageHeader = new DataDynamics.ActiveReports.PageHeader();
 			this.PageFooter = new DataDynamics.ActiveReports.PageFooter();
@@ -662,7 +662,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 			this.TextBoxPageCount.Top = 0.125F;
 			this.TextBoxPageCount.Width = 0.5625F;
 			// 
-			// Report3
+			// ReportItemObjectStatistics
 			// 
 			this.MasterReport = false;
 			this.PageSettings.PaperHeight = 11F;
@@ -695,10 +695,10 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3 {
 			((System.ComponentModel.ISupportInitialize)(this.TextBoxPageCount)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 			// assign handlers
-			this.ReportStart += new System.EventHandler(this.Report3_ReportStart);
-			this.DataInitialize += new System.EventHandler(this.Report3_DataInitialize);
+			this.ReportStart += new System.EventHandler(this.ReportItemObjectStatistics_ReportStart);
+			this.DataInitialize += new System.EventHandler(this.ReportItemObjectStatistics_DataInitialize);
 			this.Detail.Format += new System.EventHandler(this.Detail_Format);
-			this.FetchData += new DataDynamics.ActiveReports.ActiveReport.FetchEventHandler(this.Report3_FetchData);
+			this.FetchData += new DataDynamics.ActiveReports.ActiveReport.FetchEventHandler(this.ReportItemObjectStatistics_FetchData);
 		}
 		#endregion
 	}

@@ -1,4 +1,4 @@
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report1
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ActiveOrders
 {
     using System;
     using System.Collections;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report3
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatistics
 {
 	/// <summary>
     /// Summary description for ReportSubIORStatLines.

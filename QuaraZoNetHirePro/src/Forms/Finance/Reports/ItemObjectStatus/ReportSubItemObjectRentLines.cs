@@ -8,7 +8,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 
-namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2
+namespace QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatus
 {
 	/// <summary>
 	/// Sub-report that lists rented items, one detail row per entry in myItemObjectRentLines.
@@ -235,7 +235,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.Report2
         {
             this.ReportStart += new System.EventHandler(this.ReportSubItemObjectRentLines_ReportStart);
             this.DataInitialize += new System.EventHandler(this.ReportSubItemObjectRentLines_DataInitialize);
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QuaraZo.NetHirePro.Forms.Finance.Reports.Report2.ReportSubItemObjectRentLines));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QuaraZo.NetHirePro.Forms.Finance.Reports.ItemObjectStatus.ReportSubItemObjectRentLines));
             this.Detail = new DataDynamics.ActiveReports.Detail();
             this.PageHeader = new DataDynamics.ActiveReports.PageHeader();
             this.PageFooter = new DataDynamics.ActiveReports.PageFooter();
