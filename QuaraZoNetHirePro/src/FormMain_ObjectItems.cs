@@ -169,8 +169,8 @@ namespace QuaraZo.NetHirePro
 
                             // "NoResult" comes back as a fault, not as an empty array, so it is
                             // reported in the status bar with the error flag and not as a dialog.
-                            // The list is not cleared on this path and still shows the previous
-                            // results.
+                            // The list is not cleared on this path: each caller has built its
+                            // columns, which empties it, before the search.
                             case "NoResult":
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"),
                                                       true);
@@ -359,8 +359,8 @@ namespace QuaraZo.NetHirePro
 
                             // "NoResult" comes back as a fault, not as an empty array, so it is
                             // reported in the status bar with the error flag and not as a dialog.
-                            // The list is not cleared on this path and still shows the previous
-                            // results.
+                            // The list is not cleared on this path: each caller has built its
+                            // columns, which empties it, before the search.
                             case "NoResult":
                                 SetResultsInStatusBar(_myResourceManager.GetString("messageSearchNoFound"),
                                                       true);
