@@ -62,10 +62,9 @@ namespace QuaraZo.NetHirePro
                         }
                         numberOfItems += transportSuppliers.Length;
                     }
-                    catch (Exception exception)
+                    catch (SoapException soapException)
                     {
-                        SoapException soapException = exception as SoapException;
-                        if (soapException == null || soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
+                        if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
                         failedGlobal = true;
                     }
 
@@ -87,10 +86,9 @@ namespace QuaraZo.NetHirePro
                             }
                             numberOfItems += transportSuppliers.Length;
                         }
-                        catch (Exception exception)
+                        catch (SoapException soapException)
                         {
-                            SoapException soapException = exception as SoapException;
-                            if (soapException == null || soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
+                            if (soapException.Detail["Message"] == null || soapException.Detail["Message"].InnerText != "NoResult") throw;
                             failedOwn = true;
                         }
                     }
