@@ -145,7 +145,6 @@ namespace QuaraZo.NetHirePro
             {
                 _panelAdvancedSearchCasesUpcomming.Controls[0].Dispose();
             }
-            _panelAdvancedSearchCasesUpcomming.Controls.Clear();
 
             // k is the running y position of the current row. It starts at 8 and grows by each
             // row's height: 8 for service groups, 90 for the period start, 114 for the period end,
@@ -534,7 +533,6 @@ namespace QuaraZo.NetHirePro
             {
                 _panelAdvancedSearchInvoices.Controls[0].Dispose();
             }
-            _panelAdvancedSearchInvoices.Controls.Clear();
 
             // Each invoice row is 24 pixels high: customer number at 8, customer name at 32, item
             // number at 56, item title at 80, transport title at 104, transport address at 128,

@@ -174,7 +174,6 @@ namespace QuaraZo.NetHirePro
                 {
                     _panelAdvancedSearchOrders.Controls[0].Dispose();
                 }
-                _panelAdvancedSearchOrders.Controls.Clear();
 
                 // Rows are 24 px apart, starting 8 px from the top. Each label sits 3 px lower
                 // than its input so the text lines up with the text box. For example, the third
@@ -424,7 +423,6 @@ namespace QuaraZo.NetHirePro
                 {
                     _panelAdvancedSearchCustomers.Controls[0].Dispose();
                 }
-                _panelAdvancedSearchCustomers.Controls.Clear();
 
                 // Same layout as orders: rows 24 px apart from y 8, with labels 3 px lower than
                 // their inputs.

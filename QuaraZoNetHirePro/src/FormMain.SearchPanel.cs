@@ -287,7 +287,6 @@ namespace QuaraZo.NetHirePro
                 {
                     _panelAdvancedSearchMasterItems.Controls[0].Dispose();
                 }
-                _panelAdvancedSearchMasterItems.Controls.Clear();
 
                 // Each row is placed at currentTop, and the tab order follows the order of
                 // creation. Post-increment gives the first label 0 and its text box 1.
@@ -651,7 +650,6 @@ namespace QuaraZo.NetHirePro
                 {
                     _panelAdvancedSearchCases.Controls[0].Dispose();
                 }
-                _panelAdvancedSearchCases.Controls.Clear();
 
                 int currentTop = 8;
                 int currentTabIndex = 0;

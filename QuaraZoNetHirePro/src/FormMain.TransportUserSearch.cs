@@ -264,7 +264,6 @@ namespace QuaraZo.NetHirePro
                     {
                         _panelAdvancedSearchUsers.Controls[0].Dispose();
                     }
-                    _panelAdvancedSearchUsers.Controls.Clear();
 
                     // Each criteria row is 24 pixels below the previous one. Rows start at 8, 32,
                     // 56, 80, 104 and 128, and the search button ends up at 152.
