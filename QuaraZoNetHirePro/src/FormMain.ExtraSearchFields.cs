@@ -231,6 +231,15 @@ namespace QuaraZo.NetHirePro
                                                 }
                                             }
                                             break;
+                                        case EnumBusinessPartnerTypes.Customer:
+                                            {
+                                                var lcus = _currentLogonInfo.WsNh.GetListOfCustomers(1, _currentLogonInfo.BusinessPartnerType == WebReferenceLogon.EnumBusinessPartnerTypes.System ? 0 : _currentLogonInfo.BusinessPartnerId, "", "", "", "", "", "", "", 0, false, false, false, false, 1, false, 800, _currentLogonInfo.UniqueHandle);
+                                                foreach (var cu in lcus)
+                                                {
+                                                    myComboBoxBp.Items.Add(new IdNumberTitleClass(cu.Id, cu.No, cu.Tit));
+                                                }
+                                            }
+                                            break;
                                         case EnumBusinessPartnerTypes.FranchiseGiver:
                                             {
                                                 var lfgs = _currentLogonInfo.WsNh.GetListOfFranchiseGivers("", "", false, true, 0, _currentLogonInfo.UniqueHandle);

@@ -31,6 +31,23 @@ namespace NetHirePro.Tests.Main
             }
         }
 
+        // The users advanced search lists the customers when Customer is the chosen partner type.
+        [Fact]
+        public void TheUsersAdvancedSearchListsTheCustomersForTheCustomerType()
+        {
+            using (var session = NetHirePro.Tests.Admin.AdminJobTests.LogOn("system"))
+            {
+                NetHirePro.Tests.Admin.AdminJobTests.OpenFolder(session, "AdministrationUsers");
+                session.Call("RadioButtonAdvancedSearchClick", null, EventArgs.Empty);
+                var panel = session.Get<Panel>("_panelAdvancedSearchUsers");
+                var type = panel.Controls.OfType<ComboBox>().Single(c => c.Name == "comboBoxUserBPType");
+                type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == session.Logon.GeneralResources.ObjectCustomerTitle);
+                var partners = panel.Controls.OfType<ComboBox>().Single(c => c.Name == "comboBoxUserBP");
+                Assert.Contains(partners.Items.Cast<object>(), i => i.ToString().Contains("Builder Brown"));
+                Assert.Empty(session.Messages);
+            }
+        }
+
         [Fact]
         public void AboutShowsTheClientAndServerVersions()
         {
