@@ -78,6 +78,8 @@ namespace IPPort
             // The ring indices are reset on each open, dropping any unread bytes.
             sP = 0; eP = 0;
             m_IPAdd = IPAdd; m_Port = Port;
+            // A new socket on each open; closing only closes the socket, so the port can open again.
+            Client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             
             m_TcpCThread = new Thread(StartTCPCl);
             m_TcpCThread.Start();   
@@ -85,7 +87,7 @@ namespace IPPort
 
         public void ClosePort()
         {
-            Close();
+            Client.Close();
             
             // Transmit event for Interface
             if (m_ConnectHandler != null) m_ConnectHandler(this, false);
@@ -104,6 +106,7 @@ namespace IPPort
             byte[] tsBuff = new byte[300];
             int i, nLen;
             bool bExit = true;
+            Socket cl = Client; // this open's socket; a later OpenPort sets a new one in Client
             
             try
             {           
@@ -115,7 +118,7 @@ namespace IPPort
                     
                     if (Active)
                     {
-                        m_NetStr = GetStream();
+                        m_NetStr = new NetworkStream(cl, true);
                         
                         // Transmit event for Interface
                         m_ConnectHandler(this, true);                 
@@ -153,12 +156,12 @@ namespace IPPort
                     }        
                     
                     bExit = false;
-                    Close();         
+                    cl.Close();         
                 }    
             }
             catch (Exception)
             {
-                Close(); // en soit pas utile car deja fait par Tcp en Erreur!
+                cl.Close(); // en soit pas utile car deja fait par Tcp en Erreur!
             }
         }
         

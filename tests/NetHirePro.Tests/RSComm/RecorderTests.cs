@@ -51,6 +51,51 @@ namespace NetHirePro.Tests.Comm
             }
         }
 
+        [Fact]
+        public void IPComOpensAgainAfterThePeerClosedAndAfterClosePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            Func<TcpClient> accept = () =>
+            {
+                var t = l.AcceptTcpClientAsync();
+                Assert.True(t.Wait(5000), "IPCom did not connect");
+                return t.Result;
+            };
+            var com = new IPPort.IPCom();
+            int connects = 0, disconnects = 0, received = 0;
+            com.OnConnect += (s, c) => { if (c) Interlocked.Increment(ref connects); else Interlocked.Increment(ref disconnects); };
+            com.OnRxBuff += (s, n) => Interlocked.Add(ref received, n);
+            try
+            {
+                com.OpenPort(IPAddress.Loopback, port);
+                accept().Close();
+                for (int i = 0; i < 100 && disconnects < 1; i++) Thread.Sleep(50);
+
+                com.OpenPort(IPAddress.Loopback, port);
+                using (accept())
+                {
+                    for (int i = 0; i < 100 && connects < 2; i++) Thread.Sleep(50);
+                    com.ClosePort();
+                }
+
+                com.OpenPort(IPAddress.Loopback, port);
+                using (var peer = accept())
+                {
+                    peer.GetStream().Write(new byte[] { 1, 2, 3 }, 0, 3);
+                    for (int i = 0; i < 100 && received < 3; i++) Thread.Sleep(50);
+                    Assert.Equal(3, connects);
+                    Assert.Equal(new byte[] { 1, 2, 3 }, com.ReadBs(10));
+                }
+            }
+            finally
+            {
+                com.ClosePort();
+                l.Stop();
+            }
+        }
+
         /// <summary>Starts Recorder.exe and waits until it says it is listening.</summary>
         private static Process StartRecorder(string args)
         {
