@@ -1683,8 +1683,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.BulkData
                 for (int i = 0; i < this._gridControlData.RowCount; i++)
                 {
                     // A bold first cell is the only marker of a modified row.
-                    // MarkDataGridRowModified sets it whenever the current cell moves onto a row,
-                    // so even rows that were only visited count as changes.
+                    // MarkDataGridRowModified sets it when the content of a cell in the row is
+                    // changed (CurrentCellChanged), so rows that were only visited do not count.
                     if (this._gridControlData[i + 1, 1].Font.Bold)
                     {
                         updateCount++;
