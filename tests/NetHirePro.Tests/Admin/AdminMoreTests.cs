@@ -37,6 +37,24 @@ namespace NetHirePro.Tests.Admin
             }
         }
 
+        // The horizontal printer orientation chosen in the personal settings is saved as landscape.
+        [Fact]
+        public void TheHorizontalPrinterOrientationIsSavedAsLandscape()
+        {
+            using (var session = LogOn("renter"))
+            using (var dialogs = new Dialogs().Then("FormAdmUserDetail", user =>
+            {
+                var orientation = (ComboBox)Input(user, "comboBoxPrinterOrientation");
+                orientation.SelectedIndex = orientation.Items.IndexOf("Printer orientation horizontal");
+                Ok(user);
+            }))
+            {
+                Menu(session, "mbPersonalSettings");
+                Assert.True(session.Messages.Count == 0 && dialogs.Unexpected.Count == 0, string.Join("; ", session.Messages.Concat(dialogs.Unexpected)));
+                Assert.True(session.Logon.WsNh.GetAdmUser(session.Logon.LogonId, 1, 1, session.Logon.UniqueHandle).FormularSetting.PrintLandscapeFlag);
+            }
+        }
+
         // The users online list holds the logged-on user.
         [Fact]
         public void TheUsersOnlineListHoldsTheLoggedOnUser()

@@ -815,8 +815,8 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
                         case "comboBoxPrinterOrientation":
                             ComboBox comboBoxPrinterOrientation=(ComboBox)ctrl;
                             comboBoxPrinterOrientation.Items.Clear();
-                            comboBoxPrinterOrientation.Items.Add(GetResourceString("comboBoxPrinterOrientationHorizontal",""));
                             comboBoxPrinterOrientation.Items.Add(GetResourceString("comboBoxPrinterOrientationVertical",""));
+                            comboBoxPrinterOrientation.Items.Add(GetResourceString("comboBoxPrinterOrientationHorizontal",""));
                             comboBoxPrinterOrientation.SelectedIndex=0;
                             break;
                         }
@@ -1409,9 +1409,9 @@ namespace QuaraZo.NetHirePro.Forms.Admin.Users.AdmUserDetail
 
                         case "comboBoxPrinterOrientation":
                             ComboBox comboBoxPrinterOrientation = (ComboBox)ctrl;
-                            // Index 0 is the first orientation item added in BuildForm and means
-                            // not landscape; any other index, including none selected, sets
-                            // landscape.
+                            // Index 0 is the first orientation item added in BuildForm, vertical,
+                            // and means not landscape; any other index, including none selected,
+                            // sets landscape.
                             MyAdmUser.FormularSetting.PrintLandscapeFlag = true;
                             if (comboBoxPrinterOrientation.SelectedIndex == 0) MyAdmUser.FormularSetting.PrintLandscapeFlag = false;
                             break;
