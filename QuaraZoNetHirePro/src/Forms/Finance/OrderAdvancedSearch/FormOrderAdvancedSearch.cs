@@ -954,8 +954,8 @@ namespace QuaraZo.NetHirePro.Forms.Finance.OrderAdvancedSearch
 	                    (int)BusinessPartnerType, BusinessPartnerId, "", "", false, 0,
 	                    CurrentLogonInfo.UniqueHandle);
 
-	                // Rows are cleared only after the call returns, so a SOAP fault, including
-	                // NoResult, leaves the previous results in the grid.
+	                // Rows are cleared only after the call returns; a NoResult fault clears them
+	                // below, other SOAP faults leave the previous results in the grid.
 	                dataTableOrders.Clear();
 
 					DataRow workRow;
@@ -1011,6 +1011,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.OrderAdvancedSearch
 							System.Windows.Forms.MessageBox.Show("NetHire Booking Server har returneret en fejl!", "Fejl!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
 							break;
 						case "NoResult":
+							dataTableOrders.Clear();
 							System.Windows.Forms.MessageBox.Show("Der blev ikke fundet nogle lejeaftaler!", "Der blev ikke fundet nogen svar!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							break;
 						default:
