@@ -150,6 +150,19 @@ namespace NetHirePro.Tests.Orders
         }
 
         [Fact]
+        public void AnInvoicedLineIsNotDeletedByTheToolbarsDelete()
+        {
+            using (var session = LogOn())
+            {
+                var form = OpenOrder(session, out _, handedOut: true, invoiced: true);
+                ClickLine(form);
+                Click(form, "tbDeleteOrderLine");
+                NoMessages(session);
+                Assert.Single((System.Collections.IList)typeof(FormOrderDetail).GetField("workOrderLines", AnyMember).GetValue(form));
+            }
+        }
+
+        [Fact]
         public void AnInvoicedLineIsCreditedForPartOfItsPeriodAndTheCreditLineIsSaved()
         {
             using (var session = LogOn())

@@ -59,7 +59,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
               case 16: // Subrental
 
                 // Prompt user to make sure they want to continue 
-                if (!workOrderLines[orderLineIndex].ClosedFlag && !workOrderLines[orderLineIndex].InvoicedFlag &&
+                if (workOrderLines[orderLineIndex].ClosedFlag || workOrderLines[orderLineIndex].InvoicedFlag ||
                     MessageBox.Show(LocalResourceManager.GetString("messageBoxDeleteOrderLineText1") + " '" +
                                     workOrderLines[orderLineIndex].ItemObjectNumber + ", " +
                                     workOrderLines[orderLineIndex].Title + "' " +
@@ -193,7 +193,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
               case 17:
 
                 // Prompt user to make sure they want to continue 
-                if (!workOrderLines[orderLineIndex].InvoicedFlag &&
+                if (workOrderLines[orderLineIndex].InvoicedFlag ||
                     MessageBox.Show(LocalResourceManager.GetString("messageBoxDeleteOrderLineText1") + " '" +
                                     workOrderLines[orderLineIndex].ItemObjectNumber + ", " +
                                     workOrderLines[orderLineIndex].Title + "' " +
@@ -297,7 +297,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
               case 14:
 
                 // Prompt user to make sure they want to continue 
-                if (!workOrderLines[orderLineIndex].InvoicedFlag &&
+                if (workOrderLines[orderLineIndex].InvoicedFlag ||
                     MessageBox.Show(LocalResourceManager.GetString("messageBoxDeleteOrderLineText1") + " '" +
                                     workOrderLines[orderLineIndex].Title + "' " +
                                     LocalResourceManager.GetString("messageBoxDeleteOrderLineText2"), LocalResourceManager.GetString("messageBoxDeleteOrderLineTitle"),
@@ -314,7 +314,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
               case 18: // Comment
 
                 // Prompt user to make sure they want to continue 
-                if (!workOrderLines[orderLineIndex].InvoicedFlag &&
+                if (workOrderLines[orderLineIndex].InvoicedFlag ||
                     MessageBox.Show(LocalResourceManager.GetString("messageBoxDeleteOrderLineText1") + " '" +
                                     workOrderLines[orderLineIndex].Title + "' " +
                                     LocalResourceManager.GetString("messageBoxDeleteOrderLineText2"), LocalResourceManager.GetString("messageBoxDeleteOrderLineTitle"),
@@ -365,7 +365,7 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderDetail
               case 3: // Expenditures
               case 4: // Insurance
                 // Prompt user to make sure they want to continue 
-                if (!workOrderLines[orderLineIndex].InvoicedFlag &&
+                if (workOrderLines[orderLineIndex].InvoicedFlag ||
                     MessageBox.Show(LocalResourceManager.GetString("messageBoxDeleteOrderLineText1") + " '" +
                                     workOrderLines[orderLineIndex].Title + "' " +
                                     LocalResourceManager.GetString("messageBoxDeleteOrderLineText2"), LocalResourceManager.GetString("messageBoxDeleteOrderLineTitle"),
