@@ -74,8 +74,8 @@ namespace NetHirePro.Tests.Orders
             return session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord;
         }
 
-        /// <summary>Adds a transport line with the transport dialog: the second supplier carries the order's first line, priced from zip code LS1 at both addresses; answers the price the dialog showed.</summary>
-        internal static string AddTransportLine(ProgramSession session, FormOrderDetail form)
+        /// <summary>Adds a transport line with the transport dialog: the second supplier carries the order's first line, priced from zip code LS1 at both addresses, then what more the test does in the dialog; answers the price the dialog showed.</summary>
+        internal static string AddTransportLine(ProgramSession session, FormOrderDetail form, Action<FormOrderTransportLine> more = null)
         {
             string price = null;
             using (WhenShown<FormOrderTransportLine>(dialog =>
@@ -92,6 +92,7 @@ namespace NetHirePro.Tests.Orders
                     Call(control, "textBoxZipcode_Leave", control, EventArgs.Empty);
                 }
                 price = Find<TextBox>(dialog, "textBoxPrice").Text;
+                more?.Invoke(dialog);
                 ((Button)typeof(FormBase).GetField("ButtonOk", AnyMember).GetValue(dialog)).PerformClick();
             }))
                 Click(form, "tbAddItemTransport");
@@ -111,6 +112,27 @@ namespace NetHirePro.Tests.Orders
                 var transport = lines.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Transport);
                 Assert.Equal(150m, transport.Prc);
                 Assert.Equal(2L, transport.TrnsId);
+            }
+        }
+
+        [Fact]
+        public void ATransportLineMarkedTemporaryIsSavedTemporary()
+        {
+            using (var session = LogOn())
+            {
+                var form = OpenOrder(session, out long id);
+                string shown = null;
+                // A new line is not temporary; the user picks Yes.
+                AddTransportLine(session, form, dialog =>
+                {
+                    var temporary = Find<ComboBox>(dialog, "comboBoxTemporaryFlag");
+                    shown = temporary.Text;
+                    temporary.SelectedIndex = temporary.Items.IndexOf("Yes");
+                });
+                SaveAndClose(session, form);
+                Assert.Equal("No", shown);
+                var lines = session.Logon.WsNh.GetDialogOrderShort(id, 1, 0, false, 0, session.Logon.UniqueHandle).ord.ol;
+                Assert.True(lines.Single(l => l.Typ == (int)QuaraZo.NetHirePro.Enums.Server.EnumOrderLineTypes.Transport).TempFlag);
             }
         }
 

@@ -556,10 +556,10 @@ namespace QuaraZo.NetHirePro.Forms.Orders.OrderTransportLine
                     {
                         ComboBox comboBoxControl = (ComboBox)iControl;
                         comboBoxControl.Items.Clear();
-                        // Item 0 maps to TemporaryFlag false and item 1 to true, on both load and
-                        // save.
-                        comboBoxControl.Items.Add(LocalResourceManager.GetString("comboBoxTemporaryFlagYes"));
+                        // Item 0 (No) maps to TemporaryFlag false and item 1 (Yes) to true, on both
+                        // load and save.
                         comboBoxControl.Items.Add(LocalResourceManager.GetString("comboBoxTemporaryFlagNo"));
+                        comboBoxControl.Items.Add(LocalResourceManager.GetString("comboBoxTemporaryFlagYes"));
                         comboBoxControl.SelectedIndex = 0;
                     }
                 }
