@@ -882,9 +882,9 @@ namespace QuaraZo.NetHirePro.Forms.Common.CustomerAdvancedSearch
 						RenterId, Number, Title, Contact, Phone, Address, City, Zipcode, (long)0, false, false, false, false, (int)WebReferenceNetHire.EnumCustomerStatus.AlleKunder, false, 800,
 						CurrentLogonInfo.UniqueHandle);
 
-					// Clearing happens only after the service call returns. A SoapException
-					// therefore leaves the previous table rows and list items in place, still
-					// aligned with each other.
+					// Clearing happens only after the service call returns. A SoapException other
+					// than NoResult therefore leaves the previous table rows and list items in
+					// place, still aligned with each other.
 					dataTableCustomers.Clear();
 					listView1.Items.Clear();
 					int i;
@@ -938,6 +938,8 @@ namespace QuaraZo.NetHirePro.Forms.Common.CustomerAdvancedSearch
 							System.Windows.Forms.MessageBox.Show(CurrentLogonInfo.GeneralResources.ObjectCustomerTitlePlural + " " + CurrentLogonInfo.GeneralResources.MessageErrorGetText, CurrentLogonInfo.GeneralResources.MessageErrorGeneralTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							break;
 						case "NoResult":
+							dataTableCustomers.Clear();
+							listView1.Items.Clear();
 							System.Windows.Forms.MessageBox.Show(myResourceManager.GetString("messageFoundNone"), "Der blev ikke fundet nogen svar!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 							break;
 					}
