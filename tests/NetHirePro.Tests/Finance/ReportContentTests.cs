@@ -4,13 +4,14 @@ using System.Windows.Forms;
 using NetHirePro.Tests.Customers;
 using NetHirePro.Tests.Session;
 using QuaraZo.NetHirePro.Forms.Admin.Contracts.ContractItemHolder;
+using QuaraZo.NetHirePro.Forms.Finance.Reports.FranchiseStat;
 using QuaraZo.NetHirePro.Forms.Finance.Reports.ReportViewer;
 using QuaraZo.NetHirePro.WebReferenceNetHire;
 using Xunit;
 
 namespace NetHirePro.Tests.Finance
 {
-    // Report 100 (the running orders) and the item-holder contract print: what the reports print is what the store holds.
+    // Report 100 (the running orders), the item-holder contract print and the franchise statistics: what the reports print is what the store holds.
     public class ReportContentTests
     {
         [Fact]
@@ -73,6 +74,23 @@ namespace NetHirePro.Tests.Finance
                     Assert.DoesNotContain(printed.Other, text);
                     list.SelectedItems.Cast<ListViewItem>().ToList().ForEach(i => i.Selected = false);
                 }
+            }
+        }
+
+        [Fact]
+        public void TheFranchiseStatisticsPrintTheRoyaltyOnRentFromOtherRenters()
+        {
+            using (var session = ProgramSession.LogOnAndBuild("franchise", licence => { licence.UIModuleNetHireProFlag = true; licence.StatisticsFlag = true; }))
+            {
+                // A renter's statistic with rent of commission goods from other renters, at a royalty of 7.5 %: 15.25 to the franchisor.
+                var statistic = new QuaraZo.NetHirePro.WebReferenceStat.FranchiseGiverStatisticsStruct { RenterTitle = "Tool Hire Leeds", CurrencyShortTitle = "DKK",
+                    CommissionAsRentFromOtherRentersAmount = 203.33m, RentFromOtherRentersRoyaltyTax = 7.5m, RentFromOtherRentersRoyaltyAmount = 15.25m };
+                var report = new ReportFranchiseStat { myPageSettings = new System.Drawing.Printing.PageSettings(), ReportNumber = "600", ReportTitle = "Franchise", myFranchiseGiverStatistics = new[] { statistic } };
+                report.Run();
+                string text = string.Join(" ", report.Document.Pages.SelectMany(p => p.Items).Select(i => i.Text));
+                Assert.True(session.Messages.Count == 0, string.Join("; ", session.Messages));
+                Assert.All(new[] { "Tool Hire Leeds", 203.33m.ToString("N") + " DKK", 7.5m.ToString(), 15.25m.ToString("N") + " DKK" }, shown => Assert.Contains(shown, text));
+                Assert.DoesNotContain("(amount)", text);
             }
         }
     }

@@ -239,6 +239,11 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.FranchiseStat
                 LabelRentRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.RentRoyaltyTax, 2).ToString();
                 LabelGeneralRentRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.GeneralRentRoyaltyTax, 2).ToString();
                 LabelCommissionRentRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.CommissionRentRoyaltyTax, 2).ToString();
+                LabelRentFromOtherRentersRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.RentFromOtherRentersRoyaltyTax, 2).ToString();
+                // The statistic has one royalty for rent from other renters, shown in the cells of
+                // that name; the other "heraf" row's royalty cells are cleared of their placeholder.
+                Label11.Text = "";
+                Label12.Text = "";
                 LabelSaleRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.SaleRoyaltyTax, 2).ToString();
                 LabelTransportRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.TransportRoyaltyTax, 2).ToString();
                 LabelEnsuranceRoyaltyTax.Text = Decimal.Round(this.myFranchiseGiverStatistic.EnsuranceRoyaltyTax, 2).ToString();
@@ -249,6 +254,7 @@ namespace QuaraZo.NetHirePro.Forms.Finance.Reports.FranchiseStat
                 LabelRentRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.RentRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
                 LabelGeneralRentRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.GeneralRentRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
                 LabelCommissionRentRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.CommissionRentRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
+                LabelRentFromOtherRentersRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.RentFromOtherRentersRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
                 LabelSaleRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.SaleRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
                 LabelTransportRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.TransportRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
                 LabelEnsuranceRoyaltyAmount.Text = Decimal.Round(this.myFranchiseGiverStatistic.EnsuranceRoyaltyAmount, 2).ToString("N") + " " + this.myFranchiseGiverStatistic.CurrencyShortTitle;
