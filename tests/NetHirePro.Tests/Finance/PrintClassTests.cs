@@ -190,5 +190,25 @@ namespace NetHirePro.Tests.Finance
                 }
             }
         }
+
+        [Fact]
+        public void AMessageCaseWithMoreTasksThanItsListHoldsPrintsTheRestOnTheNextPage()
+        {
+            using (var session = LogOn("renter"))
+            {
+                var logon = session.Logon;
+                var ws = logon.WsNh;
+                var tasks = Enumerable.Range(1, 25).Select(i => new MessageTask { Title = "Task " + i }).ToArray();
+                var messageCase = ws.GetMessageCase(ws.UpdateMessageCase(new MessageCase { Title = "Broken drill", Description = "It stopped", MessageTasks = tasks }, logon.UniqueHandle), logon.UniqueHandle);
+                Assert.Equal(25, messageCase.MessageTasks.Length);
+                using (var document = new PrintMessageCase(messageCase, ws.GetRenter(logon.BusinessPartnerId, logon.UniqueHandle), logon.UserName, logon))
+                {
+                    // The task list holds about 15 rows: the other tasks go on a second page, each page ending with its footer.
+                    Image[] pages = Preview(document);
+                    Assert.Equal(2, pages.Length);
+                    Assert.True(pages.All(p => Ink(p, 0.8, 1) > 0.0005), string.Join(" ", pages.Select(p => Ink(p, 0.8, 1))));
+                }
+            }
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
         #region Global variables
 
         private readonly StringReader _myReader;
+        private int _lastPrintedTask;
         private readonly WebReferenceNetHire.MessageCase _myMessageCase = new WebReferenceNetHire.MessageCase();
         private readonly Renter _myRenter = new Renter();
         private string _myCurrentUserName = "";
@@ -45,13 +46,15 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
         }
 
         /// <summary>
-        /// Exceptions from the base call are swallowed, so printing always starts.
+        /// Each print (a preview, then the print from it) starts the task list at the top.
+        /// Exceptions are swallowed, so printing always starts.
         /// </summary>
         protected override void OnBeginPrint(PrintEventArgs ev)
         {
             try
             {
                 base.OnBeginPrint(ev);
+                _lastPrintedTask = 0;
             }
             catch
             {
@@ -276,7 +279,8 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
 
                 // When the loop stops on the line count, line still holds the last line drawn, so
                 // another page is requested. Every page redraws the header, details box and task
-                // table, and then continues the description from the shared reader.
+                // table heading, and then continues the description from the shared reader and the
+                // tasks where the page before stopped.
                 ev.HasMorePages = line != null;
 
                 //Opgaver
@@ -307,8 +311,10 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
 
                 drawFont = new Font("Arial", 9, FontStyle.Regular);
 
-                foreach (var myTask in _myMessageCase.MessageTasks)
+                // Tasks are drawn while a row fits in the list box; the rest go on the next page.
+                for (; _lastPrintedTask < _myMessageCase.MessageTasks.Length && myYPos + 20 <= bottomMargin - 40; _lastPrintedTask++)
                 {
+                    var myTask = _myMessageCase.MessageTasks[_lastPrintedTask];
                     ev.Graphics.DrawString(myTask.Title, drawFont, drawFontBrush, leftMargin + 16, myYPos);
 
                     switch ((EnumMessageTaskStatus)myTask.Status)
@@ -375,6 +381,7 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
                     // Each task takes one row of 20 units.
                     myYPos += 20;
                 }
+                ev.HasMorePages |= _lastPrintedTask < _myMessageCase.MessageTasks.Length;
 
                 // The footer position is fixed from the bottom margin, whatever the length of the
                 // task list.
