@@ -191,6 +191,30 @@ namespace NetHirePro.Tests.Finance
             }
         }
 
+        [Theory]
+        [InlineData("MessageCase")]
+        [InlineData("MessageMail")]
+        [InlineData("MessageTask")]
+        public void AMessagePrintedAgainAfterItsPreviewHasItsDescriptionAgain(string printout)
+        {
+            using (var session = LogOn("renter"))
+            {
+                var logon = session.Logon;
+                var ws = logon.WsNh;
+                Renter renter = ws.GetRenter(logon.BusinessPartnerId, logon.UniqueHandle);
+                const string description = "It stopped\nThe chuck is loose\nIt smells of smoke";
+                PrintDocument document = printout == "MessageCase" ? new PrintMessageCase(ws.GetMessageCase(ws.UpdateMessageCase(new MessageCase { Title = "Broken drill", Description = description }, logon.UniqueHandle), logon.UniqueHandle), renter, logon.UserName, logon)
+                    : printout == "MessageMail" ? new PrintMessageMail(ws.GetMessageMail(ws.UpdateMessageMail(new MessageMail { Title = "Drill", Description = description }, logon.UniqueHandle), logon.UniqueHandle), renter, logon.UserName, logon)
+                    : (PrintDocument)new PrintMessageTask(ws.GetMessageTask(ws.UpdateMessageTask(new MessageTask { Title = "Call the customer", Description = description }, logon.UniqueHandle), logon.UniqueHandle), renter, logon.UserName, logon);
+                using (document)
+                {
+                    // The preview, then the print from it: the same page above the footer (its print time) each time, description and all.
+                    Image first = Preview(document).Single(), again = Preview(document).Single();
+                    Assert.Equal(Ink(first, 0, 0.8), Ink(again, 0, 0.8));
+                }
+            }
+        }
+
         [Fact]
         public void AMessageCaseWithMoreTasksThanItsListHoldsPrintsTheRestOnTheNextPage()
         {

@@ -16,7 +16,7 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
     {
         #region Global variables
 
-        private readonly StringReader _myReader;
+        private StringReader _myReader;
         private int _lastPrintedTask;
         private readonly WebReferenceNetHire.MessageCase _myMessageCase = new WebReferenceNetHire.MessageCase();
         private readonly Renter _myRenter = new Renter();
@@ -35,8 +35,9 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
                 _myRenter = renter;
                 _myCurrentUserName = currentUserName;
                 CurrentLogonInfo = currentLogonInfo;
-                // The reader is created once for the whole document, so each page continues the
-                // description where the previous page stopped. Converting "\n" to "\r\n" keeps
+                // The reader is shared by the pages of a print, so each page continues the
+                // description where the previous page stopped; OnBeginPrint makes it again, so a
+                // print after a preview starts at the top. Converting "\n" to "\r\n" keeps
                 // ReadLine from leaving a stray carriage return on the end of each line.
                 _myReader = new StringReader(_myMessageCase.Description.Replace("\n", "\r\n"));
             }
@@ -46,8 +47,8 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
         }
 
         /// <summary>
-        /// Each print (a preview, then the print from it) starts the task list at the top.
-        /// Exceptions are swallowed, so printing always starts.
+        /// Each print (a preview, then the print from it) starts the description and the task list
+        /// at the top. Exceptions are swallowed, so printing always starts.
         /// </summary>
         protected override void OnBeginPrint(PrintEventArgs ev)
         {
@@ -55,6 +56,7 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
             {
                 base.OnBeginPrint(ev);
                 _lastPrintedTask = 0;
+                _myReader = new StringReader(_myMessageCase.Description.Replace("\n", "\r\n"));
             }
             catch
             {
@@ -279,8 +281,8 @@ namespace QuaraZo.NetHirePro.Print.MessageCase
 
                 // When the loop stops on the line count, line still holds the last line drawn, so
                 // another page is requested. Every page redraws the header, details box and task
-                // table heading, and then continues the description from the shared reader and the
-                // tasks where the page before stopped.
+                // table heading, and then continues the description and the tasks where the page
+                // before stopped.
                 ev.HasMorePages = line != null;
 
                 //Opgaver

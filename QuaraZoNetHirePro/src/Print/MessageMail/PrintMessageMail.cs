@@ -12,12 +12,12 @@ using EnumAttachmentTypes = QuaraZo.NetHirePro.WebReferenceNetHire.EnumAttachmen
 namespace QuaraZo.NetHirePro.Print.MessageMail
 {
     /// <summary>
-    /// Prints one message across as many pages as its description needs. The same instance keeps
-    /// its reader position between pages, so it prints the description only once per instance.
+    /// Prints one message across as many pages as its description needs. The pages of a print share
+    /// the reader, and each print (a preview, then the print from it) starts it at the top.
     /// </summary>
     public class PrintMessageMail : PrintDocument
     {
-        private readonly StringReader _myReader;
+        private StringReader _myReader;
         public LogonInfo CurrentLogonInfo { get; set; }
         private readonly WebReferenceNetHire.MessageMail _myMessageMail = new WebReferenceNetHire.MessageMail();
         private readonly Renter _myRenter = new Renter();
@@ -52,6 +52,7 @@ namespace QuaraZo.NetHirePro.Print.MessageMail
             try
             {
                 base.OnBeginPrint(ev);
+                _myReader = new StringReader(_myMessageMail.Description.Replace("\n", "\r\n"));
             }
             catch
             {

@@ -14,12 +14,12 @@ namespace QuaraZo.NetHirePro.Print.MessageTask
 {
     /// <summary>
     /// Prints one task across as many pages as its description needs, with two side-by-side detail
-    /// boxes under the title. The page flow matches the message printout, and the shared reader
-    /// means the task is printed only once per instance.
+    /// boxes under the title. The page flow matches the message printout: the pages of a print
+    /// share the reader, and each print (a preview, then the print from it) starts it at the top.
     /// </summary>
     public class PrintMessageTask : PrintDocument
     {
-        private readonly StringReader _myReader;
+        private StringReader _myReader;
         public LogonInfo CurrentLogonInfo { get; set; }
         private readonly WebReferenceNetHire.MessageTask _myMessageTask = new WebReferenceNetHire.MessageTask();
         private readonly Renter _myRenter = new Renter();
@@ -49,6 +49,7 @@ namespace QuaraZo.NetHirePro.Print.MessageTask
             try
             {
                 base.OnBeginPrint(ev);
+                _myReader = new StringReader(_myMessageTask.Description.Replace("\n", "\r\n"));
             }
             catch
             {
